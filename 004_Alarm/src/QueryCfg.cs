@@ -1,0 +1,16 @@
+using Common;
+using Common.Function;
+
+namespace Alarm
+{
+    /// <summary>
+    /// Filter from FrmQueryDevDetail. Null or None means the criterion is unset.
+    /// </summary>
+    class QueryCfg
+    {
+        public string DevGroupID = null;
+        public DeviceState DevState = DeviceState.None;
+        public string DevInfo = null;
+        public string DevInfoDesc = null;
+    }
+}
