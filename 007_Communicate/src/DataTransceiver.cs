@@ -1382,9 +1382,9 @@ namespace Communicate
         public void SetLEDProtocal(MVS_LEDProtocol_ProtocolType protocal)
         {
             //不获取广告机协议
-            if (protocal == MVS_LEDProtocol_ProtocolType.LEDProtocal_NONE)
+            if (protocal == MVS_LEDProtocol_ProtocolType.LEDProtocal_None)
             {
-                // LEDProtocal_NONE leaves the previously chosen protocol and the init flag
+                // LEDProtocal_None leaves the previously chosen protocol and the init flag
                 // unchanged.
                 return;
             }
