@@ -221,7 +221,7 @@ namespace Common
                     {
                         // Unit "0" means km/h, and any other value is taken as miles per hour.
                         // Unit and value are read only when effect is "1".
-                        info.SpeedUnit = node.SelectSingleNode("@Unit").InnerText == "0" ? VelUnit.KMH : VelUnit.KIH;
+                        info.SpeedUnit = node.SelectSingleNode("@Unit").InnerText == "0" ? VelUnit.KMH : VelUnit.MH;
                         // Convert.ToInt32 rounds to the nearest integer, with ties going to even:
                         // "59.5" gives 60, and "60.5" also gives 60.
                         info.Speed = Convert.ToInt32(Convert.ToDouble(node.InnerText));
@@ -1083,7 +1083,7 @@ namespace Common
                 try
                 {
                     info = (LineInfo)Marshal.PtrToStructure(buffer, typeof(LineInfo));
-                    list = CommonHelper.ParseData(nLength - nStructLength, new IntPtr((int)buffer + nStructLength), typeof(LatLng));
+                    list = CommonHelper.ParseData(nLength - nStructLength, new IntPtr((int)buffer + nStructLength), typeof(Communicate.LatLng));
                     return true;
                 }
                 catch (Exception ex) { throw ex; }
@@ -1094,7 +1094,7 @@ namespace Common
 
         public static bool ParseFenceData(int nLength, IntPtr buffer, ref FenceInfo info, ref ArrayList list)
         {
-            int nStructLength = Marshal.SizeOf(typeof(LineInfo));
+            int nStructLength = Marshal.SizeOf(typeof(FenceInfo));
             // A buffer shorter than the measured header returns true and leaves info and list
             // untouched.
             if (0 < nLength && nLength >= nStructLength)
@@ -1102,7 +1102,7 @@ namespace Common
                 try
                 {
                     info = (FenceInfo)Marshal.PtrToStructure(buffer, typeof(FenceInfo));
-                    list = CommonHelper.ParseData(nLength - nStructLength, new IntPtr((int)buffer + nStructLength), typeof(LatLng));
+                    list = CommonHelper.ParseData(nLength - nStructLength, new IntPtr((int)buffer + nStructLength), typeof(Communicate.LatLng));
                     return true;
                 }
                 catch (Exception ex) { throw ex; }
@@ -1337,7 +1337,7 @@ namespace Common
         /// </summary>
         /// <param name="fileName"></param>
         /// <returns></returns>
-        public static LatLng[] GetLatLngFromGPXFile(string fileName)
+        public static Communicate.LatLng[] GetLatLngFromGPXFile(string fileName)
         {
             try
             {
@@ -1353,13 +1353,13 @@ namespace Common
                     if (lsInfo[i].IsLngLatValid)
                         nCount++;
                 }
-                LatLng[] latlngs = new LatLng[nCount];
+                Communicate.LatLng[] latlngs = new Communicate.LatLng[nCount];
                 nCount = 0;
                 for (int i = 0; i < lsInfo.Count; i++)
                 {
                     if (lsInfo[i].IsLngLatValid)
                     {
-                        LatLng item;
+                        Communicate.LatLng item;
                         // Lat and Lng were written with the current culture by
                         // GetGpsInfoFromGPXFile, so parsing them back here with the same culture
                         // round-trips.

@@ -122,7 +122,7 @@ namespace Common
             {
                 if (dev.DeviceState == DeviceState.online_speedout)
                     nAlarm++;
-                if (dev.DeviceState != DeviceState.offline && dev.DeviceState != DeviceState.State_NotDefine)
+                if (dev.DeviceState != DeviceState.offline && dev.DeviceState != DeviceState.none)
                     nOnline++;
             }
         }
@@ -169,7 +169,7 @@ namespace Common
                         dev.listParentID.Add(device.listParentID[i]);
                     }
                 }
-                if (device.DeviceState != DeviceState.State_NotDefine
+                if (device.DeviceState != DeviceState.none
                     && device.DeviceState != DeviceState.offline)
                     AddOnlineDev(device);
             }
@@ -655,7 +655,7 @@ namespace Common
                         {
                             CmdEventArgs ceArg = new CmdEventArgs();
                             ceArg.cmdData = DictAllDev[devIDs[i]];
-                            ceArg.cmdDataEx = Data.DeviceState.offline;
+                            ceArg.cmdDataEx = DeviceState.offline;
                             updateDeviceStateView(this, ceArg);
                         }
 

@@ -203,7 +203,7 @@ namespace Common
             if (dev != null)
             {
                 if (dev.DeviceState != DeviceState.offline
-                    && dev.DeviceState != DeviceState.unkown)
+                    && dev.DeviceState != DeviceState.none)
                 {
                     // Online example with every option on: "A01" + "-Bus" + "-[Speed:40" +
                     // ",Limit:10-80 20-90 30-100]" gives "A01-Bus-[Speed:40,Limit:10-80 20-90
@@ -663,7 +663,7 @@ namespace Common
                 // Group checks spread only in these two modules, and only to the group's direct
                 // device children. Nested groups are not touched.
                 if (ConstDefine.CurModule == Common.ModuleInterface.ModuleType.mtDevCtrller
-                    || ConstDefine.CurModule == Common.ModuleInterface.ModuleType.mtVideoPlayer)
+                    || ConstDefine.CurModule == Common.ModuleInterface.ModuleType.mtVideo)
                 {
                     DeviceGroupTreeNode gn = e.Node as DeviceGroupTreeNode;
                     gn.Expand();
@@ -744,7 +744,7 @@ namespace Common
                 {
                     e.Cancel = true;
                 }
-                else if (ConstDefine.CurModule == Common.ModuleInterface.ModuleType.mtVideoPlayer)
+                else if (ConstDefine.CurModule == Common.ModuleInterface.ModuleType.mtVideo)
                 {
                     if (e.Node.GetType() == typeof(DeviceTreeNode))
                     {
@@ -847,7 +847,7 @@ namespace Common
             {
                 if (dev.ConnectType == eDeviceConnectType.ConnectType_3G)
                 {
-                    if (dev.DeviceState == DeviceState.unkown
+                    if (dev.DeviceState == DeviceState.none
                         || dev.DeviceState == DeviceState.offline)
                     {
                         nImageIndex = 4;
@@ -865,7 +865,7 @@ namespace Common
                 }
                 else if (dev.ConnectType == eDeviceConnectType.ConnectType_Wifi)
                 {
-                    if (dev.DeviceState == DeviceState.unkown
+                    if (dev.DeviceState == DeviceState.none
                         || dev.DeviceState == DeviceState.offline)
                     {
                         nImageIndex = 7;
@@ -883,7 +883,7 @@ namespace Common
                 }
                 else
                 {
-                    if (dev.DeviceState == DeviceState.unkown
+                    if (dev.DeviceState == DeviceState.none
                         || dev.DeviceState == DeviceState.offline)
                     {
                         nImageIndex = 0;
@@ -1489,9 +1489,9 @@ namespace Common
         }
         public void ClearAllCheckDevice()
         {
-            for (int i = 0; i < ConstDefine.CheckedDevices.Count; i--, i++)
+            foreach (Device dev in ConstDefine.CheckedDevices.ToArray())
             {
-                ConstDefine.CheckedDevices[i].CheckAllNode(false);
+                dev.CheckAllNode(false);
             }
             ConstDefine.CheckedDevices.Clear();
 

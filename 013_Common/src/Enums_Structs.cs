@@ -1,3 +1,6 @@
+using System;
+using System.Runtime.InteropServices;
+
 namespace Common
 {
     public enum TreeNodeType : byte
@@ -43,6 +46,24 @@ namespace Common
         public uint dwTotalVirtual;          //进程上下文可用堆的数量
         public uint dwAvailVirtual;          //没有保留和提交的字节数
     };
+
+    /// <summary>
+    /// The system information GetSystemInfo fills.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential)]
+    public struct CPU_INFO
+    {
+        public uint dwOemId;
+        public uint dwPageSize;
+        public IntPtr lpMinimumApplicationAddress;
+        public IntPtr lpMaximumApplicationAddress;
+        public UIntPtr dwActiveProcessorMask;
+        public uint dwNumberOfProcessors;
+        public uint dwProcessorType;
+        public uint dwAllocationGranularity;
+        public ushort wProcessorLevel;
+        public ushort wProcessorRevision;
+    }
 
     /// <summary>
     /// Byte-sized. None is 2, after Line and Sideline, so 0 is a real line type.

@@ -8,13 +8,6 @@ namespace Common
         Multity = 1
     }
 
-    public enum KeyWordType :byte
-    {
-        Node_Text = 0,
-        Object_ID=1,
-        Text_ID=2
-    }
-
     public enum FindType:byte
     {
         Equal=0,
@@ -28,5 +21,12 @@ namespace Common
     {
         string sTreeNodeText { get; }
         string sObjectID { get; }
+    }
+
+    /// <summary>
+    /// Marks an object that groups others (a device group); the search descends into it.
+    /// </summary>
+    public interface IGroupObject
+    {
     }
 }

@@ -15,7 +15,7 @@ namespace Common
         event EventHandler OnMapTypeChanged;          //地图类型更改 
         event EventHandler OnMarkerClicked;            //标记被点击
         event EventHandler OnDevMarkerRemoved;       // 地图上的车辆标记被删除
-        event DMapMarkerClickEventHandle OnNormalMarkerClick;
+        event EMap.MarkerClickEventHandle OnNormalMarkerClick;
         #endregion
         #region 属性
         /// <summary> 地图控件 </summary>

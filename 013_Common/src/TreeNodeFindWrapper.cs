@@ -122,11 +122,11 @@ namespace Common
             foreach (TreeNodeEx node in treeNode)
             {         
                 foreach (TreeNodeEx childNode in node.Nodes)
-                    if (childNode.Tag != null && childNode.Tag.GetType() == typeof(IGroupObject))
+                    if (childNode.Tag != null && childNode.Tag is IGroupObject)
                         listTemp.Add(childNode);
 
 
-                if (node.Tag != null && node.Tag.GetType() == typeof(ICompareObject))
+                if (node.Tag != null && node.Tag is ICompareObject)
                 {
                     string sContent = GetContent(keyType, node);
                     if (findType == FindType.Contains)
@@ -159,7 +159,7 @@ namespace Common
                 {
                     if (childNode.Tag != null)
                     {
-                        if (childNode.Tag.GetType() == typeof(IGroupObject))
+                        if (childNode.Tag is IGroupObject)
                             listTemp.Add(childNode);
                         else if (childNode.Tag.GetType() == typeof(ChannelInfo))
                         {

@@ -156,6 +156,29 @@ namespace Common.Data
     }
 
     /// <summary>
+    /// Server alarm codes (AlarmDataSer.nAlarmType) that change a device's state.
+    /// </summary>
+    public enum AlarmCode
+    {
+        SpeedingAlarm = AlarmType.AlarmType_SpeedOut,
+        SpeedingNormalAlarm = AlarmType.AlarmType_SpeedOutMove,
+        LowSpeedAlarm = AlarmType.AlarmType_SpeedLow,
+        LowSpeedNormalAlarm = AlarmType.AlarmType_SpeedLowMove,
+        alarmradar = AlarmType.AlarmType_GDSpeedOut,
+        alarmradarin = AlarmType.AlarmType_GDSpeedOutMove,
+        alarmservice = AlarmType.AlarmType_GSSpeedOut,
+        alarmservicein = AlarmType.AlarmType_GSSpeedOutMove,
+        alarmheartbeatout = AlarmType.AlarmType_GDSpeedIn,
+        alarmheartbeatin = AlarmType.AlarmType_GDSpeedInMove,
+        alarmsleepout = AlarmType.AlarmType_GSSpeedIn,
+        alarmsleepin = AlarmType.AlarmType_GSSpeedInMove,
+        WifiConnected = AlarmType.AlarmType_Device_WIFI_Enter,
+        wifiDiscont = AlarmType.AlarmType_Device_WIFI_Leave,
+        OnlineValid = AlarmType.AlarmType_Device_Link,
+        OnlineInvalid = AlarmType.AlarmType_Device_offLink
+    }
+
+    /// <summary>
     /// Values 1 to 8 name the kind of change; 0 means none.
     /// </summary>
     public enum DBRecordChangedType

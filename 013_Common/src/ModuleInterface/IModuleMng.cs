@@ -58,36 +58,10 @@ namespace Common.ModuleInterface
         mtUnkown = 10,
     }
 
-    public class CmdEventArgs : EventArgs
+    /// <summary>
+    /// Marks a module's entry object.
+    /// </summary>
+    public interface IModule
     {
-        /// <summary>
-        /// With this constructor, param stays null, so readers must handle null.
-        /// </summary>
-        public CmdEventArgs(UInt16 cmd)
-        {
-            mCmd = cmd;
-        }
-
-        /// <summary>
-        /// When no extra arguments are given, params yields an empty array rather than null.
-        /// </summary>
-        public CmdEventArgs(UInt16 cmd, params Object[] paras)
-        {
-            param = paras;
-            mCmd = cmd;
-        }
-        public Object[] param;
-
-        /// <summary>
-        /// 命令类型：由各模块根据需求自定义.
-        /// </summary>
-        private UInt16 mCmd;
-        public UInt16 Cmd
-        {
-            get
-            {
-                return mCmd;
-            }
-        }
     }
 }

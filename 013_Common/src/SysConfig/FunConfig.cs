@@ -426,7 +426,7 @@ namespace Common.SysConfig
                 // A blank value falls back to the text of VehicleInfo.lblDeviceName, and that text
                 // is written back to the field.
                 if (string.IsNullOrEmpty(_mapDevTitleItems.Trim()))
-                    _mapDevTitleItems = VehicleInfo.lblDeviceName.ToString();
+                    _mapDevTitleItems = Localizable.LangKey.VehicleInfo.lblDeviceName.ToString();
                 return _mapDevTitleItems;
             }
             set { _mapDevTitleItems = value; }

@@ -8,7 +8,7 @@ using Common.Localizable;
 
 namespace Common.View
 {
-    public partial class FrmExport : Common.VMS_Form
+    public partial class FrmExport : Common.View.VMS_Form
     {
         private Excel _excel;
         private DataTable _curPage;

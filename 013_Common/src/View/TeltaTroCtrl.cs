@@ -336,23 +336,23 @@ namespace Common.View {
 				while (preHandler != curHandler);
 			}
 		}
-		private DMapMarkerClickEventHandle OnNormalMarkerClickEvent;
+		private EMap.MarkerClickEventHandle OnNormalMarkerClickEvent;
 
-		public event DMapMarkerClickEventHandle OnNormalMarkerClick {
+		public event EMap.MarkerClickEventHandle OnNormalMarkerClick {
 			add {
-				DMapMarkerClickEventHandle preHandler = OnNormalMarkerClickEvent, curHandler;
+				EMap.MarkerClickEventHandle preHandler = OnNormalMarkerClickEvent, curHandler;
 				do {
 					curHandler = preHandler;
-					DMapMarkerClickEventHandle newHandler = (DMapMarkerClickEventHandle)Delegate.Combine(curHandler, value);
+					EMap.MarkerClickEventHandle newHandler = (EMap.MarkerClickEventHandle)Delegate.Combine(curHandler, value);
 					preHandler = System.Threading.Interlocked.CompareExchange(ref OnNormalMarkerClickEvent, newHandler, curHandler);
 				}
 				while (preHandler != curHandler);
 			}
 			remove {
-				DMapMarkerClickEventHandle preHandler = OnNormalMarkerClickEvent, curHandler;
+				EMap.MarkerClickEventHandle preHandler = OnNormalMarkerClickEvent, curHandler;
 				do {
 					curHandler = preHandler;
-					DMapMarkerClickEventHandle newHandler = (DMapMarkerClickEventHandle)Delegate.Remove(curHandler, value);
+					EMap.MarkerClickEventHandle newHandler = (EMap.MarkerClickEventHandle)Delegate.Remove(curHandler, value);
 					preHandler = System.Threading.Interlocked.CompareExchange(ref OnNormalMarkerClickEvent, newHandler, curHandler);
 				}
 				while (preHandler != curHandler);

@@ -72,7 +72,7 @@ namespace Common.View
         public event EventHandler OnMapTypeChanged;
         public event EventHandler OnMarkerClicked;
         public event EventHandler OnDevMarkerRemoved;
-        public event DMapMarkerClickEventHandle OnNormalMarkerClick;
+        public event EMap.MarkerClickEventHandle OnNormalMarkerClick;
         #endregion IGpsMap 事件
 
         #region IGpsMap 属性

@@ -1,0 +1,115 @@
+using System;
+using System.Collections.Generic;
+using Common.Data;
+
+namespace Common
+{
+    /// <summary>
+    /// Speed limits of a device, in the unit the server sends.
+    /// </summary>
+    public class VelLimit
+    {
+        public uint Low;
+        public uint High;
+        public uint GDLow;
+        public uint GDHigh;
+        public uint GSLow;
+        public uint GSHigh;
+    }
+
+    /// <summary>
+    /// A vehicle terminal from the server's device list, with its channels, state, position and
+    /// its nodes in the device tree.
+    /// </summary>
+    public class Device : IComparable, ICompareObject, IGpsDevice
+    {
+        private List<AlarmInfo> _alarmLog = new List<AlarmInfo>();
+
+        public Device()
+        {
+            ListCH = new List<ChannelInfo>();
+            ListenCH = new List<int>();
+            listParentID = new List<int>();
+            GrpPath = new List<string>();
+            TreeNodeGroup = new List<DeviceTreeNode>();
+            ListAlarmType = new List<AlarmType>();
+            VelLimit = new VelLimit();
+            GPSInfo = new GPSInfo();
+            DBVehicleInfo = new VehicleInfo();
+            VehicleTypeDB = "car";
+            DeviceState = DeviceState.offline;
+        }
+
+        public string ID { get; set; }
+        public string Name { get; set; }
+        public string SN { get; set; }
+        public int ConnectHandle { get; set; }
+        public List<int> listParentID { get; set; }
+        public List<string> GrpPath { get; set; }
+        public List<DeviceTreeNode> TreeNodeGroup { get; set; }
+        public DeviceTreeNode TreeNodeOnline { get; set; }
+        public DeviceTreeNode TreeNodeAlarm { get; set; }
+        public DeviceTreeNode TreeNodeLowSpeed { get; set; }
+        public List<ChannelInfo> ListCH { get; set; }
+        public int nChannelCount { get { return ListCH.Count; } }
+        public List<int> ListenCH { get; set; }
+        public GPSInfo GPSInfo { get; set; }
+        public VehicleInfo DBVehicleInfo { get; set; }
+        public DeviceState DeviceState { get; set; }
+        public VelLimit VelLimit { get; set; }
+        public OfflineInfo OfflineInfo;
+        public string VehicleTypeDB { get; set; }
+        public List<AlarmType> ListAlarmType { get; set; }
+        public bool Online { get; set; }
+        public bool Talking { get; set; }
+        public bool Playing { get; set; }
+        public bool RecordingNormal { get; set; }
+        public bool RecordingAlarm { get; set; }
+        public bool IsSubScribeGPS { get; set; }
+        public bool IsSubScribeAlarm { get; set; }
+        public bool GPSValidityChanged { get; set; }
+        public bool bIsWifiOnline { get; set; }
+        public eDeviceConnectType ConnectType { get; set; }
+        public DeviceType DeviceType { get; set; }
+
+        /// <summary>
+        /// Checks or unchecks every node of the device in the tree; the tree's check handler
+        /// keeps ConstDefine.CheckedDevices in step.
+        /// </summary>
+        public void CheckAllNode(bool bChecked)
+        {
+            List<DeviceTreeNode> nodes = new List<DeviceTreeNode>(TreeNodeGroup);
+            nodes.Add(TreeNodeOnline);
+            nodes.Add(TreeNodeAlarm);
+            nodes.Add(TreeNodeLowSpeed);
+            foreach (DeviceTreeNode node in nodes)
+            {
+                if (node != null && node.Checked != bChecked)
+                {
+                    node.Checked = bChecked;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Ties the vehicle record to this device and its current name.
+        /// </summary>
+        public void UpdateVehicleInfo()
+        {
+            DBVehicleInfo.device = this;
+            DBVehicleInfo.sGUID = ID;
+            DBVehicleInfo.sDeviceName = Name;
+        }
+
+        public string sTreeNodeText { get { return Name; } }
+        public string sObjectID { get { return ID; } }
+        public string sGpsTrackID { get { return ID; } }
+        public string sGpsTrackName { get { return Name; } }
+
+        public int CompareTo(object obj)
+        {
+            Device other = obj as Device;
+            return other == null ? 1 : string.Compare(ID, other.ID, StringComparison.Ordinal);
+        }
+    }
+}
