@@ -2,7 +2,6 @@ using Common.ModuleInterface;
 using Communicate;
 using System.Windows.Forms;
 using Common;
-using Common.Function;
 using Common.Localizable;
 using AppConfig;
 namespace Alarm

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Common;
-using Common.Function;
 using Common.View;
 using Common.Localizable;
 using DevComponents.Editors;

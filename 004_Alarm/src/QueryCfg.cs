@@ -1,5 +1,4 @@
 using Common;
-using Common.Function;
 
 namespace Alarm
 {

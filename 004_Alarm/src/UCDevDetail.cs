@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
 using Common;
-using Alarm.CommonControl;
 using EMap;
 using Common.SysConfig;
 

@@ -12,6 +12,17 @@ namespace Common
     public class Excel
     {
         /// <summary>
+        /// Releases an automation object; one that is not a COM object has nothing to release.
+        /// </summary>
+        private static void ReleaseComObject(object o)
+        {
+            if (Marshal.IsComObject(o))
+            {
+                Marshal.ReleaseComObject(o);
+            }
+        }
+
+        /// <summary>
         /// 把数据表输出到excel
         /// </summary>
         /// <param name="dataTable">要输出的数据</param>
@@ -55,15 +66,15 @@ namespace Common
             workbook.Saved = true;
             workbook.SaveCopyAs(fileName);
             //关闭对象
-            Marshal.ReleaseComObject(worksheet);
+            ReleaseComObject(worksheet);
             worksheet = null;
-            Marshal.ReleaseComObject(workbook);
+            ReleaseComObject(workbook);
             workbook = null;
             workbooks.Close();
-            Marshal.ReleaseComObject(workbooks);
+            ReleaseComObject(workbooks);
             workbooks = null;
             xlApp.Quit();
-            Marshal.ReleaseComObject(xlApp);
+            ReleaseComObject(xlApp);
             xlApp = null;
  
             return true;
@@ -148,14 +159,14 @@ namespace Common
                 }
 
                 #region "关闭,释放对象"
-                Marshal.ReleaseComObject(xlSheet);
+                ReleaseComObject(xlSheet);
                 xlSheet = null;
 
-                Marshal.ReleaseComObject(xlBook);
+                ReleaseComObject(xlBook);
                 xlBook = null;
 
                 xlApp.Quit();
-                Marshal.ReleaseComObject(xlApp);
+                ReleaseComObject(xlApp);
                 xlApp = null;
                 #endregion
 

@@ -316,7 +316,7 @@ namespace Framework
                 // The interval is measured from the last accepted report, because the timestamp
                 // advances only when a report gets through. A device seen for the first time is
                 // seeded with the current time just above.
-                if (!CommonHelper.TimesUp(_devGpsLastUpdateTime[sDeviceID], SysConfig.ConfigMng.FunConfig.GPSDataProcessInterval))
+                if (!CommonHelper.TimesUp(_devGpsLastUpdateTime[sDeviceID], Common.SysConfig.ConfigMng.FunConfig.GPSDataProcessInterval))
                     return;
                 _devGpsLastUpdateTime[sDeviceID] = DateTime.Now;
                 GPSInfo gpsInfo = CommonHelper.ParseGPSInfo(pDataBuffer, nBufferLenth);
@@ -596,7 +596,7 @@ namespace Framework
             else if (nOperateType == (int)EConstant.OT_DEVSTARTTALK)
             {
                 //对讲请求     
-                if (!SysConfig.ConfigMng.FunConfig.DevListen.IsListenMode)
+                if (!Common.SysConfig.ConfigMng.FunConfig.DevListen.IsListenMode)
                 {
                     // Outside listen mode the device's talk request is declined at once, and the
                     // main window never sees it.

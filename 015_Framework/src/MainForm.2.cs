@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Common;
 using Common.Localizable;
-using Common.Net;
 using Common.SysConfig;
 using Common.View;
 using Core;
@@ -11,10 +10,16 @@ using DevComponents.DotNetBar;
 using Aga.Controls.Tree;
 using Aga.Controls.Tree.NodeControls;
 using Alarm;
+#if HAS_VIDEO
 using Video;
+#endif
+#if HAS_PARAMSET
 using ParamSet;
+#endif
 using AppConfig;
+#if HAS_BUS
 using Bus;
+#endif
 using Common.Data;
 using TreeViewEx;
 
@@ -703,7 +708,7 @@ namespace Framework
                     this.ChangePlayerTitle(_dev.TreeNodeOnline);
                     // The GPS list follows only the device selected last in the tree, and is not
                     // refreshed while the Replay module is active.
-                    if (_dev == this._lastSelDevice && this._moduleMng.ActiveModule.ModuleType != ModuleInterface.ModuleType.Replay)
+                    if (_dev == this._lastSelDevice && this._moduleMng.ActiveModule.ModuleType != Common.ModuleInterface.ModuleType.Replay)
                         this._gpsDisplayCtrl.UpdateList(_dev, true);
                     // The balloon tip refreshes only while it shows this same device.
                     if (null != this._frmBallTip && null != this._frmBallTip.Dev && _dev.ID == this._frmBallTip.Dev.ID)
@@ -738,7 +743,7 @@ namespace Framework
 
         
         #region
-        internal void OnModuleDisActiving(ModuleInterface.ModuleType moduleType)
+        internal void OnModuleDisActiving(Common.ModuleInterface.ModuleType moduleType)
         {
 
         }
@@ -747,7 +752,7 @@ namespace Framework
         /// Entering VideoControl clears the tree selection. Only VideoControl, GIS and Replay
         /// change the lower-left tab.
         /// </summary>
-        internal void OnModuleActived(ModuleInterface.ModuleType moduleType)
+        internal void OnModuleActived(Common.ModuleInterface.ModuleType moduleType)
         {    
             _appManage.OnModuleActived(moduleType);
 
@@ -756,7 +761,7 @@ namespace Framework
                 _gpsDisplayCtrl.ClearAllData();
             }
 
-            if (moduleType == ModuleInterface.ModuleType.VideoControl)
+            if (moduleType == Common.ModuleInterface.ModuleType.VideoControl)
             {
                 deviceTree.SelectedNode = null;
             }
@@ -764,16 +769,16 @@ namespace Framework
             ConstDefine.CurModule = moduleType;
 
             //选中相应的左下角页
-            if(moduleType == ModuleInterface.ModuleType.VideoControl ||moduleType == ModuleInterface.ModuleType.GIS)
+            if(moduleType == Common.ModuleInterface.ModuleType.VideoControl ||moduleType == Common.ModuleInterface.ModuleType.GIS)
                 this.SelectLeftBottomTab(0);
-            else if (moduleType == ModuleInterface.ModuleType.Replay)
+            else if (moduleType == Common.ModuleInterface.ModuleType.Replay)
                 this.SelectLeftBottomTab(3);
             CommonEvent.ModuleSelectedChangedTrigger(moduleType);
         }
         /// <summary>
         /// Check marks set in one module are cleared when it is left.
         /// </summary>
-        internal void OnModuleDisActived(ModuleInterface.ModuleType moduleType)
+        internal void OnModuleDisActived(Common.ModuleInterface.ModuleType moduleType)
         {
             ClearTreeNodeCheckedState();
         }
@@ -822,46 +827,46 @@ namespace Framework
                         if (AppConfig.ConfigMng.FunConfig.ModulePage.RealVideo && AppConfig.ConfigMng.FunConfig.RealVideo)
                         {
                             //实况模块
-                            this._moduleMng.CreateModuleTabPage(ModuleInterface.ModuleType.VideoControl);
+                            this._moduleMng.CreateModuleTabPage(Common.ModuleInterface.ModuleType.VideoControl);
                         }
                         if (AppConfig.ConfigMng.FunConfig.ModulePage.Map && AppConfig.ConfigMng.FunConfig.Map)
                         {
                             //GIS模块
-                            this._moduleMng.CreateModuleTabPage(ModuleInterface.ModuleType.GIS);
+                            this._moduleMng.CreateModuleTabPage(Common.ModuleInterface.ModuleType.GIS);
                         }
                         if (AppConfig.ConfigMng.FunConfig.ModulePage.Replay)
                         {
                             //回放模块
-                            this._moduleMng.CreateModuleTabPage(ModuleInterface.ModuleType.Replay);
+                            this._moduleMng.CreateModuleTabPage(Common.ModuleInterface.ModuleType.Replay);
                         }
                         if (AppConfig.ConfigMng.FunConfig.ModulePage.Log)
                         {
                             //日志管理
-                            this._moduleMng.CreateModuleTabPage(ModuleInterface.ModuleType.Log);
+                            this._moduleMng.CreateModuleTabPage(Common.ModuleInterface.ModuleType.Log);
                         }
                         if (AppConfig.ConfigMng.FunConfig.ModulePage.DeviceCtrl)
                         {
                             //设备管理模块
-                            this._moduleMng.CreateModuleTabPage(ModuleInterface.ModuleType.DevMng);
+                            this._moduleMng.CreateModuleTabPage(Common.ModuleInterface.ModuleType.DevMng);
                         }
                         if (AppConfig.ConfigMng.FunConfig.ModulePage.VideoWall)
                         {
                             //视频墙控制模块
-                            this._moduleMng.CreateModuleTabPage(ModuleInterface.ModuleType.VideoWall);
+                            this._moduleMng.CreateModuleTabPage(Common.ModuleInterface.ModuleType.VideoWall);
                         }
                         if (AppConfig.ConfigMng.FunConfig.ModulePage.Bus)
                         {
                             //调度监控模块
-                            _moduleMng.CreateModuleTabPage(ModuleInterface.ModuleType.SchedMonitor);
+                            _moduleMng.CreateModuleTabPage(Common.ModuleInterface.ModuleType.SchedMonitor);
                         }
                         if (AppConfig.ConfigMng.FunConfig.ModulePage.Config)
                         {
                             //系统配置管理模块
-                            this._moduleMng.CreateModuleTabPage(ModuleInterface.ModuleType.Config);
+                            this._moduleMng.CreateModuleTabPage(Common.ModuleInterface.ModuleType.Config);
                         }
 
                         //更改左侧树形控件任务栏
-                        foreach (ModuleInterface.ModuleType mt in this._moduleMng.DictModule.Keys)
+                        foreach (Common.ModuleInterface.ModuleType mt in this._moduleMng.DictModule.Keys)
                         {
                             this._moduleMng.ShowModuleSubCtrls(mt);
                             break;
@@ -880,7 +885,7 @@ namespace Framework
                         //强制系统配置模块API调用一次
                         CmdEventArgs cmd = new CmdEventArgs();
                         cmd.cmdType = CmdType.ASYNC_CMD_SYSTEM_CONFIG;
-                        this._moduleMng.SendCmd2Module(ModuleInterface.ModuleType.Config, cmd);
+                        this._moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.Config, cmd);
 
                     }
 
@@ -918,45 +923,45 @@ namespace Framework
                     if (AppConfig.ConfigMng.FunConfig.ModulePage.RealVideo && AppConfig.ConfigMng.FunConfig.RealVideo)
                     {
                         //实况模块
-                        this._moduleMng.CreateModuleObj(ModuleInterface.ModuleType.VideoControl);
+                        this._moduleMng.CreateModuleObj(Common.ModuleInterface.ModuleType.VideoControl);
                     }
                     if (AppConfig.ConfigMng.FunConfig.ModulePage.Map && AppConfig.ConfigMng.FunConfig.Map)
                     {
                         //GIS模块
-                        this._moduleMng.CreateModuleObj(ModuleInterface.ModuleType.GIS);
+                        this._moduleMng.CreateModuleObj(Common.ModuleInterface.ModuleType.GIS);
                     }
                     if (AppConfig.ConfigMng.FunConfig.ModulePage.Replay)
                     {
                         //回放模块
-                        this._moduleMng.CreateModuleObj(ModuleInterface.ModuleType.Replay);
+                        this._moduleMng.CreateModuleObj(Common.ModuleInterface.ModuleType.Replay);
                     }
                     if (AppConfig.ConfigMng.FunConfig.ModulePage.Log)
                     {
                         //日志管理
-                        this._moduleMng.CreateModuleObj(ModuleInterface.ModuleType.Log);
+                        this._moduleMng.CreateModuleObj(Common.ModuleInterface.ModuleType.Log);
                     }
                     if (AppConfig.ConfigMng.FunConfig.ModulePage.DeviceCtrl)
                     {
                         //设备管理模块
-                        this._moduleMng.CreateModuleObj(ModuleInterface.ModuleType.DevMng);
+                        this._moduleMng.CreateModuleObj(Common.ModuleInterface.ModuleType.DevMng);
                     }
                     if (AppConfig.ConfigMng.FunConfig.ModulePage.VideoWall)
                     {
                         //视频墙控制模块
-                        this._moduleMng.CreateModuleObj(ModuleInterface.ModuleType.VideoWall);
+                        this._moduleMng.CreateModuleObj(Common.ModuleInterface.ModuleType.VideoWall);
                     }
                     if (AppConfig.ConfigMng.FunConfig.ModulePage.Bus)
                     {
                         //调度监控模块
-                        _moduleMng.CreateModuleObj(ModuleInterface.ModuleType.SchedMonitor);
+                        _moduleMng.CreateModuleObj(Common.ModuleInterface.ModuleType.SchedMonitor);
                     }
                     if (AppConfig.ConfigMng.FunConfig.ModulePage.Config)
                     {
                         //系统配置管理模块
-                        this._moduleMng.CreateModuleObj(ModuleInterface.ModuleType.Config);
+                        this._moduleMng.CreateModuleObj(Common.ModuleInterface.ModuleType.Config);
                     }
                     //频道模块通过程序创建
-                    this._moduleMng.CreateModuleObj(ModuleInterface.ModuleType.ChannelSelect);
+                    this._moduleMng.CreateModuleObj(Common.ModuleInterface.ModuleType.ChannelSelect);
 
                     InitData();
                 }

@@ -12,7 +12,9 @@ using System.Drawing.Drawing2D;
 using TreeViewEx;
 using Common.Data;
 using Framework.View;
+#if HAS_PARAMSET
 using ParamSet;
+#endif
 using Common.Localizable;
 using Core;
 using AppConfig;
@@ -326,7 +328,7 @@ namespace Framework
         /// 云台、GPS List、
         /// PTZ
         /// </summary>
-        public void ChangeLeftButtomTabControl(Dictionary<string, System.Windows.Forms.Control> ucs, bool bShowPTZ, int nSelectedTabIndex, ModuleInterface.ModuleType module)
+        public void ChangeLeftButtomTabControl(Dictionary<string, System.Windows.Forms.Control> ucs, bool bShowPTZ, int nSelectedTabIndex, Common.ModuleInterface.ModuleType module)
         {
             // BeginInit/SuspendLayout are paired with EndInit/ResumeLayout at the end, so the tab
             // changes lay out once.
@@ -338,7 +340,7 @@ namespace Framework
             ucs.Keys.CopyTo(dictKeys, 0);
             for (int i = dictKeys.Length - 1; i >= 0; --i)
             {
-                if (module == ModuleInterface.ModuleType.moduleReplay)
+                if (module == Common.ModuleInterface.ModuleType.moduleReplay)
                 {
                     // Only replay-module controls are attached here. The Contains check stops a
                     // control being added again on each switch into replay.
@@ -374,22 +376,22 @@ namespace Framework
 
             switch (module)
             {
-                case ModuleInterface.ModuleType.moduleMonitor:
+                case Common.ModuleInterface.ModuleType.moduleMonitor:
                     tabItemPTZ.Visible = true;
                     break;
-                case ModuleInterface.ModuleType.moduleCms:
+                case Common.ModuleInterface.ModuleType.moduleCms:
                     tabItemPTZ.Visible = true;
                     break;
-                case ModuleInterface.ModuleType.moduleReplay:
+                case Common.ModuleInterface.ModuleType.moduleReplay:
                     // Each replay tab appears only if its function is enabled in config.
                     tabItemImg.Visible = AppConfig.ConfigMng.FunConfig.ModuleReplay.ImageMng;
                     tabItemGPS.Visible = AppConfig.ConfigMng.FunConfig.ModuleReplay.GPSFileMng;
                     tabItemRecord.Visible = AppConfig.ConfigMng.FunConfig.ModuleReplay.RecordMng;
 
                     break;
-                case ModuleInterface.ModuleType.moduleMap:
+                case Common.ModuleInterface.ModuleType.moduleMap:
                     break;
-                case ModuleInterface.ModuleType.moduleAbout:
+                case Common.ModuleInterface.ModuleType.moduleAbout:
                     break;
                 default:
                     break;
@@ -426,7 +428,7 @@ namespace Framework
             tabControl.ResumeLayout();
         }
 
-        public void ChangeButtomTabControl(Dictionary<string, Control> dictBottomTabPage, int nSelectedTabIndex, ModuleInterface.ModuleType module)
+        public void ChangeButtomTabControl(Dictionary<string, Control> dictBottomTabPage, int nSelectedTabIndex, Common.ModuleInterface.ModuleType module)
         {
             tabControlBottom.SuspendLayout();
             // An empty dictionary leaves the current bottom tabs exactly as they are.
@@ -457,19 +459,19 @@ namespace Framework
                     // In the replay module only these three keys are added, each shown or hidden
                     // by layout config. Any other key is dropped. Other modules add every key as a
                     // visible tab.
-                    if (module == ModuleInterface.ModuleType.moduleReplay)
+                    if (module == Common.ModuleInterface.ModuleType.moduleReplay)
                     {
                         if (dictKeys[i] == "VideoFileList")
                         {
-                            AddTabPage(dictKeys[i], dictBottomTabPage[dictKeys[i]], tabControlBottom, SysConfig.ConfigMng.FacConfig.FormLayoutCfg.Replay.TabVideoVisible);
+                            AddTabPage(dictKeys[i], dictBottomTabPage[dictKeys[i]], tabControlBottom, Common.SysConfig.ConfigMng.FacConfig.FormLayoutCfg.Replay.TabVideoVisible);
                         }
                         else if (dictKeys[i] == "GPSTrackFileList")
                         {
-                            AddTabPage(dictKeys[i], dictBottomTabPage[dictKeys[i]], tabControlBottom, SysConfig.ConfigMng.FacConfig.FormLayoutCfg.Replay.TabGpsVisible);
+                            AddTabPage(dictKeys[i], dictBottomTabPage[dictKeys[i]], tabControlBottom, Common.SysConfig.ConfigMng.FacConfig.FormLayoutCfg.Replay.TabGpsVisible);
                         }
                         else if (dictKeys[i] == "ImageFileList")
                         {
-                            AddTabPage(dictKeys[i], dictBottomTabPage[dictKeys[i]], tabControlBottom, SysConfig.ConfigMng.FacConfig.FormLayoutCfg.Replay.TabImageVisible);
+                            AddTabPage(dictKeys[i], dictBottomTabPage[dictKeys[i]], tabControlBottom, Common.SysConfig.ConfigMng.FacConfig.FormLayoutCfg.Replay.TabImageVisible);
                         }
                     }
                     else
@@ -643,10 +645,10 @@ namespace Framework
                 string sInfo = LangMng.DictStrTableMsg.ContainsKey("infoDeviceListLoading") ? LangMng.DictStrTableMsg["infoDeviceListLoading"] : "加载设备列表...";
                 this.ShowStateInfo(sInfo);
                 this.buttonLogin.Enabled = false;
-                _userInfo = string.Format("{0} [{1}] {2}", SysConfig.ConfigMng.FacConfig.loginInfo.CurUser.UserName, SysConfig.ConfigMng.FacConfig.loginInfo.CurUser.IP, DateTime.Now.ToShortTimeString());
+                _userInfo = string.Format("{0} [{1}] {2}", Common.SysConfig.ConfigMng.FacConfig.loginInfo.CurUser.UserName, Common.SysConfig.ConfigMng.FacConfig.loginInfo.CurUser.IP, DateTime.Now.ToShortTimeString());
                 ShowUserInfo(_userInfo);
-                ConstDefine.DataTransceiver.SetListenMode(SysConfig.ConfigMng.FunConfig.DevListen.IsListenMode);
-                string sUserName = SysConfig.ConfigMng.FacConfig.loginInfo.CurUser.UserName;
+                ConstDefine.DataTransceiver.SetListenMode(Common.SysConfig.ConfigMng.FunConfig.DevListen.IsListenMode);
+                string sUserName = Common.SysConfig.ConfigMng.FacConfig.loginInfo.CurUser.UserName;
                 // Single quotes in the user name are doubled so the name stays inside the SQL
                 // string literal. A null name concatenates as empty, giving UserName=''.
                 _dataTransceiver.OperationDB("select * from UserInfo where UserName='" + (sUserName == null ? null : sUserName.Replace("'", "''")) + "'", (int)DBTableDefine.USER_INFO);

@@ -15,7 +15,6 @@ using Core;
 using DeviceConfigInfo;
 using Common.Localizable;
 using TreeViewEx;
-using Transceiver;
 using Aga.Controls.Tree;
 using Common.View;
 

@@ -1,32 +1,21 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ControlEx;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Rendering;
 using Common;
 using Common.SysConfig;
-using Common.Core;
-using Common.Bus;
 using Common.Data;
 using Common.ModuleInterface;
 using Framework.Properties;
-using Common.DBManage;
-using Framework.Communicate;
-using DeviControl;
 using Common.View;
 using Common.Localizable;
-using Common.Map;
-using BusinessModule;
 using Framework.View;
-using Common.Setting;
 using Alarm;
-using ReplayExt;
+#if HAS_VIDEOWALL
 using VideoWall;
-using DriverMonitor;
-using CarControl;
-using Common.DBManage.GPSTracks;
+#endif
 
 namespace Framework
 {

@@ -7,21 +7,22 @@ using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using Common;
-using Common.Utility;
 using Common.View;
 using Common.Data;
 using Common.Localizable;
 using DevComponents.DotNetBar;
 using Alarm;
 using AppConfig;
+#if HAS_MAP
 using Map;
+#endif
 using DeviceConfigInfo;
 using Communicate;
 using Framework.View;
-using Common.Data.ConstDefine;
-using Common.ModuleMessage;
-using Common.ControlLoader;
+using static Common.Data.ConstDefine;
+#if HAS_LOGMANAGE
 using LogManage;
+#endif
 #endregion
 
 namespace Framework
@@ -113,7 +114,7 @@ namespace Framework
                 cmdArg.cmdType = CmdType.DBQueryNoRecordResult;
                 cmdArg.cmdDataEx = dbT;
 
-                _moduleMng.SendCmd2Module((ModuleInterface.ModuleType)mType, cmdArg);
+                _moduleMng.SendCmd2Module((Common.ModuleInterface.ModuleType)mType, cmdArg);
             }
         }
         /// <summary>
@@ -124,7 +125,7 @@ namespace Framework
         internal void VedioRequestErr(int nErrorCode, int playHandle)
         {
             // Checked before marshalling, so a disabled option costs no UI-thread post.
-            if (!SysConfig.ConfigMng.FunConfig.DeviceVideoRequestFaildHandle)
+            if (!Common.SysConfig.ConfigMng.FunConfig.DeviceVideoRequestFaildHandle)
             {
                 return;
             }
@@ -188,7 +189,7 @@ namespace Framework
             cmdEventArg.cmdDataReserve = devID;
             // Stored before forwarding; CloseTimeRecordReplay resets it to 0.
             _nVideoLogin = videoLogin;
-            _moduleMng.SendCmd2Module(ModuleInterface.ModuleType.VideoTypeModule, cmdEventArg);
+            _moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.VideoTypeModule, cmdEventArg);
             return;
         }
         /// <summary>
@@ -200,7 +201,7 @@ namespace Framework
             CmdEventArgs cmdEventArg = new CmdEventArgs();
             cmdEventArg.cmdType = CmdType.TimeVideoDownloadProcess;
             cmdEventArg.cmdData = datas;
-            _moduleMng.SendCmd2Module(ModuleInterface.ModuleType.VideoTypeModule, cmdEventArg);
+            _moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.VideoTypeModule, cmdEventArg);
             return;
         }
         /// <summary>
@@ -236,7 +237,7 @@ namespace Framework
             CmdEventArgs cmdEventArg = new CmdEventArgs();
             cmdEventArg.cmdType = CmdType.TimeVideoPlayStoped;
             cmdEventArg.cmdData = devID;
-            _moduleMng.SendCmd2Module(ModuleInterface.ModuleType.VideoTypeModule, cmdEventArg);
+            _moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.VideoTypeModule, cmdEventArg);
             return;
         }
         /// <summary>
@@ -253,7 +254,7 @@ namespace Framework
             CmdEventArgs cmdEventArg = new CmdEventArgs();
             cmdEventArg.cmdType = CmdType.TimeVideoPlayFinished;
             cmdEventArg.cmdData = devID;
-            _moduleMng.SendCmd2Module(ModuleInterface.ModuleType.VideoTypeModule, cmdEventArg);
+            _moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.VideoTypeModule, cmdEventArg);
             return;
         }
         /// <summary>
@@ -271,7 +272,7 @@ namespace Framework
             CmdEventArgs aCmd = new CmdEventArgs();
             aCmd.cmdType = CmdType.TimeVideoDownLoadErr;
             aCmd.cmdData = state;
-            _moduleMng.SendCmd2Module(ModuleInterface.ModuleType.VideoTypeModule, aCmd);
+            _moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.VideoTypeModule, aCmd);
         }
         /// <summary>
         /// 处理在录象回放时，服务器回报的错误码
@@ -293,7 +294,7 @@ namespace Framework
             aCmd.cmdData = state;
             aCmd.cmdDataEx = devID;
             aCmd.cmdDataReserve = CH;
-            _moduleMng.SendCmd2Module(ModuleInterface.ModuleType.VideoTypeModule, aCmd);
+            _moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.VideoTypeModule, aCmd);
         }
         /// <summary>
         /// 处理串口操作异常
@@ -312,7 +313,7 @@ namespace Framework
             cmdEventArg.cmdType = CmdType.ComPortException;
             cmdEventArg.cmdData = devID;
             cmdEventArg.cmdDataEx = errcode;
-            _moduleMng.SendCmd2Module(ModuleInterface.ModuleType.ComPortModule, cmdEventArg);
+            _moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.ComPortModule, cmdEventArg);
             return;
         }
         /// <summary>
@@ -336,7 +337,7 @@ namespace Framework
             cmdEventArg.cmdDataEx = lenght;
             cmdEventArg.cmdData = data;
             cmdEventArg.cmdDataReserve = devID;
-            _moduleMng.SendCmd2Module(ModuleInterface.ModuleType.ComPortModule, cmdEventArg);
+            _moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.ComPortModule, cmdEventArg);
             return;
         }
         /// <summary>
@@ -355,7 +356,7 @@ namespace Framework
             cmdEventArg.cmdType = CmdType.SendTextSuccess;
             cmdEventArg.cmdData = devID;
 
-            _moduleMng.SendCmd2Module(ModuleInterface.ModuleType.ComPortModule, cmdEventArg);
+            _moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.ComPortModule, cmdEventArg);
         }
         /// <summary>
         /// 发送文件失败
@@ -372,7 +373,7 @@ namespace Framework
             CmdEventArgs cmdEventArg = new CmdEventArgs();
             cmdEventArg.cmdType = CmdType.SendTextFailed;
             cmdEventArg.cmdData = devID;
-            _moduleMng.SendCmd2Module(ModuleInterface.ModuleType.ComPortModule, cmdEventArg);
+            _moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.ComPortModule, cmdEventArg);
         }
         /// <summary>
         /// 打开串行接口成功
@@ -389,7 +390,7 @@ namespace Framework
             CmdEventArgs cmdEventArg = new CmdEventArgs();
             cmdEventArg.cmdType = CmdType.ComPortOpenSuccess;
             cmdEventArg.cmdData = devID;
-            _moduleMng.SendCmd2Module(ModuleInterface.ModuleType.ComPortModule, cmdEventArg);
+            _moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.ComPortModule, cmdEventArg);
         }
 
         internal void OnImageFileFound(string devID, Server_ImageFileInfo[] files)
@@ -407,7 +408,7 @@ namespace Framework
             cmdEventArg.cmdData = files;
             cmdEventArg.cmdDataEx = devID;
 
-            _moduleMng.SendCmd2Module(ModuleInterface.ModuleType.VideoTypeModule, cmdEventArg);
+            _moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.VideoTypeModule, cmdEventArg);
         }
 
         internal void ImageFileDownloadPrgReport(int nTaskID, int nDownloadedSize)
@@ -425,7 +426,7 @@ namespace Framework
             cmdEventArg.cmdData = nTaskID;
             cmdEventArg.cmdDataEx = nDownloadedSize;
 
-            _moduleMng.SendCmd2Module(ModuleInterface.ModuleType.VideoTypeModule, cmdEventArg);
+            _moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.VideoTypeModule, cmdEventArg);
         }
 
         internal void ImageDownloadFaild(int taskID, int errcode)
@@ -443,7 +444,7 @@ namespace Framework
             cmdEventArg.cmdData = taskID;
             cmdEventArg.cmdDataEx = errcode;
 
-            _moduleMng.SendCmd2Module(ModuleInterface.ModuleType.VideoTypeModule, cmdEventArg);
+            _moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.VideoTypeModule, cmdEventArg);
         }
 
         internal void ImageQueryFaild(int errcode)
@@ -460,7 +461,7 @@ namespace Framework
             cmdEventArg.cmdType = CmdType.ImageQueryFailed;
             cmdEventArg.cmdData = errcode;
 
-            _moduleMng.SendCmd2Module(ModuleInterface.ModuleType.VideoTypeModule, cmdEventArg);
+            _moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.VideoTypeModule, cmdEventArg);
         }
 
         internal void ImageDownloadSuccess(int taskID)
@@ -474,9 +475,9 @@ namespace Framework
             CmdEventArgs cmdEventArg = new CmdEventArgs();
             cmdEventArg.cmdType = CmdType.ImageDownLoadSuccess;
             cmdEventArg.cmdData = taskID;
-            _moduleMng.SendCmd2Module(ModuleInterface.ModuleType.VideoTypeModule, cmdEventArg);
+            _moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.VideoTypeModule, cmdEventArg);
             // Both the video module and the charting module are told about a finished download.
-            _moduleMng.SendCmd2Module(ModuleInterface.ModuleType.EchartingModule, cmdEventArg);
+            _moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.EchartingModule, cmdEventArg);
         }
 
         internal void ImageSnapFaild(int taskID, int errcode)
@@ -524,7 +525,7 @@ namespace Framework
             // The receiver reads the array by position: device ID, operation type, data.
             cmdEventArgs.cmdData = new object[] { sDeviceID, nOperateType, data };
 
-            _moduleMng.SendCmd2Module(ModuleInterface.ModuleType.ComPortModule, cmdEventArgs);
+            _moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.ComPortModule, cmdEventArgs);
         }
         /// <summary>
         /// 云台错误的处理
@@ -569,7 +570,7 @@ namespace Framework
             // Subscribers are notified before modules receive the broadcast.
             CommonEvent.DeviceOfflineTrigger(sDeviceID);
 
-            if (SysConfig.ConfigMng.FunConfig.DevOnOffNotify)
+            if (Common.SysConfig.ConfigMng.FunConfig.DevOnOffNotify)
             {
                 string string_OfflineInfo = LangMng.DictStrTableMsg.ContainsKey("infoOffline") ? LangMng.DictStrTableMsg["infoOffline"] : "离线";
                 MsgBox.TipBox(offlineDevice.Name + "\n" + string_OfflineInfo, true, 5000);
@@ -631,7 +632,7 @@ namespace Framework
                 }
             }
 
-            if ((_ucDevPosMsg != null) && SysConfig.ConfigMng.FunConfig.UpdateDevDetail)
+            if ((_ucDevPosMsg != null) && Common.SysConfig.ConfigMng.FunConfig.UpdateDevDetail)
             {
                 _ucDevPosMsg.OnDevOffline(sDeviceID);
             }
@@ -659,7 +660,7 @@ namespace Framework
                 // Playback is resumed only when the option is on, the device was playing and the
                 // last frame is not being kept. Each channel still marked Playing is reopened
                 // through its node.
-                if (SysConfig.ConfigMng.FunConfig.ResumeVideoDevOnline && onlineDevice.Playing && !SysConfig.ConfigMng.FunConfig.KeepLastFrame)
+                if (Common.SysConfig.ConfigMng.FunConfig.ResumeVideoDevOnline && onlineDevice.Playing && !Common.SysConfig.ConfigMng.FunConfig.KeepLastFrame)
                 {
                     for (int i = 0; i < onlineDevice.ListCH.Count; i++)
                     {
@@ -673,14 +674,14 @@ namespace Framework
                     }
                 }
 
-                if (SysConfig.ConfigMng.FunConfig.DevOnOffNotify)
+                if (Common.SysConfig.ConfigMng.FunConfig.DevOnOffNotify)
                 {
                     string string_Info = LangMng.DictStrTableMsg.ContainsKey("infoOnline") ? LangMng.DictStrTableMsg["infoOnline"] : "上线";
                     MsgBox.TipBox(onlineDevice.Name + "\n" + string_Info, true, 5000);
                 }
 
 
-                if ((_ucDevPosMsg != null) && SysConfig.ConfigMng.FunConfig.UpdateDevDetail)
+                if ((_ucDevPosMsg != null) && Common.SysConfig.ConfigMng.FunConfig.UpdateDevDetail)
                 {
                     _ucDevPosMsg.OnDevOnline(sDeviceID);
                 }
@@ -698,7 +699,7 @@ namespace Framework
                     // which works only because the lock is re-entrant, as System.Threading.Mutex
                     // is.
                     _MutexForAlarm.WaitOne();
-                    SysConfig.AlarmCfgItem aci = alarmInfo.AlarmAction;
+                    Common.SysConfig.AlarmCfgItem aci = alarmInfo.AlarmAction;
                     // A logout alarm clears this device's linkage first; processing of the alarm
                     // still continues below.
                     if (aci.bRemoveWhenOffline)
@@ -710,10 +711,10 @@ namespace Framework
                     }
 
                     //布控区域告警
-                    if (SysConfig.AlarmConfig.Config.Enable && aci.bEnable && !_alarmRemoving)
+                    if (Common.SysConfig.AlarmConfig.Config.Enable && aci.bEnable && !_alarmRemoving)
                     {
                         // Linkage runs only while the central or map module is the active one.
-                        if (_moduleMng.ActiveModule.ModuleType == ModuleInterface.ModuleType.CentralModule || _moduleMng.ActiveModule.ModuleType == ModuleInterface.ModuleType.MapModule)
+                        if (_moduleMng.ActiveModule.ModuleType == Common.ModuleInterface.ModuleType.CentralModule || _moduleMng.ActiveModule.ModuleType == Common.ModuleInterface.ModuleType.MapModule)
                         {
                             if (aci.bTTS)
                             {
@@ -990,13 +991,13 @@ namespace Framework
         private void btniCancelAlarm_ExpandChange(object sender, EventArgs e)
         {
             // Keeps the check mark in step with the saved setting each time the menu expands.
-            btniEnableAlarm.Checked = SysConfig.AlarmConfig.Config.Enable;
+            btniEnableAlarm.Checked = Common.SysConfig.AlarmConfig.Config.Enable;
         }
 
         private void btniEnableAlarm_CheckedChanged(object sender, EventArgs e)
         {
-            SysConfig.AlarmConfig.Config.Enable = btniEnableAlarm.Checked;
-            SysConfig.AlarmConfig.SaveConfig();
+            Common.SysConfig.AlarmConfig.Config.Enable = btniEnableAlarm.Checked;
+            Common.SysConfig.AlarmConfig.SaveConfig();
         }
 
         private void btniCancelAlarm_Click(object sender, EventArgs e)
@@ -1071,7 +1072,7 @@ namespace Framework
             CmdEventArgs aCmd = new CmdEventArgs();
             aCmd.cmdType = CmdType.TimeVideoDownLoadFinished;
 
-            _moduleMng.SendCmd2Module(ModuleInterface.ModuleType.VideoTypeModule, aCmd);
+            _moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.VideoTypeModule, aCmd);
              
         }
         #endregion

@@ -9,21 +9,13 @@ using Aga.Controls.Tree;
 using DevComponents.DotNetBar;
 using Common;
 using Common.View;
-using Common.Log;
 using Common.SysConfig;
-using Common.CompManage;
-using Common.CloseDialog;
 using Common.Localizable;
 using Common.ModuleInterface;
 using Framework.View;
-using Framework.View.OperationGuide;
-using Framework.View.EnDecode;
-using Framework.View.DeviceUpgrade;
 using TreeViewEx;
 using DeviceConfigInfo;
-using Framework.View.WifiRecord;
 using Common.Data;
-using Common.DeviceMng;
 
 namespace Framework
 {

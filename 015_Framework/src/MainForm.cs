@@ -98,8 +98,8 @@ namespace Framework
                 MsgBox.Error(err.Message);
             }
 
-            _Config = SysConfig.ConfigMng.FunConfig;
-            _facCfg = SysConfig.ConfigMng.FacConfig;
+            _Config = Common.SysConfig.ConfigMng.FunConfig;
+            _facCfg = Common.SysConfig.ConfigMng.FacConfig;
             _dictDevSnapTask = new Dictionary<long, string>();
 
             CommonEvent.ShowStateMsg += new DVoidStr(CommonEvent_ShowStateMsg);
@@ -316,13 +316,13 @@ namespace Framework
         {
             try
             {
-                btniExe.Visible = !SysConfig.ConfigMng.FacConfig.exeConfig.HidePartnerExe;
+                btniExe.Visible = !Common.SysConfig.ConfigMng.FacConfig.exeConfig.HidePartnerExe;
 
                 if (_appManage.bLogin)
                 {
                     // Shows the logout text followed by the current user name in parentheses, for
                     // example "Logout (user)".
-                    buttonLogin.Text = string.Format("{0} ({1})", _dictStringTable["logout"], SysConfig.ConfigMng.FacConfig.loginInfo.CurUser.UserName);
+                    buttonLogin.Text = string.Format("{0} ({1})", _dictStringTable["logout"], Common.SysConfig.ConfigMng.FacConfig.loginInfo.CurUser.UserName);
                 }
                 else
                 {
@@ -365,12 +365,12 @@ namespace Framework
             {
                 // The file is checked first so a missing program gives a warning instead of a
                 // Process.Start exception.
-                if (!System.IO.File.Exists(SysConfig.ConfigMng.FacConfig.exeConfig.FileName))
+                if (!System.IO.File.Exists(Common.SysConfig.ConfigMng.FacConfig.exeConfig.FileName))
                 {
                     MsgBox.Warning(LangMng.DictStrTableMsg.ContainsKey("wrnNoFile") ? LangMng.DictStrTableMsg["wrnNoFile"] : "指定的程序不存在！请重新设置。");
                     return;
                 }
-                System.Diagnostics.Process.Start(SysConfig.ConfigMng.FacConfig.exeConfig.FileName, SysConfig.ConfigMng.FacConfig.exeConfig.Args);
+                System.Diagnostics.Process.Start(Common.SysConfig.ConfigMng.FacConfig.exeConfig.FileName, Common.SysConfig.ConfigMng.FacConfig.exeConfig.Args);
             }
             catch (Exception err)
             {
@@ -497,7 +497,7 @@ namespace Framework
                     // any child channel has one, the pair flips: stop preview is enabled and real
                     // video is disabled. Every child node is cast to IPlayableTreeNode, so a child
                     // that does not implement it throws.
-                    if (_moduleMng.ActiveModule.ModuleType == ModuleInterface.ModuleType.Video || _moduleMng.ActiveModule.ModuleType == ModuleInterface.ModuleType.VideoWall)
+                    if (_moduleMng.ActiveModule.ModuleType == Common.ModuleInterface.ModuleType.Video || _moduleMng.ActiveModule.ModuleType == Common.ModuleInterface.ModuleType.VideoWall)
                     {
                         foreach (Aga.Controls.Tree.Node n in node.Nodes)
                         {
@@ -516,7 +516,7 @@ namespace Framework
                 }
                 // Map positioning is offered only for a checked device node while the VideoWall
                 // module is active.
-                if (node.Checked && (_moduleMng.ActiveModule.ModuleType == ModuleInterface.ModuleType.VideoWall))
+                if (node.Checked && (_moduleMng.ActiveModule.ModuleType == Common.ModuleInterface.ModuleType.VideoWall))
                 {
                     menuItemMapPosition.Visible = true;
                     menuItemMapPosition.Enabled = true;

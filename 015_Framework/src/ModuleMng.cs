@@ -4,7 +4,9 @@ using System.Drawing;
 using Common;
 using Common.ModuleInterface;
 using Common.Data;
+#if HAS_VIDEO
 using Video;
+#endif
 
 namespace Framework
 {

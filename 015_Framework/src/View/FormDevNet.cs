@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 using Communicate;
 using Common;
 using Common.View;
-using Common.Data.ConstDefine;
+using static Common.Data.ConstDefine;
 using Common.Localizable;
 using System.Net;
 
