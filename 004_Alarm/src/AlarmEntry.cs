@@ -15,7 +15,7 @@ namespace Alarm
             : base(dataTCver)
         {
             _sModuleName = "ModuleAlarm";
-            _moduleType = ModuleType.Alarm;
+            _moduleType = ModuleType.mtAlarmMng;
 
             this.HaveInterface = false;
 

@@ -201,11 +201,7 @@ namespace Alarm
                 switch (iAlarmType)
                 {
                     // These types are never offered as filter choices.
-                    case AlarmType.NULL:
-                    case AlarmType.RELATE_SEC:
-                    case AlarmType.RELATE_THD:
-                    case AlarmType.RELATE_TRD:
-                    case AlarmType.FIFTH:
+                    case AlarmType.AlarmType_Invalid:
                         continue;
                     default:
                         break;

@@ -56,208 +56,205 @@ namespace Alarm
             // Boxes are laid out in enum declaration order.
             foreach (AlarmType item in Enum.GetValues(typeof(AlarmType)))
             {
-                // None and VideoStotage are never offered, whatever the feature settings say.
-                if (item == AlarmType.None)
-                    continue;
-
-                if (item == AlarmType.VideoStotage)
+                // Invalid is never offered, whatever the feature settings say.
+                if (item == AlarmType.AlarmType_Invalid)
                     continue;
 
                 // Each remaining type gets a box only when its switch in FunConfig.AlarmType is
                 // on. An AlarmType value with no check in this list is always shown.
-                if (item == AlarmType.AccFire && !AppConfig.ConfigMng.FunConfig.AlarmType.AccFire)
+                if (item == AlarmType.AlarmType_Acc_Fire && !AppConfig.ConfigMng.FunConfig.AlarmType.AccFire)
                     continue;
 
-                if (item == AlarmType.AccShutDown && !AppConfig.ConfigMng.FunConfig.AlarmType.AccShutDown)
+                if (item == AlarmType.AlarmType_Acc_ShutDown && !AppConfig.ConfigMng.FunConfig.AlarmType.AccShutDown)
                     continue;
 
-                if (item == AlarmType.BackDoorClose && !AppConfig.ConfigMng.FunConfig.AlarmType.BackDoorClose)
+                if (item == AlarmType.AlarmType_BackDoor_Close && !AppConfig.ConfigMng.FunConfig.AlarmType.BackDoorClose)
                     continue;
 
-                if (item == AlarmType.BackDoorOpen && !AppConfig.ConfigMng.FunConfig.AlarmType.BackDoorOpen)
+                if (item == AlarmType.AlarmType_BackDoor_Open && !AppConfig.ConfigMng.FunConfig.AlarmType.BackDoorOpen)
                     continue;
 
-                if (item == AlarmType.BounderOut && !AppConfig.ConfigMng.FunConfig.AlarmType.BounderOut)
+                if (item == AlarmType.AlarmType_Bounder_OutOfRange && !AppConfig.ConfigMng.FunConfig.AlarmType.BounderOut)
                     continue;
 
-                if (item == AlarmType.BounderOutCancel && !AppConfig.ConfigMng.FunConfig.AlarmType.BounderOutCancel)
+                if (item == AlarmType.AlarmType_Bounder_Reset && !AppConfig.ConfigMng.FunConfig.AlarmType.BounderOutCancel)
                     continue;
 
-                if (item == AlarmType.BoxDoorAlarm && !AppConfig.ConfigMng.FunConfig.AlarmType.BoxDoorAlarm)
+                if (item == AlarmType.AlarmType_BoxDoorAlarm && !AppConfig.ConfigMng.FunConfig.AlarmType.BoxDoorAlarm)
                     continue;
 
-                if (item == AlarmType.DeviceOffline && !AppConfig.ConfigMng.FunConfig.AlarmType.DeviceOffline)
+                if (item == AlarmType.AlarmType_Device_offLink && !AppConfig.ConfigMng.FunConfig.AlarmType.DeviceOffline)
                     continue;
 
-                if (item == AlarmType.DeviceOnline && !AppConfig.ConfigMng.FunConfig.AlarmType.DeviceOnline)
+                if (item == AlarmType.AlarmType_Device_Link && !AppConfig.ConfigMng.FunConfig.AlarmType.DeviceOnline)
                     continue;
 
-                if (item == AlarmType.DoorOperationInvalid && !AppConfig.ConfigMng.FunConfig.AlarmType.DoorOperationInvalid)
+                if (item == AlarmType.AlarmType_InvalidDoor_OpenClose && !AppConfig.ConfigMng.FunConfig.AlarmType.DoorOperationInvalid)
                     continue;
 
-                if (item == AlarmType.DriveTired && !AppConfig.ConfigMng.FunConfig.AlarmType.DriveTired)
+                if (item == AlarmType.AlarmType_FatigueDriver && !AppConfig.ConfigMng.FunConfig.AlarmType.DriveTired)
                     continue;
 
-                if (item == AlarmType.DriveTiredCancel && !AppConfig.ConfigMng.FunConfig.AlarmType.DriveTiredCancel)
+                if (item == AlarmType.AlarmType_FatigueDriver_Reset && !AppConfig.ConfigMng.FunConfig.AlarmType.DriveTiredCancel)
                     continue;
 
-                if (item == AlarmType.DriveWithDoorOpened && !AppConfig.ConfigMng.FunConfig.AlarmType.DriveWithDoorOpened)
+                if (item == AlarmType.AlarmType_OpenDoorAndRun && !AppConfig.ConfigMng.FunConfig.AlarmType.DriveWithDoorOpened)
                     continue;
 
-                if (item == AlarmType.ELockClose && !AppConfig.ConfigMng.FunConfig.AlarmType.ELockClose)
+                if (item == AlarmType.AlarmType_ElectronicLockClose && !AppConfig.ConfigMng.FunConfig.AlarmType.ELockClose)
                     continue;
 
-                if (item == AlarmType.ELockExp && !AppConfig.ConfigMng.FunConfig.AlarmType.ELockExp)
+                if (item == AlarmType.AlarmType_ElectronicLockException && !AppConfig.ConfigMng.FunConfig.AlarmType.ELockExp)
                     continue;
 
-                if (item == AlarmType.ELockOpen && !AppConfig.ConfigMng.FunConfig.AlarmType.ELockOpen)
+                if (item == AlarmType.AlarmType_ElectronicLockOpen && !AppConfig.ConfigMng.FunConfig.AlarmType.ELockOpen)
                     continue;
 
-                if (item == AlarmType.FrontDoorClose && !AppConfig.ConfigMng.FunConfig.AlarmType.FrontDoorClose)
+                if (item == AlarmType.AlarmType_FrontDoor_Close && !AppConfig.ConfigMng.FunConfig.AlarmType.FrontDoorClose)
                     continue;
 
-                if (item == AlarmType.FrontDoorOpen && !AppConfig.ConfigMng.FunConfig.AlarmType.FrontDoorOpen)
+                if (item == AlarmType.AlarmType_FrontDoor_Open && !AppConfig.ConfigMng.FunConfig.AlarmType.FrontDoorOpen)
                     continue;
 
-                if (item == AlarmType.GDSpeedIn && !AppConfig.ConfigMng.FunConfig.AlarmType.GDSpeedIn)
+                if (item == AlarmType.AlarmType_GDSpeedIn && !AppConfig.ConfigMng.FunConfig.AlarmType.GDSpeedIn)
                     continue;
 
-                if (item == AlarmType.GDSpeedInCancel && !AppConfig.ConfigMng.FunConfig.AlarmType.GDSpeedInCancel)
+                if (item == AlarmType.AlarmType_GDSpeedInMove && !AppConfig.ConfigMng.FunConfig.AlarmType.GDSpeedInCancel)
                     continue;
 
-                if (item == AlarmType.GDSpeedOut && !AppConfig.ConfigMng.FunConfig.AlarmType.GDSpeedOut)
+                if (item == AlarmType.AlarmType_GDSpeedOut && !AppConfig.ConfigMng.FunConfig.AlarmType.GDSpeedOut)
                     continue;
 
-                if (item == AlarmType.GDSpeedOutCancel && !AppConfig.ConfigMng.FunConfig.AlarmType.GDSpeedOutCancel)
+                if (item == AlarmType.AlarmType_GDSpeedOutMove && !AppConfig.ConfigMng.FunConfig.AlarmType.GDSpeedOutCancel)
                     continue;
 
-                if (item == AlarmType.GPSModeError && !AppConfig.ConfigMng.FunConfig.AlarmType.GPSModeError)
+                if (item == AlarmType.AlarmType_GPSModeError && !AppConfig.ConfigMng.FunConfig.AlarmType.GPSModeError)
                     continue;
 
-                if (item == AlarmType.GPSStoreNoDisk && !AppConfig.ConfigMng.FunConfig.AlarmType.GPSStoreNoDisk)
+                if (item == AlarmType.AlarmType_GPSStore_NoDisk && !AppConfig.ConfigMng.FunConfig.AlarmType.GPSStoreNoDisk)
                     continue;
 
-                if (item == AlarmType.GPSStoreStopSave && !AppConfig.ConfigMng.FunConfig.AlarmType.GPSStoreStopSave)
+                if (item == AlarmType.AlarmType_GPSStore_StopSave && !AppConfig.ConfigMng.FunConfig.AlarmType.GPSStoreStopSave)
                     continue;
 
-                if (item == AlarmType.GSensor && !AppConfig.ConfigMng.FunConfig.AlarmType.GSensor)
+                if (item == AlarmType.AlarmType_GSensor && !AppConfig.ConfigMng.FunConfig.AlarmType.GSensor)
                     continue;
 
-                if (item == AlarmType.GSSpeedIn && !AppConfig.ConfigMng.FunConfig.AlarmType.GSSpeedIn)
+                if (item == AlarmType.AlarmType_GSSpeedIn && !AppConfig.ConfigMng.FunConfig.AlarmType.GSSpeedIn)
                     continue;
 
-                if (item == AlarmType.GSSpeedInCancel && !AppConfig.ConfigMng.FunConfig.AlarmType.GSSpeedInCancel)
+                if (item == AlarmType.AlarmType_GSSpeedInMove && !AppConfig.ConfigMng.FunConfig.AlarmType.GSSpeedInCancel)
                     continue;
 
-                if (item == AlarmType.GSSpeedOut && !AppConfig.ConfigMng.FunConfig.AlarmType.GSSpeedOut)
+                if (item == AlarmType.AlarmType_GSSpeedOut && !AppConfig.ConfigMng.FunConfig.AlarmType.GSSpeedOut)
                     continue;
 
-                if (item == AlarmType.GSSpeedOutCancel && !AppConfig.ConfigMng.FunConfig.AlarmType.GSSpeedOutCancel)
+                if (item == AlarmType.AlarmType_GSSpeedOutMove && !AppConfig.ConfigMng.FunConfig.AlarmType.GSSpeedOutCancel)
                     continue;
 
-                if (item == AlarmType.IllegalParking && !AppConfig.ConfigMng.FunConfig.AlarmType.IllegalParking)
+                if (item == AlarmType.AlarmType_IllegalParking && !AppConfig.ConfigMng.FunConfig.AlarmType.IllegalParking)
                     continue;
 
-                if (item == AlarmType.IllegalParkingCancel && !AppConfig.ConfigMng.FunConfig.AlarmType.IllegalParkingCancel)
+                if (item == AlarmType.AlarmType_IllegalParkingMove && !AppConfig.ConfigMng.FunConfig.AlarmType.IllegalParkingCancel)
                     continue;
 
-                if (item == AlarmType.Input1 && !AppConfig.ConfigMng.FunConfig.AlarmType.Input1)
+                if (item == AlarmType.AlarmType_Input1 && !AppConfig.ConfigMng.FunConfig.AlarmType.Input1)
                     continue;
 
-                if (item == AlarmType.Input2 && !AppConfig.ConfigMng.FunConfig.AlarmType.Input2)
+                if (item == AlarmType.AlarmType_Input2 && !AppConfig.ConfigMng.FunConfig.AlarmType.Input2)
                     continue;
 
-                if (item == AlarmType.Input3 && !AppConfig.ConfigMng.FunConfig.AlarmType.Input3)
+                if (item == AlarmType.AlarmType_Input3 && !AppConfig.ConfigMng.FunConfig.AlarmType.Input3)
                     continue;
 
-                if (item == AlarmType.Input4 && !AppConfig.ConfigMng.FunConfig.AlarmType.Input4)
+                if (item == AlarmType.AlarmType_Input4 && !AppConfig.ConfigMng.FunConfig.AlarmType.Input4)
                     continue;
 
-                if (item == AlarmType.Input5 && !AppConfig.ConfigMng.FunConfig.AlarmType.Input5)
+                if (item == AlarmType.AlarmType_Input5 && !AppConfig.ConfigMng.FunConfig.AlarmType.Input5)
                     continue;
 
-                if (item == AlarmType.Input6 && !AppConfig.ConfigMng.FunConfig.AlarmType.Input6)
+                if (item == AlarmType.AlarmType_Input6 && !AppConfig.ConfigMng.FunConfig.AlarmType.Input6)
                     continue;
 
-                if (item == AlarmType.Input7 && !AppConfig.ConfigMng.FunConfig.AlarmType.Input7)
+                if (item == AlarmType.AlarmType_Input7 && !AppConfig.ConfigMng.FunConfig.AlarmType.Input7)
                     continue;
 
-                if (item == AlarmType.Input8 && !AppConfig.ConfigMng.FunConfig.AlarmType.Input8)
+                if (item == AlarmType.AlarmType_Input8 && !AppConfig.ConfigMng.FunConfig.AlarmType.Input8)
                     continue;
 
-                if (item == AlarmType.MiddleDoorClose && !AppConfig.ConfigMng.FunConfig.AlarmType.MiddleDoorClose)
+                if (item == AlarmType.AlarmType_MiddleDoor_Close && !AppConfig.ConfigMng.FunConfig.AlarmType.MiddleDoorClose)
                     continue;
 
-                if (item == AlarmType.MiddleDoorOpen && !AppConfig.ConfigMng.FunConfig.AlarmType.MiddleDoorOpen)
+                if (item == AlarmType.AlarmType_MiddleDoor_Open && !AppConfig.ConfigMng.FunConfig.AlarmType.MiddleDoorOpen)
                     continue;
 
-                if (item == AlarmType.Motion && !AppConfig.ConfigMng.FunConfig.AlarmType.Motion)
+                if (item == AlarmType.AlarmType_Motion && !AppConfig.ConfigMng.FunConfig.AlarmType.Motion)
                     continue;
 
-                if (item == AlarmType.OpenDoorOnWay && !AppConfig.ConfigMng.FunConfig.AlarmType.OpenDoorOnWay)
+                if (item == AlarmType.AlarmType_MidwayOpenDoor && !AppConfig.ConfigMng.FunConfig.AlarmType.OpenDoorOnWay)
                     continue;
 
-                if (item == AlarmType.OutOfLine && !AppConfig.ConfigMng.FunConfig.AlarmType.OutOfLine)
+                if (item == AlarmType.AlarmType_DepartureLine && !AppConfig.ConfigMng.FunConfig.AlarmType.OutOfLine)
                     continue;
 
-                if (item == AlarmType.RailwayTempHigh && !AppConfig.ConfigMng.FunConfig.AlarmType.RailwayTempHigh)
+                if (item == AlarmType.AlarmType_RailwayTemperatureHigh && !AppConfig.ConfigMng.FunConfig.AlarmType.RailwayTempHigh)
                     continue;
 
-                if (item == AlarmType.RailwayTempLow && !AppConfig.ConfigMng.FunConfig.AlarmType.RailwayTempLow)
+                if (item == AlarmType.AlarmType_RailwayTemperatureLow && !AppConfig.ConfigMng.FunConfig.AlarmType.RailwayTempLow)
                     continue;
 
-                if (item == AlarmType.ReachStationUnOpenDoor && !AppConfig.ConfigMng.FunConfig.AlarmType.ReachStationUnOpenDoor)
+                if (item == AlarmType.AlarmType_ReachStationUnOpenDoor && !AppConfig.ConfigMng.FunConfig.AlarmType.ReachStationUnOpenDoor)
                     continue;
 
-                if (item == AlarmType.SpeedLow && !AppConfig.ConfigMng.FunConfig.AlarmType.SpeedLow)
+                if (item == AlarmType.AlarmType_SpeedLow && !AppConfig.ConfigMng.FunConfig.AlarmType.SpeedLow)
                     continue;
 
-                if (item == AlarmType.SpeedLowCancel && !AppConfig.ConfigMng.FunConfig.AlarmType.SpeedLowCancel)
+                if (item == AlarmType.AlarmType_SpeedLowMove && !AppConfig.ConfigMng.FunConfig.AlarmType.SpeedLowCancel)
                     continue;
 
-                if (item == AlarmType.SpeedOut && !AppConfig.ConfigMng.FunConfig.AlarmType.SpeedOut)
+                if (item == AlarmType.AlarmType_SpeedOut && !AppConfig.ConfigMng.FunConfig.AlarmType.SpeedOut)
                     continue;
 
-                if (item == AlarmType.SpeedOutCancel && !AppConfig.ConfigMng.FunConfig.AlarmType.SpeedOutCancel)
+                if (item == AlarmType.AlarmType_SpeedOutMove && !AppConfig.ConfigMng.FunConfig.AlarmType.SpeedOutCancel)
                     continue;
 
-                if (item == AlarmType.StationStayOvertime && !AppConfig.ConfigMng.FunConfig.AlarmType.StationStayOvertime)
+                if (item == AlarmType.AlarmType_DelayAtStop && !AppConfig.ConfigMng.FunConfig.AlarmType.StationStayOvertime)
                     continue;
 
-                if (item == AlarmType.StationUnStop && !AppConfig.ConfigMng.FunConfig.AlarmType.StationUnStop)
+                if (item == AlarmType.AlarmType_UnReachStationStop && !AppConfig.ConfigMng.FunConfig.AlarmType.StationUnStop)
                     continue;
 
-                if (item == AlarmType.StopOvertime && !AppConfig.ConfigMng.FunConfig.AlarmType.StopOvertime)
+                if (item == AlarmType.AlarmType_Stop_OutOfRange && !AppConfig.ConfigMng.FunConfig.AlarmType.StopOvertime)
                     continue;
 
-                if (item == AlarmType.StopOvertimeCancel && !AppConfig.ConfigMng.FunConfig.AlarmType.StopOvertimeCancel)
+                if (item == AlarmType.AlarmType_Stop_Reset && !AppConfig.ConfigMng.FunConfig.AlarmType.StopOvertimeCancel)
                     continue;
 
-                if (item == AlarmType.Storage1 && !AppConfig.ConfigMng.FunConfig.AlarmType.Storage1)
+                if (item == AlarmType.AlarmType_Storage1 && !AppConfig.ConfigMng.FunConfig.AlarmType.Storage1)
                     continue;
 
-                if (item == AlarmType.Storage2 && !AppConfig.ConfigMng.FunConfig.AlarmType.Storage2)
+                if (item == AlarmType.AlarmType_Storage2 && !AppConfig.ConfigMng.FunConfig.AlarmType.Storage2)
                     continue;
 
-                if (item == AlarmType.SystemError && !AppConfig.ConfigMng.FunConfig.AlarmType.SystemError)
+                if (item == AlarmType.AlarmType_Device_SystemError && !AppConfig.ConfigMng.FunConfig.AlarmType.SystemError)
                     continue;
 
-                if (item == AlarmType.UrgentAlarm && !AppConfig.ConfigMng.FunConfig.AlarmType.UrgentAlarm)
+                if (item == AlarmType.AlarmType_UrgentAlarm && !AppConfig.ConfigMng.FunConfig.AlarmType.UrgentAlarm)
                     continue;
 
-                if (item == AlarmType.UrgentBrake && !AppConfig.ConfigMng.FunConfig.AlarmType.UrgentBrake)
+                if (item == AlarmType.AlarmType_UrgentBrake && !AppConfig.ConfigMng.FunConfig.AlarmType.UrgentBrake)
                     continue;
 
-                if (item == AlarmType.UrgentSpeedup && !AppConfig.ConfigMng.FunConfig.AlarmType.UrgentSpeedup)
+                if (item == AlarmType.AlarmType_UrgentSpeedup && !AppConfig.ConfigMng.FunConfig.AlarmType.UrgentSpeedup)
                     continue;
 
-                if (item == AlarmType.VideoLost && !AppConfig.ConfigMng.FunConfig.AlarmType.VideoLost)
+                if (item == AlarmType.AlarmType_VideoLost && !AppConfig.ConfigMng.FunConfig.AlarmType.VideoLost)
                     continue;
 
-                if (item == AlarmType.WIFIEnter && !AppConfig.ConfigMng.FunConfig.AlarmType.WIFIEnter)
+                if (item == AlarmType.AlarmType_Device_WIFI_Enter && !AppConfig.ConfigMng.FunConfig.AlarmType.WIFIEnter)
                     continue;
 
-                if (item == AlarmType.WIFILeave && !AppConfig.ConfigMng.FunConfig.AlarmType.WIFILeave)
+                if (item == AlarmType.AlarmType_Device_WIFI_Leave && !AppConfig.ConfigMng.FunConfig.AlarmType.WIFILeave)
                     continue;
 
                 CheckBoxX chkb = new CheckBoxX();

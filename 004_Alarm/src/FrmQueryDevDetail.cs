@@ -70,16 +70,16 @@ namespace Alarm
             comboItem = new DevComponents.Editors.ComboItem(Common.Localizable.LangMng.DictStrTableMsg["DevStateOnline"]);
             // btnOK_Click unboxes these tags as DeviceState, so every tag in this list must stay
             // of that type.
-            comboItem.Tag = Common.DeviceState.Online;
+            comboItem.Tag = Common.DeviceState.online_normal;
             this.cbState.Items.Add(comboItem);
             comboItem = new DevComponents.Editors.ComboItem(Common.Localizable.LangMng.DictStrTableMsg["DevStateOffline"]);
-            comboItem.Tag = Common.DeviceState.Offline;
+            comboItem.Tag = Common.DeviceState.offline;
             this.cbState.Items.Add(comboItem);
             comboItem = new DevComponents.Editors.ComboItem(Common.Localizable.LangMng.DictStrTableMsg["DevStateOverspeed"]);
-            comboItem.Tag = Common.DeviceState.Speed;
+            comboItem.Tag = Common.DeviceState.online_speedout;
             this.cbState.Items.Add(comboItem);
             comboItem = new DevComponents.Editors.ComboItem(Common.Localizable.LangMng.DictStrTableMsg["DevStateLowspeed"]);
-            comboItem.Tag = Common.DeviceState.LowSpeed;
+            comboItem.Tag = Common.DeviceState.online_lowspeed;
             this.cbState.Items.Add(comboItem);
             this.cbState.SelectedIndex = 0;
             this.cbState.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -107,8 +107,8 @@ namespace Alarm
         {
             this.Condition = new QueryCfg();
             this.Condition.DevGroupID = ((DevComponents.Editors.ComboItem)this.cbDevGrp.SelectedItem).Tag.ToString();
-            // An unchecked state box gives DeviceState.None, meaning no state filter.
-            this.Condition.DevState = (this.chkbState.Checked ? ((Common.DeviceState)((DevComponents.Editors.ComboItem)this.cbState.SelectedItem).Tag) : Common.DeviceState.None);
+            // An unchecked state box gives DeviceState.none, meaning no state filter.
+            this.Condition.DevState = (this.chkbState.Checked ? ((Common.DeviceState)((DevComponents.Editors.ComboItem)this.cbState.SelectedItem).Tag) : Common.DeviceState.none);
             // A null DevInfo marks the detail filter as off. DevInfoDesc below is filled either
             // way.
             this.Condition.DevInfo = (this.chkbInfo.Checked ? ((DevComponents.Editors.ComboItem)this.cbInfo.SelectedItem).Tag.ToString() : null);

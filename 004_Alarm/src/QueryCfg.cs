@@ -8,7 +8,7 @@ namespace Alarm
     class QueryCfg
     {
         public string DevGroupID = null;
-        public DeviceState DevState = DeviceState.None;
+        public DeviceState DevState = DeviceState.none;
         public string DevInfo = null;
         public string DevInfoDesc = null;
     }

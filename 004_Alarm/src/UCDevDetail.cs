@@ -745,7 +745,7 @@ namespace Alarm
                             }
 
                             //需判断是否是离线状态，如果不改变，只添加经度维度
-                            if (dev.DeviceState != DeviceState.OffLine)
+                            if (dev.DeviceState != DeviceState.offline)
                             {
                                 row[dcSpeed.ColumnName] = dev.GPSInfo.SpeedUser;
                                 row[dcGpsTime.ColumnName] = dev.GPSInfo.Time;
@@ -1043,7 +1043,7 @@ namespace Alarm
                         bool bRs = true;
                         bool bRs1 = true;
                         // Unkwnon means any state matches.
-                        if (frmQuery.Condition.DevState != DeviceState.Unkwnon)
+                        if (frmQuery.Condition.DevState != DeviceState.none)
                         {
                             bRs = frmQuery.Condition.DevState == dev.DeviceState;
                         }

@@ -15,5 +15,39 @@ namespace Common
         UserList,
         GetUserInfo,
         Driving,
+        RecordCountDaily,
+        Data_Case,
+        DevMapLock,
+        DevMasterPwd,
+        DevSubPwd,
+    }
+
+    /// <summary>
+    /// Server tables whose query results come back by table: the user table's result is read
+    /// as the user-info query.
+    /// </summary>
+    public enum DBTableDefine
+    {
+        USER_INFO = DBQueryType.GetUserInfo,
+    }
+
+    /// <summary>
+    /// Kinds of change the server announces on a table record (DBRecordChanged.nType).
+    /// </summary>
+    public enum DBRecordChangeType
+    {
+        UserNew = 1,
+        UserDel,
+        UserUpdateA,
+        UserUpdateU,
+        UserUpdateD,
+    }
+
+    /// <summary>
+    /// Records whose change carries data: WorkParam brings the speed limits.
+    /// </summary>
+    public enum DBChangedRecordType
+    {
+        WorkParam = 6,
     }
 }

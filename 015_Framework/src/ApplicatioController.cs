@@ -344,11 +344,11 @@ namespace Framework
                 }
                 catch
                 { }
-                _deviceMng.OnDeviceAlarm(sDeviceID, (int)EAlarmType.AT_DEVICE_STATE_ONLINE);
+                _deviceMng.OnDeviceAlarm(sDeviceID, (int)AlarmCode.OnlineValid);
             }
             else if (nOperateType == (int)EConstant.OT_DEVICE_CONNECT_OFF)
             {
-                _deviceMng.OnDeviceAlarm(sDeviceID, (int)EAlarmType.AT_DEVICE_STATE_OFFLINE);
+                _deviceMng.OnDeviceAlarm(sDeviceID, (int)AlarmCode.OnlineInvalid);
             }
             //报警
             else if (nOperateType == (int)EConstant.OT_ALARM)
@@ -393,18 +393,18 @@ namespace Framework
 
 				// A user-list result returns here and never reaches DBQueryResult2. A user-info
 				// result sets the current user and then still falls through to DBQueryResult2.
-				if (nReserved1 == (int)Common.DBQueryType.Data_UserList)
+				if (nReserved1 == (int)Common.DBQueryType.UserList)
                 {
-                    List<DBResult> result = CommonHelper.ParseDBResult(sXmlFileName, DBQueryType.Data_UserList);
+                    List<DBResult> result = CommonHelper.ParseDBResult(sXmlFileName, DBQueryType.UserList);
 
                     _frmMain.DBUserListResult(result);
                     return;
                 }
 
                 //处理登陆返回获取角色id信息
-                if (nReserved1 == (int)Common.DBQueryType.Data_UserInfo)
+                if (nReserved1 == (int)Common.DBQueryType.GetUserInfo)
                 {
-                    List<DBResult> result = CommonHelper.ParseDBResult(sXmlFileName, DBQueryType.Data_UserInfo);
+                    List<DBResult> result = CommonHelper.ParseDBResult(sXmlFileName, DBQueryType.GetUserInfo);
                     if (result != null && result.Count > 0 )
                     {
                         Share.CurUser = (DBUserList)result[0];
@@ -993,7 +993,7 @@ namespace Framework
                                 // constructed.
                                 if ((type == 1 || type == 2 || type == 3))
                                 {
-                                    dev.DeviceState = DeviceState.ST_ON_LINE;
+                                    dev.DeviceState = DeviceState.online_normal;
                                     dev.ConnectType = (eDeviceConnectType)((byte)type);
                                 }
                             }
@@ -1263,7 +1263,7 @@ namespace Framework
         internal void OnModuleActived(ModuleType moduleType)
         { 
             //非调度模块则取消所有选中状态
-            if(moduleType != ModuleType.Vedio)
+            if(moduleType != ModuleType.mtVideo)
             {
                 this._deviceTreeMng.ClearAllCheckDevice();
             }

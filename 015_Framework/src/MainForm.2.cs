@@ -507,7 +507,7 @@ namespace Framework
                     if (e.Node.GetType() == typeof(ChannelTreeNode))
                     {
                         args.NodeType = TreeNodeType.Channel;
-                        if (SelectedDevice.DeviceState == DeviceState.Offline || SelectedDevice.DeviceState == DeviceState.Undefined)
+                        if (SelectedDevice.DeviceState == DeviceState.offline || SelectedDevice.DeviceState == DeviceState.none)
                         {
                             args.Online = false;
                         }
@@ -531,7 +531,7 @@ namespace Framework
                     else if (e.Node.GetType() == typeof(DeviceTreeNode))
                     {
                         args.NodeType = TreeNodeType.Device;
-                        if (SelectedDevice.DeviceState == DeviceState.Offline || SelectedDevice.DeviceState == DeviceState.Undefined)
+                        if (SelectedDevice.DeviceState == DeviceState.offline || SelectedDevice.DeviceState == DeviceState.none)
                         {
                             args.Online = false;
                         }
@@ -708,7 +708,7 @@ namespace Framework
                     this.ChangePlayerTitle(_dev.TreeNodeOnline);
                     // The GPS list follows only the device selected last in the tree, and is not
                     // refreshed while the Replay module is active.
-                    if (_dev == this._lastSelDevice && this._moduleMng.ActiveModule.ModuleType != Common.ModuleInterface.ModuleType.Replay)
+                    if (_dev == this._lastSelDevice && this._moduleMng.ActiveModule.ModuleType != Common.ModuleInterface.ModuleType.mtReplay)
                         this._gpsDisplayCtrl.UpdateList(_dev, true);
                     // The balloon tip refreshes only while it shows this same device.
                     if (null != this._frmBallTip && null != this._frmBallTip.Dev && _dev.ID == this._frmBallTip.Dev.ID)
@@ -761,7 +761,7 @@ namespace Framework
                 _gpsDisplayCtrl.ClearAllData();
             }
 
-            if (moduleType == Common.ModuleInterface.ModuleType.VideoControl)
+            if (moduleType == Common.ModuleInterface.ModuleType.mtVideo)
             {
                 deviceTree.SelectedNode = null;
             }
@@ -769,9 +769,9 @@ namespace Framework
             ConstDefine.CurModule = moduleType;
 
             //选中相应的左下角页
-            if(moduleType == Common.ModuleInterface.ModuleType.VideoControl ||moduleType == Common.ModuleInterface.ModuleType.GIS)
+            if(moduleType == Common.ModuleInterface.ModuleType.mtVideo ||moduleType == Common.ModuleInterface.ModuleType.mtMapGis)
                 this.SelectLeftBottomTab(0);
-            else if (moduleType == Common.ModuleInterface.ModuleType.Replay)
+            else if (moduleType == Common.ModuleInterface.ModuleType.mtReplay)
                 this.SelectLeftBottomTab(3);
             CommonEvent.ModuleSelectedChangedTrigger(moduleType);
         }
@@ -827,42 +827,42 @@ namespace Framework
                         if (AppConfig.ConfigMng.FunConfig.ModulePage.RealVideo && AppConfig.ConfigMng.FunConfig.RealVideo)
                         {
                             //实况模块
-                            this._moduleMng.CreateModuleTabPage(Common.ModuleInterface.ModuleType.VideoControl);
+                            this._moduleMng.CreateModuleTabPage(Common.ModuleInterface.ModuleType.mtVideo);
                         }
                         if (AppConfig.ConfigMng.FunConfig.ModulePage.Map && AppConfig.ConfigMng.FunConfig.Map)
                         {
                             //GIS模块
-                            this._moduleMng.CreateModuleTabPage(Common.ModuleInterface.ModuleType.GIS);
+                            this._moduleMng.CreateModuleTabPage(Common.ModuleInterface.ModuleType.mtMapGis);
                         }
                         if (AppConfig.ConfigMng.FunConfig.ModulePage.Replay)
                         {
                             //回放模块
-                            this._moduleMng.CreateModuleTabPage(Common.ModuleInterface.ModuleType.Replay);
+                            this._moduleMng.CreateModuleTabPage(Common.ModuleInterface.ModuleType.mtReplay);
                         }
                         if (AppConfig.ConfigMng.FunConfig.ModulePage.Log)
                         {
                             //日志管理
-                            this._moduleMng.CreateModuleTabPage(Common.ModuleInterface.ModuleType.Log);
+                            this._moduleMng.CreateModuleTabPage(Common.ModuleInterface.ModuleType.mtLogManage);
                         }
                         if (AppConfig.ConfigMng.FunConfig.ModulePage.DeviceCtrl)
                         {
                             //设备管理模块
-                            this._moduleMng.CreateModuleTabPage(Common.ModuleInterface.ModuleType.DevMng);
+                            this._moduleMng.CreateModuleTabPage(Common.ModuleInterface.ModuleType.mtDevCtrller);
                         }
                         if (AppConfig.ConfigMng.FunConfig.ModulePage.VideoWall)
                         {
                             //视频墙控制模块
-                            this._moduleMng.CreateModuleTabPage(Common.ModuleInterface.ModuleType.VideoWall);
+                            this._moduleMng.CreateModuleTabPage(Common.ModuleInterface.ModuleType.mtVideoWall);
                         }
                         if (AppConfig.ConfigMng.FunConfig.ModulePage.Bus)
                         {
                             //调度监控模块
-                            _moduleMng.CreateModuleTabPage(Common.ModuleInterface.ModuleType.SchedMonitor);
+                            _moduleMng.CreateModuleTabPage(Common.ModuleInterface.ModuleType.mtBus);
                         }
                         if (AppConfig.ConfigMng.FunConfig.ModulePage.Config)
                         {
                             //系统配置管理模块
-                            this._moduleMng.CreateModuleTabPage(Common.ModuleInterface.ModuleType.Config);
+                            this._moduleMng.CreateModuleTabPage(Common.ModuleInterface.ModuleType.mtParaSet);
                         }
 
                         //更改左侧树形控件任务栏
@@ -885,7 +885,7 @@ namespace Framework
                         //强制系统配置模块API调用一次
                         CmdEventArgs cmd = new CmdEventArgs();
                         cmd.cmdType = CmdType.ASYNC_CMD_SYSTEM_CONFIG;
-                        this._moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.Config, cmd);
+                        this._moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.mtParaSet, cmd);
 
                     }
 
@@ -923,45 +923,45 @@ namespace Framework
                     if (AppConfig.ConfigMng.FunConfig.ModulePage.RealVideo && AppConfig.ConfigMng.FunConfig.RealVideo)
                     {
                         //实况模块
-                        this._moduleMng.CreateModuleObj(Common.ModuleInterface.ModuleType.VideoControl);
+                        this._moduleMng.CreateModuleObj(Common.ModuleInterface.ModuleType.mtVideo);
                     }
                     if (AppConfig.ConfigMng.FunConfig.ModulePage.Map && AppConfig.ConfigMng.FunConfig.Map)
                     {
                         //GIS模块
-                        this._moduleMng.CreateModuleObj(Common.ModuleInterface.ModuleType.GIS);
+                        this._moduleMng.CreateModuleObj(Common.ModuleInterface.ModuleType.mtMapGis);
                     }
                     if (AppConfig.ConfigMng.FunConfig.ModulePage.Replay)
                     {
                         //回放模块
-                        this._moduleMng.CreateModuleObj(Common.ModuleInterface.ModuleType.Replay);
+                        this._moduleMng.CreateModuleObj(Common.ModuleInterface.ModuleType.mtReplay);
                     }
                     if (AppConfig.ConfigMng.FunConfig.ModulePage.Log)
                     {
                         //日志管理
-                        this._moduleMng.CreateModuleObj(Common.ModuleInterface.ModuleType.Log);
+                        this._moduleMng.CreateModuleObj(Common.ModuleInterface.ModuleType.mtLogManage);
                     }
                     if (AppConfig.ConfigMng.FunConfig.ModulePage.DeviceCtrl)
                     {
                         //设备管理模块
-                        this._moduleMng.CreateModuleObj(Common.ModuleInterface.ModuleType.DevMng);
+                        this._moduleMng.CreateModuleObj(Common.ModuleInterface.ModuleType.mtDevCtrller);
                     }
                     if (AppConfig.ConfigMng.FunConfig.ModulePage.VideoWall)
                     {
                         //视频墙控制模块
-                        this._moduleMng.CreateModuleObj(Common.ModuleInterface.ModuleType.VideoWall);
+                        this._moduleMng.CreateModuleObj(Common.ModuleInterface.ModuleType.mtVideoWall);
                     }
                     if (AppConfig.ConfigMng.FunConfig.ModulePage.Bus)
                     {
                         //调度监控模块
-                        _moduleMng.CreateModuleObj(Common.ModuleInterface.ModuleType.SchedMonitor);
+                        _moduleMng.CreateModuleObj(Common.ModuleInterface.ModuleType.mtBus);
                     }
                     if (AppConfig.ConfigMng.FunConfig.ModulePage.Config)
                     {
                         //系统配置管理模块
-                        this._moduleMng.CreateModuleObj(Common.ModuleInterface.ModuleType.Config);
+                        this._moduleMng.CreateModuleObj(Common.ModuleInterface.ModuleType.mtParaSet);
                     }
                     //频道模块通过程序创建
-                    this._moduleMng.CreateModuleObj(Common.ModuleInterface.ModuleType.ChannelSelect);
+                    this._moduleMng.CreateModuleObj(Common.ModuleInterface.ModuleType.mtUnkown);
 
                     InitData();
                 }

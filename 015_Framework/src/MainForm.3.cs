@@ -92,7 +92,7 @@ namespace Framework
                     {
                         // GPS rows are pushed to the list only while the replay module is active.
                         // A new Device just carries the GPSInfo into UpdateList.
-                        if (_moduleMng.ActiveModule.ModuleType == Common.ModuleInterface.ModuleType.moduleReplay)
+                        if (_moduleMng.ActiveModule.ModuleType == Common.ModuleInterface.ModuleType.mtReplay)
                         {
                             Device curDev = new Device();
                             curDev.GPSInfo = cmdArg.cmdData as Common.GPSInfo;
@@ -340,7 +340,7 @@ namespace Framework
             ucs.Keys.CopyTo(dictKeys, 0);
             for (int i = dictKeys.Length - 1; i >= 0; --i)
             {
-                if (module == Common.ModuleInterface.ModuleType.moduleReplay)
+                if (module == Common.ModuleInterface.ModuleType.mtReplay)
                 {
                     // Only replay-module controls are attached here. The Contains check stops a
                     // control being added again on each switch into replay.
@@ -376,22 +376,19 @@ namespace Framework
 
             switch (module)
             {
-                case Common.ModuleInterface.ModuleType.moduleMonitor:
+                case Common.ModuleInterface.ModuleType.mtVideo:
                     tabItemPTZ.Visible = true;
                     break;
-                case Common.ModuleInterface.ModuleType.moduleCms:
-                    tabItemPTZ.Visible = true;
-                    break;
-                case Common.ModuleInterface.ModuleType.moduleReplay:
+                case Common.ModuleInterface.ModuleType.mtReplay:
                     // Each replay tab appears only if its function is enabled in config.
                     tabItemImg.Visible = AppConfig.ConfigMng.FunConfig.ModuleReplay.ImageMng;
                     tabItemGPS.Visible = AppConfig.ConfigMng.FunConfig.ModuleReplay.GPSFileMng;
                     tabItemRecord.Visible = AppConfig.ConfigMng.FunConfig.ModuleReplay.RecordMng;
 
                     break;
-                case Common.ModuleInterface.ModuleType.moduleMap:
+                case Common.ModuleInterface.ModuleType.mtMapGis:
                     break;
-                case Common.ModuleInterface.ModuleType.moduleAbout:
+                case Common.ModuleInterface.ModuleType.mtUnkown:
                     break;
                 default:
                     break;
@@ -459,7 +456,7 @@ namespace Framework
                     // In the replay module only these three keys are added, each shown or hidden
                     // by layout config. Any other key is dropped. Other modules add every key as a
                     // visible tab.
-                    if (module == Common.ModuleInterface.ModuleType.moduleReplay)
+                    if (module == Common.ModuleInterface.ModuleType.mtReplay)
                     {
                         if (dictKeys[i] == "VideoFileList")
                         {
@@ -596,7 +593,7 @@ namespace Framework
             {
                 // Identity and online state are reset before anything is notified, so later
                 // handlers already see the logged-out state.
-                Common.Data.ConstDefine.CurUserType = Common.UserType.Secret;
+                Common.Data.ConstDefine.CurUserType = Common.UserType.Null;
                 Common.Data.ConstDefine.Online = false;
                 Common.Share.CurUser = new DBUserList(); ;
                 if (g != null)

@@ -12,7 +12,7 @@ using Framework.View;
 using DevComponents.DotNetBar.Controls;
 using Common.Data;
 using Core;
-using DeviceConfigInfo;
+using DeviceMng = DeviceConfigInfo.DeviceMng;
 using Common.Localizable;
 using TreeViewEx;
 using Aga.Controls.Tree;
@@ -417,7 +417,7 @@ namespace Framework
                 if (cNode != null)
                 {
                     CmdEventArgs cmd = new CmdEventArgs();
-                    cmd.cmdType = CmdType.VideoStartPlay;
+                    cmd.cmdType = CmdType.CMD_TreeNode_DBClick;
                     cmd.cmdData = cNode;
                     BroadcastOrder(cmd);
                 }
@@ -507,13 +507,13 @@ namespace Framework
             // changes it affects the modules after it. Setting, VideoWall, Bus and AudioTalk are
             // not sent this command.
             CmdEventArgs cmd = new CmdEventArgs();
-            cmd.cmdType = CmdType.DevListClear;
-            _moduleMng.SendCmd2Module(ModuleType.Video, cmd);
-            _moduleMng.SendCmd2Module(ModuleType.Map, cmd);
-            _moduleMng.SendCmd2Module(ModuleType.Replay, cmd);
-            _moduleMng.SendCmd2Module(ModuleType.Log, cmd);
-            _moduleMng.SendCmd2Module(ModuleType.DevCtrl, cmd);
-            _moduleMng.SendCmd2Module(ModuleType.Alarm, cmd);
+            cmd.cmdType = CmdType.LogoutSuccess;
+            _moduleMng.SendCmd2Module(ModuleType.mtVideo, cmd);
+            _moduleMng.SendCmd2Module(ModuleType.mtMapGis, cmd);
+            _moduleMng.SendCmd2Module(ModuleType.mtReplay, cmd);
+            _moduleMng.SendCmd2Module(ModuleType.mtLogManage, cmd);
+            _moduleMng.SendCmd2Module(ModuleType.mtDevCtrller, cmd);
+            _moduleMng.SendCmd2Module(ModuleType.mtAlarmMng, cmd);
         }
 
         private void buttonQuery_Click(object sender, EventArgs e)
@@ -539,7 +539,7 @@ namespace Framework
                     // The mutex is held while _findWrapper is searched and its results are copied
                     // out.
                     _mutexFind.WaitOne();
-                    if (_findType == FindType.Contain)
+                    if (_findType == FindType.Contains)
                     {
                         // Only the first root node and its descendants are searched. Roots after
                         // index 0 are never looked at.
@@ -686,7 +686,7 @@ namespace Framework
         {
             switch (moduleType)
             {
-                case ModuleType.Map:
+                case ModuleType.mtMapGis:
                     _facCfg.FormLayoutCfg.Map.ShowLeftPnl = exSplitterLeft.Expanded;
                     _facCfg.FormLayoutCfg.Map.ShowBottom = exSplitterFileList.Expanded;
                     _facCfg.FormLayoutCfg.Map.ShowCtrlPnl = exSplitterPTZ.Expanded;
@@ -694,7 +694,7 @@ namespace Framework
                     _facCfg.FormLayoutCfg.Map.WidthLeftPnl = pnlLeft.Width;
                     _facCfg.FormLayoutCfg.Map.HeightBottomPnl = pnlRightDown.Height;
                     break;
-                case ModuleType.Video:
+                case ModuleType.mtVideo:
                     _facCfg.FormLayoutCfg.Video.ShowLeftPnl = exSplitterLeft.Expanded;
                     _facCfg.FormLayoutCfg.Video.ShowBottom = exSplitterFileList.Expanded;
                     _facCfg.FormLayoutCfg.Video.ShowCtrlPnl = exSplitterPTZ.Expanded;
@@ -702,7 +702,7 @@ namespace Framework
                     _facCfg.FormLayoutCfg.Video.WidthLeftPnl = pnlLeft.Width;
                     _facCfg.FormLayoutCfg.Video.HeightBottomPnl = pnlRightDown.Height;
                     break;
-                case ModuleType.Log:
+                case ModuleType.mtLogManage:
                     _facCfg.FormLayoutCfg.Log.ShowLeftPnl = exSplitterLeft.Expanded;
                     _facCfg.FormLayoutCfg.Log.ShowBottom = exSplitterFileList.Expanded;
                     _facCfg.FormLayoutCfg.Log.ShowCtrlPnl = exSplitterPTZ.Expanded;
@@ -710,7 +710,7 @@ namespace Framework
                     _facCfg.FormLayoutCfg.Log.WidthLeftPnl = pnlLeft.Width;
                     _facCfg.FormLayoutCfg.Log.HeightBottomPnl = pnlRightDown.Height;
                     break;
-                case ModuleType.Replay:
+                case ModuleType.mtReplay:
                     _facCfg.FormLayoutCfg.Replay.ShowLeftPnl = exSplitterLeft.Expanded;
                     _facCfg.FormLayoutCfg.Replay.ShowBottom = exSplitterFileList.Expanded;
                     _facCfg.FormLayoutCfg.Replay.ShowCtrlPnl = exSplitterPTZ.Expanded;
@@ -719,7 +719,7 @@ namespace Framework
                     _facCfg.FormLayoutCfg.Replay.HeightBottomPnl = pnlRightDown.Height;
                     break;
 
-                case ModuleType.Setting:
+                case ModuleType.mtParaSet:
                     _facCfg.FormLayoutCfg.Setting.ShowLeftPnl = exSplitterLeft.Expanded;
                     _facCfg.FormLayoutCfg.Setting.ShowBottom = exSplitterFileList.Expanded;
                     _facCfg.FormLayoutCfg.Setting.ShowCtrlPnl = exSplitterPTZ.Expanded;
@@ -727,7 +727,7 @@ namespace Framework
                     _facCfg.FormLayoutCfg.Setting.WidthLeftPnl = pnlLeft.Width;
                     _facCfg.FormLayoutCfg.Setting.HeightBottomPnl = pnlRightDown.Height;
                     break;
-                case ModuleType.DevCtrl:
+                case ModuleType.mtDevCtrller:
                     _facCfg.FormLayoutCfg.DevCtrl.ShowLeftPnl = exSplitterLeft.Expanded;
                     _facCfg.FormLayoutCfg.DevCtrl.ShowBottom = exSplitterFileList.Expanded;
                     _facCfg.FormLayoutCfg.DevCtrl.ShowCtrlPnl = exSplitterPTZ.Expanded;
@@ -736,7 +736,7 @@ namespace Framework
                     _facCfg.FormLayoutCfg.DevCtrl.HeightBottomPnl = pnlRightDown.Height;
                     break;
 
-                case ModuleType.VideoWall:
+                case ModuleType.mtVideoWall:
                     _facCfg.FormLayoutCfg.VideoWall.ShowLeftPnl = exSplitterLeft.Expanded;
                     _facCfg.FormLayoutCfg.VideoWall.ShowBottom = exSplitterFileList.Expanded;
                     _facCfg.FormLayoutCfg.VideoWall.ShowCtrlPnl = exSplitterPTZ.Expanded;
@@ -745,7 +745,7 @@ namespace Framework
                     _facCfg.FormLayoutCfg.VideoWall.HeightBottomPnl = pnlRightDown.Height;
                     break;
 
-                case ModuleType.Bus:
+                case ModuleType.mtBus:
                     _facCfg.FormLayoutCfg.Bus.ShowLeftPnl = exSplitterLeft.Expanded;
                     _facCfg.FormLayoutCfg.Bus.ShowBottom = exSplitterFileList.Expanded;
                     _facCfg.FormLayoutCfg.Bus.ShowCtrlPnl = exSplitterPTZ.Expanded;
@@ -755,7 +755,7 @@ namespace Framework
                     break;
                 // AudioTalk and unlisted modules have no entry of their own. The shared sizes
                 // below are still written and the configuration is still saved.
-                case ModuleType.AudioTalk:
+                case ModuleType.mtUnkown:
                     break;
                 default:
                     break;

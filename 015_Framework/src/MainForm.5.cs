@@ -31,7 +31,7 @@ namespace Framework
         {
             switch (moduleType)
             {
-                case ModuleType.DeviceManage:
+                case ModuleType.mtMapGis:
                     //======================> Background and Layout application
                     //管理界面背景
                     exSplitterLeft.Expanded = _facCfg.FormLayoutCfg.Map.ShowLeftPnl;
@@ -48,7 +48,7 @@ namespace Framework
                         pnlRightDown.Height = _facCfg.FormLayoutCfg.PnlRightBottomHeight;
                     }
                     break;
-                case ModuleType.Video:
+                case ModuleType.mtVideo:
                     //实时监控界面背景
                     exSplitterLeft.Expanded = _facCfg.FormLayoutCfg.Video.ShowLeftPnl;
                     exSplitterFileList.Expanded = _facCfg.FormLayoutCfg.Video.ShowBottom;
@@ -64,7 +64,7 @@ namespace Framework
                         pnlRightDown.Height = _facCfg.FormLayoutCfg.PnlRightBottomHeight;
                     }
                     break;
-                case ModuleType.Monitor:
+                case ModuleType.mtLogManage:
                     exSplitterLeft.Expanded = _facCfg.FormLayoutCfg.Log.ShowLeftPnl;
                     exSplitterFileList.Expanded = _facCfg.FormLayoutCfg.Log.ShowBottom;
                     exSplitterPTZ.Expanded = _facCfg.FormLayoutCfg.Log.ShowCtrlPnl;
@@ -79,7 +79,7 @@ namespace Framework
                         pnlRightDown.Height = _facCfg.FormLayoutCfg.PnlRightBottomHeight;
                     }
                     break;
-                case ModuleType.Replay:
+                case ModuleType.mtReplay:
                     exSplitterLeft.Expanded = _facCfg.FormLayoutCfg.Replay.ShowLeftPnl;
                     exSplitterFileList.Expanded = _facCfg.FormLayoutCfg.Replay.ShowBottom;
                     exSplitterPTZ.Expanded = _facCfg.FormLayoutCfg.Replay.ShowCtrlPnl;
@@ -93,7 +93,7 @@ namespace Framework
                         pnlRightDown.Height = _facCfg.FormLayoutCfg.PnlRightBottomHeight;
                     }
                     break;                
-                case ModuleType.Setting:
+                case ModuleType.mtParaSet:
                     exSplitterLeft.Expanded = _facCfg.FormLayoutCfg.Setting.ShowLeftPnl;
                     exSplitterFileList.Expanded = _facCfg.FormLayoutCfg.Setting.ShowBottom;
                     exSplitterPTZ.Expanded = _facCfg.FormLayoutCfg.Setting.ShowCtrlPnl;
@@ -108,7 +108,7 @@ namespace Framework
                         pnlRightDown.Height = _facCfg.FormLayoutCfg.PnlRightBottomHeight;
                     }
                     break;
-                case ModuleType.DevCtrl:
+                case ModuleType.mtDevCtrller:
                     exSplitterLeft.Expanded = _facCfg.FormLayoutCfg.DevCtrl.ShowLeftPnl;
                     exSplitterFileList.Expanded = _facCfg.FormLayoutCfg.DevCtrl.ShowBottom;
                     exSplitterPTZ.Expanded = _facCfg.FormLayoutCfg.DevCtrl.ShowCtrlPnl;
@@ -123,7 +123,7 @@ namespace Framework
                         pnlRightDown.Height = _facCfg.FormLayoutCfg.PnlRightBottomHeight;
                     }
                     break;
-                case ModuleType.VideoWall:
+                case ModuleType.mtVideoWall:
                     exSplitterLeft.Expanded = _facCfg.FormLayoutCfg.VideoWall.ShowLeftPnl;
                     exSplitterFileList.Expanded = _facCfg.FormLayoutCfg.VideoWall.ShowBottom;
                     exSplitterPTZ.Expanded = _facCfg.FormLayoutCfg.VideoWall.ShowCtrlPnl;
@@ -138,7 +138,7 @@ namespace Framework
                         pnlRightDown.Height = _facCfg.FormLayoutCfg.PnlRightBottomHeight;
                     }
                     break;
-                case ModuleType.BusinessManage:
+                case ModuleType.mtBus:
                     exSplitterLeft.Expanded = _facCfg.FormLayoutCfg.Bus.ShowLeftPnl;
                     exSplitterFileList.Expanded = _facCfg.FormLayoutCfg.Bus.ShowBottom;
                     exSplitterPTZ.Expanded = _facCfg.FormLayoutCfg.Bus.ShowCtrlPnl;
@@ -153,7 +153,7 @@ namespace Framework
                         pnlRightDown.Height = _facCfg.FormLayoutCfg.PnlRightBottomHeight;
                     }
                     break;
-                case ModuleType.Analyze:
+                case ModuleType.mtUnkown:
                     break;
                 default:
                     break;
@@ -162,7 +162,7 @@ namespace Framework
             // The feature flags are applied after the switch so they can override the layout
             // config. Moving them above it would let the config re-expand panels that are switched
             // off.
-            if (moduleType == ModuleType.Replay)
+            if (moduleType == ModuleType.mtReplay)
             {
                 // Replay hides its control panel only when image, GPS file and record management
                 // are all off.
@@ -353,7 +353,7 @@ namespace Framework
             // type is attached. For example, channel 3 becomes VideoLose3. On any other channel
             // the type stays VideoLose and cfgAlarm stays null. All later steps see the remapped
             // type.
-            if (ai.eAlarmType == AlarmType.VideoLose)
+            if (ai.eAlarmType == AlarmType.AlarmType_VideoLost)
             {
                 if (ai.nChannelID == 1)
                 {
@@ -404,7 +404,7 @@ namespace Framework
             ai.AlarmAction = cfgAlarm;
 
             //处理报警复位消息
-            if ((int)ai.eAlarmType == (int)AlarmType.MobileAlarm)
+            if ((int)ai.eAlarmType == (int)AlarmType.AlarmType_Motion)
             {
                 // Each alarm and its reset form a pair (MobileAlarm/MobileAlarmReset,
                 // RemoteAlarm/RemoteResetAlarm, PowerVoltage/PowerVoltageNormal). ListAlarmType
@@ -425,9 +425,9 @@ namespace Framework
                 {
                     dev.ListAlarmType.Add(ai.eAlarmType);
                 }   
-                if (dev.ListAlarmType.Contains(AlarmType.MobileAlarm))
+                if (dev.ListAlarmType.Contains(AlarmType.AlarmType_Motion))
                 {
-                    dev.ListAlarmType.Remove(AlarmType.MobileAlarm);
+                    dev.ListAlarmType.Remove(AlarmType.AlarmType_Motion);
                 }
             }
             else if ((int)ai.eAlarmType == (int)AlarmType.RemoteAlarm)
@@ -506,7 +506,7 @@ namespace Framework
             e.cmdType = CmdType.GPSTrackFileFindRespone;
             e.cmdData = files;
 
-            _moduleMng.SendCmd2Module(ModuleType.Replay, e);
+            _moduleMng.SendCmd2Module(ModuleType.mtReplay, e);
         }
 
         internal void GPSTrackFileDownloadPrgReport(int nTaskID, int nDownloadedSize)
@@ -522,7 +522,7 @@ namespace Framework
             e.cmdType = CmdType.GPSTrackFileDownloadPrgReport;
             e.cmdData = nTaskID;
             e.cmdDataEx = nDownloadedSize;
-            _moduleMng.SendCmd2Module(ModuleType.Replay, e);
+            _moduleMng.SendCmd2Module(ModuleType.mtReplay, e);
         }
 
         internal void GPSTrackFileDownloadFinish(int nTaskID)
@@ -537,7 +537,7 @@ namespace Framework
             CmdEventArgs e = new CmdEventArgs();
             e.cmdType = CmdType.GPSTrackFileDownloadFinish;
             e.cmdData = nTaskID;
-            _moduleMng.SendCmd2Module(ModuleType.Replay, e);
+            _moduleMng.SendCmd2Module(ModuleType.mtReplay, e);
         }
 
         internal void GPSTrackFileDownloadError(int nTaskID, int nErrorCode)
@@ -553,7 +553,7 @@ namespace Framework
             e.cmdType = CmdType.GPSTrackFileDownloadError;
             e.cmdData = nTaskID;
             e.cmdDataEx = nErrorCode;
-            _moduleMng.SendCmd2Module(ModuleType.Replay, e);
+            _moduleMng.SendCmd2Module(ModuleType.mtReplay, e);
         }
 
         internal void GPSTrackFileFindError(int nErrorCode)
@@ -569,7 +569,7 @@ namespace Framework
             e.cmdType = CmdType.GPSTrackFileFindError;
             // Find errors have no task, so the error code travels in cmdData.
             e.cmdData = nErrorCode;
-            _moduleMng.SendCmd2Module(ModuleType.Replay, e);
+            _moduleMng.SendCmd2Module(ModuleType.mtReplay, e);
         }
         
 
@@ -587,7 +587,7 @@ namespace Framework
             e.cmdType = CmdType.RecordFileFindRespone;
             e.cmdData = files;
 
-            _moduleMng.SendCmd2Module(ModuleType.Replay, e);
+            _moduleMng.SendCmd2Module(ModuleType.mtReplay, e);
         }
 
         internal void RecordFileDownloadFinish(int nTaskID)
@@ -602,7 +602,7 @@ namespace Framework
             CmdEventArgs e = new CmdEventArgs();
             e.cmdType = CmdType.RecordFileDownloadFinish;
             e.cmdData = nTaskID;
-            _moduleMng.SendCmd2Module(ModuleType.Replay, e);
+            _moduleMng.SendCmd2Module(ModuleType.mtReplay, e);
         }
 
         internal void RecordFileDownloadError(int nTaskID, int nErrorCode)
@@ -618,7 +618,7 @@ namespace Framework
             e.cmdType = CmdType.RecordFileDownloadError;
             e.cmdData = nTaskID;
             e.cmdDataEx = nErrorCode;
-            _moduleMng.SendCmd2Module(ModuleType.Replay, e);
+            _moduleMng.SendCmd2Module(ModuleType.mtReplay, e);
         }
 
         internal void RecordFileDownloadLinkDisconnect(int nErrorCode)
@@ -635,7 +635,7 @@ namespace Framework
             // A link disconnect has no task ID, yet the error code goes in cmdDataEx, unlike find
             // errors. The Replay handler must read the matching field.
             e.cmdDataEx = nErrorCode;
-            _moduleMng.SendCmd2Module(ModuleType.Replay, e);
+            _moduleMng.SendCmd2Module(ModuleType.mtReplay, e);
         }
 
         internal void RecordFileFindError(int nErrorCode)
@@ -650,7 +650,7 @@ namespace Framework
             CmdEventArgs e = new CmdEventArgs();
             e.cmdType = CmdType.RecordFileFindError;
             e.cmdData = nErrorCode;
-            _moduleMng.SendCmd2Module(ModuleType.Replay, e);
+            _moduleMng.SendCmd2Module(ModuleType.mtReplay, e);
         }
 
         internal void RecordFileDownloadPrgReport(int nTaskID, int nDownlaodedSize)
@@ -666,7 +666,7 @@ namespace Framework
             e.cmdType = CmdType.RecordFileDownloadPrgReport;
             e.cmdData = nTaskID;
             e.cmdDataEx = nDownlaodedSize;
-            _moduleMng.SendCmd2Module(ModuleType.Replay, e);
+            _moduleMng.SendCmd2Module(ModuleType.mtReplay, e);
         }
 
         internal void DBQueryResult(List<DBResult> records, DBQueryType dbT, int mType)
@@ -681,7 +681,7 @@ namespace Framework
             // A vehicle-info result always updates the cached device record first, whatever the
             // menu flag is. Null records means no row was found. In that case the cached record is
             // left as it is.
-            if (dbT == DBQueryType.VehicleInfo || dbT == DBQueryType.SummaryVehicleInfo)
+            if (dbT == DBQueryType.Vehicle || dbT == DBQueryType.RecordCountDaily)
             {
                 if (records != null)
                 {
@@ -698,7 +698,7 @@ namespace Framework
 
             if (this._bIsMenuItemVehicleInfo)
             {
-                if (dbT == DBQueryType.VehicleInfo || dbT == DBQueryType.SummaryVehicleInfo)//车辆信息
+                if (dbT == DBQueryType.Vehicle || dbT == DBQueryType.RecordCountDaily)//车辆信息
                 {
                     // The menu flag is one-shot. The first vehicle-info result after the menu
                     // request clears it and is shown in the dialog. That result is then not
@@ -732,10 +732,10 @@ namespace Framework
             // SummaryVehicleInfo results only refresh the device cache and are never forwarded.
             // All other results go to the module whose ModuleType value the caller passed as
             // mType.
-            if (dbT != DBQueryType.SummaryVehicleInfo)
+            if (dbT != DBQueryType.RecordCountDaily)
             {
                 CmdEventArgs ceDBResp = new CmdEventArgs();
-                ceDBResp.cmdType = CmdType.DBResp;
+                ceDBResp.cmdType = CmdType.RESPONSE_DBQUERY;
                 ceDBResp.cmdData = records;
                 ceDBResp.cmdDataEx = dbT;
                 // The receiver reads the rows from cmdData and the query type from cmdDataEx.
@@ -755,13 +755,13 @@ namespace Framework
             
             // Errors for summary queries are dropped, matching DBQueryResult, which never forwards
             // summary results.
-            if (dbT == DBQueryType.SummaryVehicleInfo)
+            if (dbT == DBQueryType.RecordCountDaily)
             {
                 return;
             }
 
             CmdEventArgs ceDBResp = new CmdEventArgs();
-            ceDBResp.cmdType = CmdType.DBNoResult;
+            ceDBResp.cmdType = CmdType.ERROR_DBQUERY;
             // Only the query type is sent, in cmdDataEx. cmdData is left unset, so receivers must
             // not read rows from it.
             ceDBResp.cmdDataEx = dbT;                

@@ -16,7 +16,6 @@ using AppConfig;
 #if HAS_MAP
 using Map;
 #endif
-using DeviceConfigInfo;
 using Communicate;
 using Framework.View;
 using static Common.Data.ConstDefine;
@@ -157,7 +156,7 @@ namespace Framework
             }
 
             CmdEventArgs cmdEventArg = new CmdEventArgs();
-            cmdEventArg.cmdType = CmdType.VideoRequestErr;
+            cmdEventArg.cmdType = CmdType.VideoRequstFaild;
             cmdEventArg.cmdData = strError;
             cmdEventArg.cmdDataEx = playHandle;
             // Broadcast to all modules, unlike the other playback reports, which go only to the
@@ -189,7 +188,7 @@ namespace Framework
             cmdEventArg.cmdDataReserve = devID;
             // Stored before forwarding; CloseTimeRecordReplay resets it to 0.
             _nVideoLogin = videoLogin;
-            _moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.VideoTypeModule, cmdEventArg);
+            _moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.mtReplay, cmdEventArg);
             return;
         }
         /// <summary>
@@ -201,7 +200,7 @@ namespace Framework
             CmdEventArgs cmdEventArg = new CmdEventArgs();
             cmdEventArg.cmdType = CmdType.TimeVideoDownloadProcess;
             cmdEventArg.cmdData = datas;
-            _moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.VideoTypeModule, cmdEventArg);
+            _moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.mtReplay, cmdEventArg);
             return;
         }
         /// <summary>
@@ -237,7 +236,7 @@ namespace Framework
             CmdEventArgs cmdEventArg = new CmdEventArgs();
             cmdEventArg.cmdType = CmdType.TimeVideoPlayStoped;
             cmdEventArg.cmdData = devID;
-            _moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.VideoTypeModule, cmdEventArg);
+            _moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.mtReplay, cmdEventArg);
             return;
         }
         /// <summary>
@@ -254,7 +253,7 @@ namespace Framework
             CmdEventArgs cmdEventArg = new CmdEventArgs();
             cmdEventArg.cmdType = CmdType.TimeVideoPlayFinished;
             cmdEventArg.cmdData = devID;
-            _moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.VideoTypeModule, cmdEventArg);
+            _moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.mtReplay, cmdEventArg);
             return;
         }
         /// <summary>
@@ -272,7 +271,7 @@ namespace Framework
             CmdEventArgs aCmd = new CmdEventArgs();
             aCmd.cmdType = CmdType.TimeVideoDownLoadErr;
             aCmd.cmdData = state;
-            _moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.VideoTypeModule, aCmd);
+            _moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.mtReplay, aCmd);
         }
         /// <summary>
         /// 处理在录象回放时，服务器回报的错误码
@@ -294,7 +293,7 @@ namespace Framework
             aCmd.cmdData = state;
             aCmd.cmdDataEx = devID;
             aCmd.cmdDataReserve = CH;
-            _moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.VideoTypeModule, aCmd);
+            _moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.mtReplay, aCmd);
         }
         /// <summary>
         /// 处理串口操作异常
@@ -313,7 +312,7 @@ namespace Framework
             cmdEventArg.cmdType = CmdType.ComPortException;
             cmdEventArg.cmdData = devID;
             cmdEventArg.cmdDataEx = errcode;
-            _moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.ComPortModule, cmdEventArg);
+            _moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.mtDevCtrller, cmdEventArg);
             return;
         }
         /// <summary>
@@ -337,7 +336,7 @@ namespace Framework
             cmdEventArg.cmdDataEx = lenght;
             cmdEventArg.cmdData = data;
             cmdEventArg.cmdDataReserve = devID;
-            _moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.ComPortModule, cmdEventArg);
+            _moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.mtDevCtrller, cmdEventArg);
             return;
         }
         /// <summary>
@@ -356,7 +355,7 @@ namespace Framework
             cmdEventArg.cmdType = CmdType.SendTextSuccess;
             cmdEventArg.cmdData = devID;
 
-            _moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.ComPortModule, cmdEventArg);
+            _moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.mtDevCtrller, cmdEventArg);
         }
         /// <summary>
         /// 发送文件失败
@@ -373,7 +372,7 @@ namespace Framework
             CmdEventArgs cmdEventArg = new CmdEventArgs();
             cmdEventArg.cmdType = CmdType.SendTextFailed;
             cmdEventArg.cmdData = devID;
-            _moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.ComPortModule, cmdEventArg);
+            _moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.mtDevCtrller, cmdEventArg);
         }
         /// <summary>
         /// 打开串行接口成功
@@ -390,7 +389,7 @@ namespace Framework
             CmdEventArgs cmdEventArg = new CmdEventArgs();
             cmdEventArg.cmdType = CmdType.ComPortOpenSuccess;
             cmdEventArg.cmdData = devID;
-            _moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.ComPortModule, cmdEventArg);
+            _moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.mtDevCtrller, cmdEventArg);
         }
 
         internal void OnImageFileFound(string devID, Server_ImageFileInfo[] files)
@@ -408,7 +407,7 @@ namespace Framework
             cmdEventArg.cmdData = files;
             cmdEventArg.cmdDataEx = devID;
 
-            _moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.VideoTypeModule, cmdEventArg);
+            _moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.mtReplay, cmdEventArg);
         }
 
         internal void ImageFileDownloadPrgReport(int nTaskID, int nDownloadedSize)
@@ -426,7 +425,7 @@ namespace Framework
             cmdEventArg.cmdData = nTaskID;
             cmdEventArg.cmdDataEx = nDownloadedSize;
 
-            _moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.VideoTypeModule, cmdEventArg);
+            _moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.mtReplay, cmdEventArg);
         }
 
         internal void ImageDownloadFaild(int taskID, int errcode)
@@ -444,7 +443,7 @@ namespace Framework
             cmdEventArg.cmdData = taskID;
             cmdEventArg.cmdDataEx = errcode;
 
-            _moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.VideoTypeModule, cmdEventArg);
+            _moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.mtReplay, cmdEventArg);
         }
 
         internal void ImageQueryFaild(int errcode)
@@ -461,7 +460,7 @@ namespace Framework
             cmdEventArg.cmdType = CmdType.ImageQueryFailed;
             cmdEventArg.cmdData = errcode;
 
-            _moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.VideoTypeModule, cmdEventArg);
+            _moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.mtReplay, cmdEventArg);
         }
 
         internal void ImageDownloadSuccess(int taskID)
@@ -475,9 +474,9 @@ namespace Framework
             CmdEventArgs cmdEventArg = new CmdEventArgs();
             cmdEventArg.cmdType = CmdType.ImageDownLoadSuccess;
             cmdEventArg.cmdData = taskID;
-            _moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.VideoTypeModule, cmdEventArg);
+            _moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.mtReplay, cmdEventArg);
             // Both the video module and the charting module are told about a finished download.
-            _moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.EchartingModule, cmdEventArg);
+            _moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.mtUnkown, cmdEventArg);
         }
 
         internal void ImageSnapFaild(int taskID, int errcode)
@@ -525,7 +524,7 @@ namespace Framework
             // The receiver reads the array by position: device ID, operation type, data.
             cmdEventArgs.cmdData = new object[] { sDeviceID, nOperateType, data };
 
-            _moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.ComPortModule, cmdEventArgs);
+            _moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.mtDevCtrller, cmdEventArgs);
         }
         /// <summary>
         /// 云台错误的处理
@@ -578,7 +577,7 @@ namespace Framework
 
 
             CmdEventArgs lineArg = new CmdEventArgs();
-            lineArg.cmdType = CmdType.OnDeviceOffline;
+            lineArg.cmdType = CmdType.VideoOnDeviceOffline;
             lineArg.cmdData = sDeviceID;
 
             this.BroadcastOrder(lineArg);
@@ -667,7 +666,7 @@ namespace Framework
                         if (onlineDevice.ListCH[i].Playing)
                         {
                             CmdEventArgs cmdArg = new CmdEventArgs();
-                            cmdArg.cmdType = CmdType.Video_Play;
+                            cmdArg.cmdType = CmdType.CMD_TreeNode_DBClick;
                             cmdArg.cmdData = onlineDevice.ListCH[i].Node;
                             this.BroadcastOrder(cmdArg);
                         }
@@ -704,7 +703,7 @@ namespace Framework
                     // still continues below.
                     if (aci.bRemoveWhenOffline)
                     {
-                        if (alarmInfo.eAlarmType == Common.Data.AlarmType.AlarmLogOut)
+                        if (alarmInfo.eAlarmType == Common.Data.AlarmType.AlarmType_Device_offLink)
                         {
                             RemoveAlarm(alarmInfo.Device);
                         }
@@ -714,7 +713,7 @@ namespace Framework
                     if (Common.SysConfig.AlarmConfig.Config.Enable && aci.bEnable && !_alarmRemoving)
                     {
                         // Linkage runs only while the central or map module is the active one.
-                        if (_moduleMng.ActiveModule.ModuleType == Common.ModuleInterface.ModuleType.CentralModule || _moduleMng.ActiveModule.ModuleType == Common.ModuleInterface.ModuleType.MapModule)
+                        if (_moduleMng.ActiveModule.ModuleType == Common.ModuleInterface.ModuleType.mtVideo || _moduleMng.ActiveModule.ModuleType == Common.ModuleInterface.ModuleType.mtMapGis)
                         {
                             if (aci.bTTS)
                             {
@@ -724,7 +723,7 @@ namespace Framework
                             // device's existing linkage and return; they never start sound, video
                             // or map flashing.
                             if (alarmInfo.eAlarmType == Common.Data.AlarmType.AlarmDev_Tmp_Besides || alarmInfo.eAlarmType == Common.Data.AlarmType.AlarmDev_Tmp_In ||
-                                alarmInfo.eAlarmType == Common.Data.AlarmType.AlarmFence_Besides || alarmInfo.eAlarmType == Common.Data.AlarmType.AlarmFence_Enter || alarmInfo.eAlarmType == Common.Data.AlarmType.AlarmSpeedChanged)
+                                alarmInfo.eAlarmType == Common.Data.AlarmType.AlarmType_Bounder_OutOfRange || alarmInfo.eAlarmType == Common.Data.AlarmType.AlarmType_Bounder_Reset || alarmInfo.eAlarmType == Common.Data.AlarmType.AlarmSpeedChanged)
                             {
                                 RemoveAlarm(alarmInfo.Device);
                                 return;
@@ -1072,7 +1071,7 @@ namespace Framework
             CmdEventArgs aCmd = new CmdEventArgs();
             aCmd.cmdType = CmdType.TimeVideoDownLoadFinished;
 
-            _moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.VideoTypeModule, aCmd);
+            _moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.mtReplay, aCmd);
              
         }
         #endregion

@@ -14,7 +14,6 @@ using Common.Localizable;
 using Common.ModuleInterface;
 using Framework.View;
 using TreeViewEx;
-using DeviceConfigInfo;
 using Common.Data;
 
 namespace Framework
@@ -37,7 +36,7 @@ namespace Framework
             }
 
             CmdEventArgs cmdEvent = new CmdEventArgs();
-            cmdEvent.cmdType = CmdType.RealVideoFlow;
+            cmdEvent.cmdType = CmdType.VideoOnFluxCount;
             cmdEvent.cmdData = (object)videoHandle;
             cmdEvent.cmdDataEx = (object)flow;
             // Uses the SendCmd2Module overload without a target module type, unlike the replay and
@@ -87,7 +86,7 @@ namespace Framework
             _findWrapper.ContainFind(
                 deviceTree.Nodes[0] as TreeViewEx.TreeNodeEx,
                 devID,
-                KeyWordType.ConfigKeyword
+                KeyWordType.Object_ID
                 );
             TreeNodeEx node = (_findWrapper.listFindResult.Count > 0) ? _findWrapper.listFindResult[0] : null;
             if (node == null)
@@ -100,7 +99,7 @@ namespace Framework
                 if (listCh.Contains(nCH + 1))
                 {
                     CmdEventArgs cmdEvent = new CmdEventArgs();
-                    cmdEvent.cmdType = CmdType.RealPlay;
+                    cmdEvent.cmdType = CmdType.CMD_TreeNode_DBClick;
                     cmdEvent.cmdData = node.Nodes[nCH];
 
                     this.BroadcastOrder(cmdEvent);
@@ -121,7 +120,7 @@ namespace Framework
             {
                 // Positions from unknown or offline devices are dropped before any export.
                 if (!DeviceManage.DictAllDev.ContainsKey(sDeviceID) || // 没找到设备
-                    DeviceManage.DictAllDev[sDeviceID].DeviceState == DeviceState.OffLine)   //无效数据
+                    DeviceManage.DictAllDev[sDeviceID].DeviceState == DeviceState.offline)   //无效数据
                 {
                     return;
                 }
@@ -138,13 +137,13 @@ namespace Framework
                          gps.CarWinker, gps.AccStatus, gps.Brake, gps.Elevation, gps.Temperature
                         );
 
-                    if (ConfigMng.FunConfig.GPSInfoExport.Mode == GPSExportMode.discrete)
+                    if (ConfigMng.FunConfig.GPSInfoExport.Mode == GPSExportMode.Device)
                     {
                         // 以设备为单位，写入单独的文件
                         Device device = DeviceManage.DictAllDev[sDeviceID];
                         device.AddStrForWriteTxt(txt);
                     }
-                    else if (ConfigMng.FunConfig.GPSInfoExport.Mode == GPSExportMode.sum)
+                    else if (ConfigMng.FunConfig.GPSInfoExport.Mode == GPSExportMode.Time)
                     {
                         // The same writer serves both outputs. Interval and path are set again
                         // before each AddInfo, so this export and the device info file below each
@@ -284,7 +283,7 @@ namespace Framework
             e.cmdType = CmdType.WifiRecordFileQueryResult;
             e.cmdData = files;
             // The result array is passed on as is, only to the replay module.
-            _moduleMng.SendCmd2Module(ModuleType.RePlay, e);
+            _moduleMng.SendCmd2Module(ModuleType.mtReplay, e);
         }
 
         internal void WifiRecordDownloadPrgReport(int taskID, int fileSize, int curSize)
@@ -301,7 +300,7 @@ namespace Framework
             cmdEvent.cmdData = taskID;
             // Only the task ID and current size go into the command.
             cmdEvent.cmdDataEx = curSize;
-            _moduleMng.SendCmd2Module(ModuleType.RePlay, cmdEvent);
+            _moduleMng.SendCmd2Module(ModuleType.mtReplay, cmdEvent);
         }
 
         internal void WifiVideoQueryErr(int nErrorCode)
@@ -316,7 +315,7 @@ namespace Framework
             CmdEventArgs cmdEvent = new CmdEventArgs();
             cmdEvent.cmdType = CmdType.DevQueryLocalVideoErr;
             cmdEvent.cmdData = (object)nErrorCode;
-            _moduleMng.SendCmd2Module(ModuleType.RePlay, cmdEvent);
+            _moduleMng.SendCmd2Module(ModuleType.mtReplay, cmdEvent);
         }
 
         internal void DBUserListResult(List<DBResult> records)
@@ -435,7 +434,7 @@ namespace Framework
             CmdEventArgs e = new CmdEventArgs();
             e.cmdType = CmdType.ELockData;
             e.cmdData = eLockData;
-            _moduleMng.SendCmd2Module(ModuleType.ELock, e);
+            _moduleMng.SendCmd2Module(ModuleType.mtDevCtrller, e);
         }
 
         // e -lock business callback
@@ -460,7 +459,7 @@ namespace Framework
             e.cmdType = CmdType.ELockAlarm;
             e.cmdData = eLockAlarmData;
             e.cmdDataEx = dataEx;
-            _moduleMng.SendCmd2Module(ModuleType.ELock, e);
+            _moduleMng.SendCmd2Module(ModuleType.mtDevCtrller, e);
         }
 
         internal void OnELockDataFailded(int errcode)
@@ -475,7 +474,7 @@ namespace Framework
             CmdEventArgs e = new CmdEventArgs();
             e.cmdType = CmdType.ELockDataFailded;
             e.cmdData = (object)errcode;
-            _moduleMng.SendCmd2Module(ModuleType.ELock, e);
+            _moduleMng.SendCmd2Module(ModuleType.mtDevCtrller, e);
         }
 
         internal void OnVideoDataFlow(int videoHandle, string pDeviceID, int nChannelID, int nMediaType, System.IntPtr pDataBuffer, int nBufferLenth)
@@ -488,7 +487,7 @@ namespace Framework
                 // during this call.
                 CmdEventArgs cmdEvent = new CmdEventArgs { cmdType = CmdType.PlayBackVideoFlow, cmdData = new object[] { videoHandle, pDeviceID, nChannelID, nMediaType, pDataBuffer, nBufferLenth } };
 
-                _moduleMng.SendCmd2Module(ModuleType.Main, cmdEvent);
+                _moduleMng.SendCmd2Module(ModuleType.mtVideoWall, cmdEvent);
             }
             catch (System.Exception)
             {
@@ -547,7 +546,7 @@ namespace Framework
             e.cmdType = CmdType.NoFileRecord;
             e.cmdData = (object)pDeviceID;
             e.cmdDataEx = (object)nChannelIndex;
-            _moduleMng.SendCmd2Module(ModuleType.RePlay, e);
+            _moduleMng.SendCmd2Module(ModuleType.mtReplay, e);
         }
         
         internal void DBQueryResult2(string fileName, DBQueryType dbT, int moduleType)

@@ -7,7 +7,6 @@ using DevComponents.DotNetBar;
 using Common;
 using Common.Data;
 using Core;
-using DeviceConfigInfo;
 using System.Diagnostics;
 using Common.Localizable;
 using AppConfig;
@@ -35,7 +34,7 @@ namespace Framework
         private string _userInfo = string.Empty;
         private TreeNodeFindWrapper _findWrapper = new TreeNodeFindWrapper();
         private List<TreeViewEx.TreeNodeEx> _listFindResult = new List<TreeViewEx.TreeNodeEx>();
-        private FindType _findType = FindType.dev;
+        private FindType _findType = FindType.Contains;
         private Mutex _mutexFind = new Mutex();
         private Mutex _MutexForAlarm = new Mutex();
         private Dictionary<string, View.FormAlarmVideo> _PlayVideoDevs = new Dictionary<string, View.FormAlarmVideo>();
@@ -132,7 +131,7 @@ namespace Framework
             if (chNode != null)
             {
                 CmdEventArgs e = new CmdEventArgs();
-                e.cmdType = CmdType.CmdChnInfo2Realplayer;
+                e.cmdType = CmdType.CMD_TreeNode_DBClick;
                 e.cmdData = chNode;
                 BroadcastOrder(e);
             }
@@ -425,7 +424,7 @@ namespace Framework
             }
 
             //针对不同的树右键菜单会不一样
-            if (bn.NodeType == NodeType.Group) //组织节点
+            if (bn.NodeType == NodeType.DeviceGroup) //组织节点
             {
                 devGrpMenuiCharSort.Visible = devGrpMenuiCharSort.Enabled = true;
                 devGrpMenuiSpeedSort.Visible = devGrpMenuiSpeedSort.Enabled = true;
@@ -497,7 +496,7 @@ namespace Framework
                     // any child channel has one, the pair flips: stop preview is enabled and real
                     // video is disabled. Every child node is cast to IPlayableTreeNode, so a child
                     // that does not implement it throws.
-                    if (_moduleMng.ActiveModule.ModuleType == Common.ModuleInterface.ModuleType.Video || _moduleMng.ActiveModule.ModuleType == Common.ModuleInterface.ModuleType.VideoWall)
+                    if (_moduleMng.ActiveModule.ModuleType == Common.ModuleInterface.ModuleType.mtVideo || _moduleMng.ActiveModule.ModuleType == Common.ModuleInterface.ModuleType.mtVideoWall)
                     {
                         foreach (Aga.Controls.Tree.Node n in node.Nodes)
                         {
@@ -516,7 +515,7 @@ namespace Framework
                 }
                 // Map positioning is offered only for a checked device node while the VideoWall
                 // module is active.
-                if (node.Checked && (_moduleMng.ActiveModule.ModuleType == Common.ModuleInterface.ModuleType.VideoWall))
+                if (node.Checked && (_moduleMng.ActiveModule.ModuleType == Common.ModuleInterface.ModuleType.mtVideoWall))
                 {
                     menuItemMapPosition.Visible = true;
                     menuItemMapPosition.Enabled = true;
@@ -601,7 +600,7 @@ namespace Framework
                     menuItemStartDevNormalRecord.Text = _dictStringTable.ContainsKey("StartDevNormalRecord") ? _dictStringTable["StartDevNormalRecord"] : "启动普通录像";
                 }
             }
-            else if (bn.NodeType == NodeType.Channel)//通道节点
+            else if (bn.NodeType == NodeType.CH)//通道节点
             {
                 tsMenuiLockPTZ.Visible = true;
                 menuItemDevSnap.Visible = true;
@@ -706,7 +705,7 @@ namespace Framework
                 if (!_bIsAlarmTaticExe&&deviceTree.SelectedNode != null)
                 {
                     CmdEventArgs cmdArg = new CmdEventArgs();
-                    cmdArg.cmdType = CmdType.CmdChnInfo2Realplayer;
+                    cmdArg.cmdType = CmdType.CMD_TreeNode_DBClick;
                     cmdArg.cmdData = deviceTree.SelectedNode;
                     BroadcastOrder(cmdArg);
                 }
@@ -830,8 +829,8 @@ namespace Framework
 
                         // An offline or logged-out target is ignored, and the current session with
                         // the other device keeps running.
-                        if (SelectedDevice.DeviceState == Common.DeviceState.Logout ||
-                                SelectedDevice.DeviceState == Common.DeviceState.Offline)
+                        if (SelectedDevice.DeviceState == Common.DeviceState.offline ||
+                                SelectedDevice.DeviceState == Common.DeviceState.offline)
                         {
                             return;
                         }
@@ -894,8 +893,8 @@ namespace Framework
                     {
                         // Returns without starting a session when the device is offline or logged
                         // out, so bIsTalking stays false.
-                        if (_deviceAudioTalk.DeviceState == Common.DeviceState.Logout ||
-                                _deviceAudioTalk.DeviceState == Common.DeviceState.Offline)
+                        if (_deviceAudioTalk.DeviceState == Common.DeviceState.offline ||
+                                _deviceAudioTalk.DeviceState == Common.DeviceState.offline)
                         {
                             return;
                         }

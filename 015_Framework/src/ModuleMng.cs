@@ -108,39 +108,39 @@ namespace Framework
             ModuleEntry module = null;
             // Types not listed here leave the dictionary unchanged, so a caller that indexes
             // _dictModule afterwards must pass a listed type.
-            if (ModuleType.Vedio == mt)
+            if (ModuleType.mtVideo == mt)
             {
                 module = new VideoEntry(_mainFrm.DataTranscever);
             }
-            else if (ModuleType.Gis == mt)
+            else if (ModuleType.mtMapGis == mt)
             {
                 module = new Map.MapEntry(_mainFrm.DataTranscever);
             }
-            else if (ModuleType.Set == mt)
+            else if (ModuleType.mtParaSet == mt)
             {
                 module = new ParamSet.ParamSetEntry(_mainFrm.DataTranscever);
             }
-            else if (ModuleType.Replay == mt)
+            else if (ModuleType.mtReplay == mt)
             {
                 module = new Replay.ReplayEntry(_mainFrm.DataTranscever);
             }
-            else if (ModuleType.Log == mt)
+            else if (ModuleType.mtLogManage == mt)
             {
                 module = new LogManage.LogManageEntry(_mainFrm.DataTranscever);
             }
-            else if (ModuleType.Ctrl == mt)
+            else if (ModuleType.mtDevCtrller == mt)
             {
                 module = new DevCtrller.DevCtrllerEntry(_mainFrm.DataTranscever);
             }
-            else if (ModuleType.Alarm == mt)
+            else if (ModuleType.mtAlarmMng == mt)
             {
                 module = new Alarm.AlarmEntry(_mainFrm.DataTranscever);
             }
-            else if (ModuleType.Wall == mt)
+            else if (ModuleType.mtVideoWall == mt)
             {
                 module = new VideoWall.VideoWallEntry(_mainFrm.DataTranscever);
             }
-            else if (ModuleType.Bus == mt)
+            else if (ModuleType.mtBus == mt)
             {
                 module = new Bus.BusEntry(_mainFrm.DataTranscever);
             }

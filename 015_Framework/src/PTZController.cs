@@ -59,7 +59,7 @@ namespace Framework
             {
                 // Nothing is sent when no channel is selected or the device of the selected
                 // channel is offline.
-                if ((ConstDefine.CurSelectedCH == null) || (ConstDefine.CurSelectedCH.Device.DeviceState == DeviceState.Offline))
+                if ((ConstDefine.CurSelectedCH == null) || (ConstDefine.CurSelectedCH.Device.DeviceState == DeviceState.offline))
                 {
                     MsgBox.Warning(LangMng.DictStrTableMsg.ContainsKey("WrnSelectOnlineCH") ? LangMng.DictStrTableMsg["WrnSelectOnlineCH"] : "请选择一个在线设备的通道！");
                     return false;
@@ -72,7 +72,7 @@ namespace Framework
                 // Stop and cruise-stop commands raise no "operating" notice. For any other command
                 // the event fires whether or not the send succeeded. For example, device "D1" with
                 // channel ID 0 gives the status "D1 CH1 …".
-                if (OperationRunningEventHandler != null && action != ANV_CLIENT_PTZ_COMMAND.VC_PTZ_STOP && action != ANV_CLIENT_PTZ_COMMAND.VC_PTZ_CRUISE_STOP)
+                if (OperationRunningEventHandler != null && action != ANV_CLIENT_PTZ_COMMAND.PTZ_COMMAND_STOP && action != ANV_CLIENT_PTZ_COMMAND.PTZ_COMMAND_STOP_SEQ)
                 {
                     string status = string.Format("{0} CH{1} {2}", ConstDefine.CurSelectedCH.Device.ID, ConstDefine.CurSelectedCH.ID + 1,
                          LangMng.DictStrTableMsg.ContainsKey("WrnOperationTip") ? LangMng.DictStrTableMsg["WrnOperationTip"] : "正在操控云台...");

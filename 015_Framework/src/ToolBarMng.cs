@@ -94,7 +94,7 @@ namespace Framework
         private ModuleType GetModuleType(RibbonTabItem tabItem)
         {
             // Returns None for a tab that was never registered.
-            ModuleType mType = ModuleType.None;
+            ModuleType mType = ModuleType.mtUnkown;
             foreach (ModuleType e in _dictTabPages.Keys)
             {
                 if (_dictTabPages[e] == tabItem)
@@ -114,35 +114,35 @@ namespace Framework
             // Types without a case here, such as Alarm, get a tab regardless of configuration.
             switch (mt)
             {
-                case ModuleType.Gis:
+                case ModuleType.mtMapGis:
                     if (!ConfigMng.FacConfig.FormLayoutCfg.Map.Visible)
                         return false;
                     break;
-                case ModuleType.Vedio:
+                case ModuleType.mtVideo:
                     if (!ConfigMng.FacConfig.FormLayoutCfg.Video.Visible)
                         return false;
                     break;
-                case ModuleType.Log:
+                case ModuleType.mtLogManage:
                     if (!ConfigMng.FacConfig.FormLayoutCfg.Log.Visible)
                         return false;
                     break;
-                case ModuleType.Replay:
+                case ModuleType.mtReplay:
                     if (!ConfigMng.FacConfig.FormLayoutCfg.Replay.Visible)
                         return false;
                     break;
-                case ModuleType.Set:
+                case ModuleType.mtParaSet:
                     if (!ConfigMng.FacConfig.FormLayoutCfg.Setting.Visible)
                         return false;
                     break;
-                case ModuleType.Ctrl:
+                case ModuleType.mtDevCtrller:
                     if (!ConfigMng.FacConfig.FormLayoutCfg.DevCtrl.Visible)
                         return false;
                     break;
-                case ModuleType.Wall:
+                case ModuleType.mtVideoWall:
                     if (!ConfigMng.FacConfig.FormLayoutCfg.VideoWall.Visible)
                         return false;
                     break;
-                case ModuleType.Bus:
+                case ModuleType.mtBus:
                     if (!ConfigMng.FacConfig.FormLayoutCfg.Bus.Visible)
                         return false;
                     break;

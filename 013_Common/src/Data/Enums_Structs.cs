@@ -153,6 +153,25 @@ namespace Common.Data
         AlarmType_GPSCutoff = 1 << 19 | 4,
         AlarmType_BatteryLow = 1 << 19 | 5,
        #endregion
+
+        // Kinds the client tells apart itself: video loss per channel, and alarms that come
+        // and go in pairs.
+        VideoLose1 = 1 << 24 | 1,
+        VideoLose2 = 1 << 24 | 2,
+        VideoLose3 = 1 << 24 | 3,
+        VideoLose4 = 1 << 24 | 4,
+        VideoLose5 = 1 << 24 | 5,
+        VideoLose6 = 1 << 24 | 6,
+        VideoLose7 = 1 << 24 | 7,
+        VideoLose8 = 1 << 24 | 8,
+        MobileAlarmReset = 1 << 24 | 9,
+        RemoteAlarm = 1 << 24 | 10,
+        RemoteResetAlarm = 1 << 24 | 11,
+        PowerVoltage = 1 << 24 | 12,
+        PowerVoltageNormal = 1 << 24 | 13,
+        AlarmDev_Tmp_Besides = 1 << 24 | 14,
+        AlarmDev_Tmp_In = 1 << 24 | 15,
+        AlarmSpeedChanged = 1 << 24 | 16,
     }
 
     /// <summary>

@@ -146,7 +146,7 @@ namespace Framework.View
                 }
                 // A device that is still connecting gets the same warning as a missing or offline
                 // channel.
-                if (ConstDefine.CurSelectedCH.Device.DeviceState == DeviceState.Connecting || ConstDefine.CurSelectedCH.Device.DeviceState == DeviceState.Offline)
+                if (ConstDefine.CurSelectedCH.Device.DeviceState == DeviceState.none || ConstDefine.CurSelectedCH.Device.DeviceState == DeviceState.offline)
                 {
                     MsgBox.Warning(LangMng.DictStrTableMsg.ContainsKey("WrnSelectOnlineCH") ? LangMng.DictStrTableMsg["WrnSelectOnlineCH"] : "请选择一个在线通道！");
                     return;
@@ -178,7 +178,7 @@ namespace Framework.View
                 Marshal.StructureToPtr(subStream, pParaInfo, true);
                 // The channel number sent is the local channel ID plus one. The timeout is entered
                 // in seconds and passed in milliseconds, e.g. 10 becomes 10000.
-                if (ConstDefine.DataTransceiver.SetDeviceParam(ConstDefine.CurSelectedCH.Device.ID, ConstDefine.CurSelectedCH.ID + 1, DeviceParamType.VideoSubStream, pParaInfo, ParamLen + ParamLen_child, intInputTimeout.Value * 1000))
+                if (ConstDefine.DataTransceiver.SetDeviceParam(ConstDefine.CurSelectedCH.Device.ID, ConstDefine.CurSelectedCH.ID + 1, DeviceParamType.SubStream, pParaInfo, ParamLen + ParamLen_child, intInputTimeout.Value * 1000))
                 {
                     MsgBox.OK(LangMng.DictStrTableMsg.ContainsKey("infoSetSuccess") ? LangMng.DictStrTableMsg["infoSetSuccess"] : "设置成功！");
                 }
@@ -204,7 +204,7 @@ namespace Framework.View
                     MsgBox.Warning(LangMng.DictStrTableMsg.ContainsKey("WrnSelectOnlineCH") ? LangMng.DictStrTableMsg["WrnSelectOnlineCH"] : "请选择一个在线通道！");
                     return;
                 }
-                if (ConstDefine.CurSelectedCH.Device.DeviceState == DeviceState.Connecting || ConstDefine.CurSelectedCH.Device.DeviceState == DeviceState.Offline)
+                if (ConstDefine.CurSelectedCH.Device.DeviceState == DeviceState.none || ConstDefine.CurSelectedCH.Device.DeviceState == DeviceState.offline)
                 {
                     MsgBox.Warning(LangMng.DictStrTableMsg.ContainsKey("WrnSelectOnlineCH") ? LangMng.DictStrTableMsg["WrnSelectOnlineCH"] : "请选择一个在线通道！");
                     return;
@@ -215,7 +215,7 @@ namespace Framework.View
                 IntPtr ptPara = Marshal.AllocHGlobal(nLen + nLen_child);
                 Marshal.StructureToPtr(subStream, ptPara, true);
                 if (ConstDefine.DataTransceiver.GetDeviceParam
-                (ConstDefine.CurSelectedCH.Device.ID, ConstDefine.CurSelectedCH.ID + 1, DeviceParamType.VideoSubStream, ptPara,
+                (ConstDefine.CurSelectedCH.Device.ID, ConstDefine.CurSelectedCH.ID + 1, DeviceParamType.SubStream, ptPara,
                 nLen + nLen_child,
                 intInputTimeout.Value * 1000))
                 {

@@ -119,7 +119,7 @@ namespace Framework.View
                     _loginInfo[cbAddress.Text].UserName = textBoxUserName.Text;
                 }
 
-                if (ConstDefine.CurUserType == UserType.User && ConstDefine.StartArgs.HaveSetCloseRealVideoParam)
+                if (ConstDefine.CurUserType == UserType.Normal && ConstDefine.StartArgs.HaveSetCloseRealVideoParam)
                 {
                     ConfigMng.FunConfig.RealVideoAutoClose = ConstDefine.StartArgs.AutoCloseRealVideo;
                     ConfigMng.FunConfig.RealVideoTimeUp = ConstDefine.StartArgs.AutoCloaseRealVideoDelay;
@@ -154,7 +154,7 @@ namespace Framework.View
                 int nResult = ConstDefine.DataTransceiver.Login(_serverAddress, ServerPort, textBoxUserName.Text.Trim(), textBoxPassword.Text.Trim(),ref userLevel,ref userCount);
                 if (nResult != 0)
                 {
-                    ConstDefine.CurUserType = UserType.None;
+                    ConstDefine.CurUserType = UserType.Null;
                     ConstDefine.Online = false;
                     string strResult = CommonHelper.ParseErrcode(nResult);
 
@@ -166,15 +166,15 @@ namespace Framework.View
                 ConstDefine.Online = true;
                 if (userLevel == 0)
                 {
-                    ConstDefine.CurUserType = UserType.Administrator;
+                    ConstDefine.CurUserType = UserType.Admin;
                 }
                 else if (userLevel == 1 || userLevel == 2)
                 {
-                    ConstDefine.CurUserType = UserType.User;
+                    ConstDefine.CurUserType = UserType.Normal;
                 }
                 else
                 {
-                    ConstDefine.CurUserType = UserType.None;
+                    ConstDefine.CurUserType = UserType.Null;
                     throw new Exception("not valid userLevel = " + userLevel);
                 }
             }

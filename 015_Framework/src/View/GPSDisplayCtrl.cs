@@ -9,7 +9,6 @@ using Common.Localizable;
 #if HAS_LOGMANAGE
 using LogManage;
 #endif
-using DeviceConfigInfo;
 using Common.SysConfig;
 using Alarm;
 using Common.View;

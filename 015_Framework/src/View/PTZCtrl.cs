@@ -152,7 +152,7 @@ namespace Framework.View
             {
                 return;
             }
-            PTZActionExe(ANV_CLIENT_PTZ_COMMAND.ANV_PTZ_TILT_UP, _nSpeedY, 0);
+            PTZActionExe(ANV_CLIENT_PTZ_COMMAND.PTZ_COMMAND_TILT_UP, _nSpeedY, 0);
         }
 
         /// <summary>
@@ -164,7 +164,7 @@ namespace Framework.View
             {
                 return;
             }
-            PTZActionExe(ANV_CLIENT_PTZ_COMMAND.ANV_PTZ_TILT_DOWN, _nSpeedY, 0);
+            PTZActionExe(ANV_CLIENT_PTZ_COMMAND.PTZ_COMMAND_TILT_DOWN, _nSpeedY, 0);
         }
 
         /// <summary>
@@ -176,7 +176,7 @@ namespace Framework.View
             {
                 return;
             }
-            PTZActionExe(ANV_CLIENT_PTZ_COMMAND.ANV_PTZ_PAN_LEFT, _nSpeedX, 0);
+            PTZActionExe(ANV_CLIENT_PTZ_COMMAND.PTZ_COMMAND_PAN_LEFT, _nSpeedX, 0);
         }
 
         /// <summary>
@@ -188,7 +188,7 @@ namespace Framework.View
             {
                 return;
             }
-            PTZActionExe(ANV_CLIENT_PTZ_COMMAND.ANV_PTZ_PAN_RIGHT, _nSpeedX, 0);
+            PTZActionExe(ANV_CLIENT_PTZ_COMMAND.PTZ_COMMAND_PAN_RIGHT, _nSpeedX, 0);
         }
 
         /// <summary>
@@ -202,7 +202,7 @@ namespace Framework.View
             }
             // Diagonal moves pass both speeds. Single-axis moves pass only their own axis speed,
             // and the second value is 0.
-            PTZActionExe(ANV_CLIENT_PTZ_COMMAND.ANV_PTZ_UPPER_LEFT, _nSpeedX, _nSpeedY);
+            PTZActionExe(ANV_CLIENT_PTZ_COMMAND.PTZ_COMMAND_LEFT_UP, _nSpeedX, _nSpeedY);
         }
 
         /// <summary>
@@ -214,7 +214,7 @@ namespace Framework.View
             {
                 return;
             }
-            PTZActionExe(ANV_CLIENT_PTZ_COMMAND.ANV_PTZ_LOWER_LEFT, _nSpeedX, _nSpeedY);
+            PTZActionExe(ANV_CLIENT_PTZ_COMMAND.PTZ_COMMAND_LEFT_DOWN, _nSpeedX, _nSpeedY);
         }
 
         /// <summary>
@@ -226,7 +226,7 @@ namespace Framework.View
             {
                 return;
             }
-            PTZActionExe(ANV_CLIENT_PTZ_COMMAND.ANV_PTZ_UPPER_RIGHT, _nSpeedX, _nSpeedY);
+            PTZActionExe(ANV_CLIENT_PTZ_COMMAND.PTZ_COMMAND_RIGHT_UP, _nSpeedX, _nSpeedY);
         }
 
         /// <summary>
@@ -238,7 +238,7 @@ namespace Framework.View
             {
                 return;
             }
-            PTZActionExe(ANV_CLIENT_PTZ_COMMAND.ANV_PTZ_LOWER_RIGHT, _nSpeedX, _nSpeedY);
+            PTZActionExe(ANV_CLIENT_PTZ_COMMAND.PTZ_COMMAND_RIGHT_DOWN, _nSpeedX, _nSpeedY);
         }
 
         private void btn_MouseUp(object sender, MouseEventArgs e)
@@ -250,7 +250,7 @@ namespace Framework.View
             {
                 return;
             }
-            PTZActionExe(ANV_CLIENT_PTZ_COMMAND.HI_NVS_PTZ_PAN_STOP, 0, 0);
+            PTZActionExe(ANV_CLIENT_PTZ_COMMAND.PTZ_COMMAND_STOP, 0, 0);
             ShowMsg("");
         }
 
@@ -264,7 +264,7 @@ namespace Framework.View
             // command.
             if (_bIsRunning)
             {
-                if (!PTZActionExe(ANV_CLIENT_PTZ_COMMAND.ANV_PTZ_LINE_SCAN, _nSpeedX, _nSpeedY))
+                if (!PTZActionExe(ANV_CLIENT_PTZ_COMMAND.PTZ_COMMAND_STOP, _nSpeedX, _nSpeedY))
                 {
                     return;
                 }
@@ -278,7 +278,7 @@ namespace Framework.View
             }
             else
             {
-                if (!PTZActionExe(ANV_CLIENT_PTZ_COMMAND.ANV_PTZ_AUTO_SCAN, _nSpeedX, _nSpeedY))
+                if (!PTZActionExe(ANV_CLIENT_PTZ_COMMAND.PTZ_COMMAND_RUN_CRUISE, _nSpeedX, _nSpeedY))
                 {
                     return;
                 }
@@ -313,7 +313,7 @@ namespace Framework.View
                 return;
             }
             // Zoom, focus and iris commands carry no speed.
-            PTZActionExe(ANV_CLIENT_PTZ_COMMAND.ANV_PTZ_ZOOM_TELE, 0, 0);
+            PTZActionExe(ANV_CLIENT_PTZ_COMMAND.PTZ_COMMAND_ZOOM_IN, 0, 0);
         }
 
         /// <summary>
@@ -325,7 +325,7 @@ namespace Framework.View
             {
                 return;
             }
-            PTZActionExe(ANV_CLIENT_PTZ_COMMAND.ANV_PTZ_FOCUS_FAR, 0, 0);
+            PTZActionExe(ANV_CLIENT_PTZ_COMMAND.PTZ_COMMAND_FOCUS_FAR, 0, 0);
         }
 
         /// <summary>
@@ -337,7 +337,7 @@ namespace Framework.View
             {
                 return;
             }
-            PTZActionExe(ANV_CLIENT_PTZ_COMMAND.ANV_PTZ_IRIS_LARGE, 0, 0);
+            PTZActionExe(ANV_CLIENT_PTZ_COMMAND.PTZ_COMMAND_IRIS_OPEN, 0, 0);
         }
 
         /// <summary>
@@ -349,7 +349,7 @@ namespace Framework.View
             {
                 return;
             }
-            PTZActionExe(ANV_CLIENT_PTZ_COMMAND.ANV_PTZ_ZOOM_WIDE, 0, 0);
+            PTZActionExe(ANV_CLIENT_PTZ_COMMAND.PTZ_COMMAND_ZOOM_OUT, 0, 0);
         }
 
         /// <summary>
@@ -361,7 +361,7 @@ namespace Framework.View
             {
                 return;
             }
-            PTZActionExe(ANV_CLIENT_PTZ_COMMAND.ANV_PTZ_FOCUS_NEAR, 0, 0);
+            PTZActionExe(ANV_CLIENT_PTZ_COMMAND.PTZ_COMMAND_FOCUS_NEAR, 0, 0);
         }
 
         /// <summary>
@@ -373,7 +373,7 @@ namespace Framework.View
             {
                 return;
             }
-            PTZActionExe(ANV_CLIENT_PTZ_COMMAND.ANV_PTZ_IRIS_SMALL, 0, 0);
+            PTZActionExe(ANV_CLIENT_PTZ_COMMAND.PTZ_COMMAND_IRIS_CLOSE, 0, 0);
         }
 
         /// <summary>
@@ -624,7 +624,7 @@ namespace Framework.View
             // The preset number comes from the input, which ranges from 1 to 512 and starts at
             // 128, and is passed as the first parameter.
             int nPos = iInputViewPos.Value;
-            PTZController.PTZAction(ANV_CLIENT_PTZ_COMMAND.ANV_CLIENT_PTZ_PRESET_LOCATION, nPos, 0);
+            PTZController.PTZAction(ANV_CLIENT_PTZ_COMMAND.GoPreset, nPos, 0);
         }
 
         /// <summary>
@@ -633,7 +633,7 @@ namespace Framework.View
         private void btnSetViewPos_Click(object sender, EventArgs e)
         {
             int nPos = iInputViewPos.Value;
-            PTZController.PTZAction(ANV_CLIENT_PTZ_COMMAND.ANV_PTZ_PRESET_SET, nPos, 0);
+            PTZController.PTZAction(ANV_CLIENT_PTZ_COMMAND.SetPreset, nPos, 0);
         }
 
         /// <summary>
@@ -641,7 +641,7 @@ namespace Framework.View
         /// </summary>
         private void btnClearViewPos_Click(object sender, EventArgs e)
         {
-            PTZController.PTZAction(ANV_CLIENT_PTZ_COMMAND.ANV_PTZ_PRESET_REMOVE, 0, 0);
+            PTZController.PTZAction(ANV_CLIENT_PTZ_COMMAND.ClearPreset, 0, 0);
         }
     }
 }
