@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using Common.Data;
+using Common.Localizable;
+using Common.SysConfig;
 
 namespace Common
 {
@@ -24,6 +27,7 @@ namespace Common
     public class Device : IComparable, ICompareObject, IGpsDevice
     {
         private List<AlarmInfo> _alarmLog = new List<AlarmInfo>();
+        private WriteTxtTimeAuto _gpsWriter;
 
         public Device()
         {
@@ -71,6 +75,64 @@ namespace Common
         public bool bIsWifiOnline { get; set; }
         public eDeviceConnectType ConnectType { get; set; }
         public DeviceType DeviceType { get; set; }
+        /// <summary>
+        /// The address of the position; null until it has been looked up.
+        /// </summary>
+        public string Position { get; set; }
+        public bool ShowPosInfo { get; set; }
+
+        /// <summary>
+        /// The state in words, from the language table DeviceState (key = the state's name).
+        /// </summary>
+        public string StateDesc
+        {
+            get
+            {
+                Dictionary<string, string> table = LangMng.GetStringResurce("DeviceState");
+                string key = DeviceState.ToString();
+                return table.ContainsKey(key) ? table[key] : key;
+            }
+        }
+
+        public void AddAlarmLog(AlarmInfo alarm)
+        {
+            lock (_alarmLog)
+            {
+                _alarmLog.Add(alarm);
+            }
+        }
+
+        /// <summary>
+        /// The newest n alarms, newest first.
+        /// </summary>
+        public List<AlarmInfo> GetAlarmLog(int n)
+        {
+            lock (_alarmLog)
+            {
+                List<AlarmInfo> list = new List<AlarmInfo>(_alarmLog);
+                list.Reverse();
+                return list.GetRange(0, Math.Min(n, list.Count));
+            }
+        }
+
+        /// <summary>
+        /// Buffers a GPS export line of this device; the lines are written to the device's own
+        /// folder under the per-device export folder at the export interval.
+        /// </summary>
+        public void AddStrForWriteTxt(string txt)
+        {
+            if (_gpsWriter == null)
+            {
+                _gpsWriter = new WriteTxtTimeAuto();
+            }
+            _gpsWriter.WriteInterval = ConfigMng.FunConfig.GPSInfoExport.Interval;
+            _gpsWriter.StorePath = CommonHelper.sDevGpsInfoPathDev + "\\" + ID;
+            if (!Directory.Exists(_gpsWriter.StorePath))
+            {
+                Directory.CreateDirectory(_gpsWriter.StorePath);
+            }
+            _gpsWriter.AddInfo(txt, null);
+        }
 
         /// <summary>
         /// Checks or unchecks every node of the device in the tree; the tree's check handler

@@ -107,7 +107,11 @@ namespace Framework
                     }
                     else if (cmdArg.cmdType == CmdType.MODIFY_VIDEO_TITLE)
                     {
+#if HAS_VIDEO
                         Video.View.Player titlePlayer = (Video.View.Player)cmdArg.cmdData;
+#else
+                        object titlePlayer = cmdArg.cmdData;
+#endif
                         if (titlePlayer == null)
                         {
                             return;

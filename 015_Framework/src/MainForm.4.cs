@@ -219,7 +219,7 @@ namespace Framework
 
             if (_appManage.bLogin)
             {
-                buttonLogin.Text = string.Format("{0} ({1})", _dictStringTable["logout"], ConfigMng.FacConfig.loginInfo.CurUser.UserName);
+                buttonLogin.Text = string.Format("{0} ({1})", _dictStringTable["logout"], Common.SysConfig.ConfigMng.FacConfig.loginInfo.CurUser.UserName);
             }
             else
             {
@@ -287,7 +287,7 @@ namespace Framework
 
             // The listen-mode marker is appended after a space. When not in listen mode, the
             // result is the text plus a trailing space, e.g. "admin ".
-            lblUserInfo.Text = string.Format("{0} {1}",txt, ConfigMng.FunConfig.DevListen.IsListenMode ? 
+            lblUserInfo.Text = string.Format("{0} {1}",txt, Common.SysConfig.ConfigMng.FunConfig.DevListen.IsListenMode ? 
                 (_dictStringTable.ContainsKey("infoListenMode") ? _dictStringTable["infoListenMode"] : "监听模式") 
                 :"");
         }
@@ -766,7 +766,7 @@ namespace Framework
             _facCfg.FormLayoutCfg.PnlLeftWith = pnlLeft.Width;
             _facCfg.FormLayoutCfg.PnlRightBottomHeight = pnlRightDown.Height;
 
-            ConfigMng.SaveFacConfig();
+            Common.SysConfig.ConfigMng.SaveFacConfig();
         }
 
         #endregion 布局

@@ -174,8 +174,20 @@ namespace DevComponents.DotNetBar
         public bool Checked
         {
             get { return isChecked; }
-            set { isChecked = value; Sync(); }
+            set
+            {
+                bool changed = isChecked != value;
+                isChecked = value;
+                Sync();
+                if (changed && CheckedChanged != null)
+                    CheckedChanged(this, EventArgs.Empty);
+            }
         }
+
+        public event EventHandler CheckedChanged;
+        // Raised when the item's popup opens or closes; PopupShowing just before it opens.
+        public event EventHandler ExpandChange;
+        public event EventHandler PopupShowing;
 
         public Image Image
         {
@@ -197,11 +209,26 @@ namespace DevComponents.DotNetBar
 
         internal override ToolStripItem CreateView(bool inMenu)
         {
+            ToolStripDropDownItem dd;
             if (inMenu)
-                return new ToolStripMenuItem();
-            if (subItems.Count == 0)
+                dd = new ToolStripMenuItem();
+            else if (subItems.Count == 0)
                 return new ToolStripButton();
-            return SplitButton ? (ToolStripItem)new ToolStripSplitButton() : new ToolStripDropDownButton();
+            else
+                dd = SplitButton ? (ToolStripDropDownItem)new ToolStripSplitButton() : new ToolStripDropDownButton();
+            dd.DropDownOpening += (s, e) =>
+            {
+                if (PopupShowing != null)
+                    PopupShowing(this, e);
+                if (ExpandChange != null)
+                    ExpandChange(this, e);
+            };
+            dd.DropDownClosed += (s, e) =>
+            {
+                if (ExpandChange != null)
+                    ExpandChange(this, e);
+            };
+            return dd;
         }
 
         internal override void Sync()
@@ -467,11 +494,13 @@ namespace DevComponents.DotNetBar
         private readonly ToolStrip strip = new ToolStrip();
         private readonly ToolStripLabel title = new ToolStripLabel { Alignment = ToolStripItemAlignment.Right };
         private readonly SubItemsCollection items;
+        private readonly SubItemsCollection quickItems;
         private RibbonTabItem selected;
 
         public RibbonControl()
         {
             items = new SubItemsCollection(Rebuild);
+            quickItems = new SubItemsCollection(Rebuild);
             strip.Dock = DockStyle.Fill;
             strip.GripStyle = ToolStripGripStyle.Hidden;
             Controls.Add(strip);
@@ -479,6 +508,9 @@ namespace DevComponents.DotNetBar
         }
 
         public SubItemsCollection Items { get { return items; } }
+        // The items before the tabs (start button, quick access menu); they stay when the tabs
+        // are cleared.
+        public SubItemsCollection QuickToolbarItems { get { return quickItems; } }
 
         public string TitleText
         {
@@ -508,6 +540,8 @@ namespace DevComponents.DotNetBar
             foreach (BaseItem i in items)
                 if (i is RibbonTabItem)
                     ((RibbonTabItem)i).Ribbon = this;
+            for (int n = quickItems.Count - 1; n >= 0; n--)
+                strip.Items.Insert(0, quickItems[n].MakeView(false));
             strip.Items.Add(title);
             strip.ResumeLayout();
         }

@@ -273,7 +273,12 @@ namespace Common.Data
         FiveK = 0x5000,
         SixK = 0x6000,
         SevenK = 0x7000,
-        Default = 0x7001
+        Default = 0x7001,
+        // The kinds the server's device list gives in its DeviceType attribute.
+        DT_DVR = 1,
+        DT_DVS = 2,
+        DT_IPC = 3,
+        DT_DVC = 4
     }
 
     //报警数据采集

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using EMap;
 using System.Xml.Serialization;
 using GpsTrackAnalyser;
-using Common.Localizable.LangKey;
+using static Common.Localizable.LangKey;
 using Communicate;
 using AppConfig;
 

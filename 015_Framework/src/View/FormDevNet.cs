@@ -104,7 +104,7 @@ namespace Framework.View
             // device call.
             IntPtr pParam = System.Runtime.InteropServices.Marshal.AllocHGlobal(len);
             System.Runtime.InteropServices.Marshal.StructureToPtr(devNet1, pParam, true);
-            if (DataTransceiver.GetDeviceParam(_devID, 1, DeviceParamType.Network, pParam, len, 30000))
+            if (Common.Data.ConstDefine.DataTransceiver.GetDeviceParam(_devID, 1, DeviceParamType.Network, pParam, len, 30000))
             {
                 devNet1 = (Communicate.DevNetConfig)Marshal.PtrToStructure(pParam, typeof(Communicate.DevNetConfig));
                 success = true;
@@ -145,7 +145,7 @@ namespace Framework.View
             len += Marshal.SizeOf(System.Runtime.InteropServices.Marshal.SizeOf(typeof(Communicate.DevNetLocal)));
             IntPtr pParam = System.Runtime.InteropServices.Marshal.AllocHGlobal(len);
             System.Runtime.InteropServices.Marshal.StructureToPtr(devNet1, pParam, true);
-            if (DataTransceiver.SetDeviceParam(_devID, 1, DeviceParamType.Network, pParam, len, 30000))
+            if (Common.Data.ConstDefine.DataTransceiver.SetDeviceParam(_devID, 1, DeviceParamType.Network, pParam, len, 30000))
             {
                 MsgBox.OK(LangMng.DictStrTableMsg.ContainsKey("infoSetSuccess") ? LangMng.DictStrTableMsg["infoSetSuccess"] : "设置成功！");
             }
