@@ -309,7 +309,7 @@ namespace Alarm
         public UCDevDetail()
         {
             InitializeComponent();
-            _gpsMap = MapLib.GetMap(MapType.GOOGLE_MAP);
+            _gpsMap = MapLib.GetMap(EMap.MapType.Google);
             _mutexDgv = new Mutex();
             // One delegate is kept, so every address request reuses the same callback.
             mapGetPosCallbackHandle = new MapGetPositionEventHandle(mapGetPosCallback);

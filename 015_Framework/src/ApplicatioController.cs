@@ -124,7 +124,7 @@ namespace Framework
                 // nData carries the error code and nReserved1 the task ID.
                 int nErrCode = (int)nData;
                 int nTaskId = (int)nReserved1;
-                _frmMain.RecordFileDownloadError(nErrCode, nTaskId);
+                _frmMain.RecordFileDownloadError(nTaskId, nErrCode);
             }
             //录像文件查询错误
             else if ((int)Common.ENotifyType.NT_RECORDFILE_SEARCH_Error == nNotifyType)
@@ -151,7 +151,7 @@ namespace Framework
                 // errors take it from nReserved1.
                 int nErrCode = (int)nData;
                 int nTaskId = (int)dwUserData2;
-                _frmMain.GPSTrackFileDownloadError(nErrCode, nTaskId);
+                _frmMain.GPSTrackFileDownloadError(nTaskId, nErrCode);
             }
             //轨迹文件查询错误
             else if ((int)Common.ENotifyType.NT_GPSTRACKFILE_SEARCH_Error == nNotifyType)
@@ -212,13 +212,13 @@ namespace Framework
                 // errors.
                 int nErrCode = (int)nData;
                 int nTaskId = (int)nReserved1;
-                _frmMain.RecordFileDownloadError(nErrCode, nTaskId);
+                _frmMain.RecordFileDownloadError(nTaskId, nErrCode);
             }
             else if (nNotifyType == (int)ENotifyType.NT_PIC_QUERY_Err)
             {
                 int nErrCode = (int)nData;
                 int nTaskId = nReserved1;
-                _frmMain.ImageDownloadFaild(nErrCode, nTaskId);
+                _frmMain.ImageDownloadFaild(nTaskId, nErrCode);
             }
             else if (nNotifyType == (int)ENotifyType.NT_Lis_PIC_QUERY_Err)
             {
@@ -237,7 +237,7 @@ namespace Framework
                 // requested.
                 int nErrCode = (int)nData;
                 int dwUserId = nReserved1;
-                _frmMain.ImageSnapFaild(nErrCode, dwUserId);
+                _frmMain.ImageSnapFaild(dwUserId, nErrCode);
             }
             else if (nNotifyType == (int)ENotifyType.NT_PIC_CAPTURE_Finish)
             {

@@ -105,6 +105,12 @@ namespace Framework
 
         public void CreateModuleObj(ModuleType mt)
         {
+            // Modules build their controls, so they are made on the window's thread.
+            if (_mainFrm.InvokeRequired)
+            {
+                _mainFrm.Invoke(new System.Action<ModuleType>(CreateModuleObj), mt);
+                return;
+            }
             ModuleEntry module = null;
             // Types not listed here leave the dictionary unchanged, so a caller that indexes
             // _dictModule afterwards must pass a listed type.

@@ -191,9 +191,9 @@ namespace Framework
         /// <returns></returns>
         public static bool CancelAllPanHeadLock()
         {
-            for (int i = 0; i < _listLockCH.Count; )
+            foreach (ChannelInfo ch in _listLockCH.ToArray())
             {
-                PanHeadLock(_listLockCH[i], false, 0);
+                PanHeadLock(ch, false, 0);
             }
             _listLockCH.Clear();
             _dictLockDevs.Clear();

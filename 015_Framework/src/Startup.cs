@@ -57,7 +57,6 @@ namespace Framework
                 ConstDefine.StartArgs.StartUser = new LoginInfoItem();
                 for (int i = 0; i < args.Length; i++)
                 {
-                    MessageBox.Show(args[i].ToString());
                     if (args[i].ToString().StartsWith("UserName"))
                     {
                         ConstDefine.StartArgs.StartUser.UserName = args[i].ToString().Substring("UserName".Length + 1);
@@ -170,10 +169,12 @@ namespace Framework
             if (ex != null)
             {
                 string error = string.Format("出现应用程序未处理的异常\n异常类型：{0}\n异常消息：{1}\n异常位置：{2}\n", ex.GetType().Name, ex.Message, ex.StackTrace);
+                Core.LoggingService.Error(error);
             }
             else
             {
                 System.String error = String.Format("应用程序线程错误:{0}", e);
+                Core.LoggingService.Error(error);
             }
         }
 
@@ -188,10 +189,12 @@ namespace Framework
             if (ex != null)
             {
                 System.String errormsg = String.Format("Application UnhandledException:{0};\n堆栈信息:{1}", ex.Message, ex.StackTrace);
+                Core.LoggingService.Error(errormsg);
             }
             else
             {
                 System.String errormsg = String.Format("Application UnhandledError:{0}", e);
+                Core.LoggingService.Error(errormsg);
             }
         }
         #endregion

@@ -191,7 +191,7 @@ namespace Framework.View
             if (ConfigMng.FunConfig.DevListen.AutoPickUp )
             {
                 this._timer = new Timer();
-                this._timer.Interval = (int)(ConfigMng.FunConfig.DevListen.AutoDelaySeconds );
+                this._timer.Interval = (int)(ConfigMng.FunConfig.DevListen.AutoDelaySeconds * 1000);
                 this._timer.Tick +=new EventHandler(_timer_Tick);
                 this._timer.Enabled = true;
                 this._timer.Start();

@@ -641,7 +641,7 @@ namespace Framework.View
         /// </summary>
         private void btnClearViewPos_Click(object sender, EventArgs e)
         {
-            PTZController.PTZAction(ANV_CLIENT_PTZ_COMMAND.ClearPreset, 0, 0);
+            PTZController.PTZAction(ANV_CLIENT_PTZ_COMMAND.ClearPreset, iInputViewPos.Value, 0);
         }
     }
 }
