@@ -378,13 +378,14 @@ namespace Common
         {
             if (devGroup != null)
             {
-                int devOffNum = 0, devOnNum = 0, devNum = 0;
-                _deviceMng.GetDevGrpInfo(devGroup.ID, ref devNum, ref devOnNum, ref devOffNum);
+                int devOffNum = 0, devOnNum = 0, devNum = 0, devAlarmNum = 0;
+                _deviceMng.GetDevGrpInfo(devGroup.ID, ref devNum, ref devOnNum, ref devAlarmNum);
+                devOffNum = devNum - devOnNum;
                 // Group text reads "name [total/online/offline]", e.g. "Fleet [12/7/5]".
                 devGroup.TreeNode.Text = string.Format("{0} [{1}/{2}/{3}]",
                     devGroup.Name, devNum, devOnNum, devOffNum);
                 _tnRootAllDevice.Text = (_dictLangStr.ContainsKey("NodeTxtAll") ? _dictLangStr["NodeTxtAll"] : "所有设备")
-                    + string.Format("[{0}/{1}/{2}]", DeviceManage.AllDevList.Count, DeviceManage.DictOnlineDevs.Count, devOffNum);
+                    + string.Format("[{0}/{1}/{2}]", DeviceManage.AllDevList.Count, DeviceManage.DictOnlineDevs.Count, DeviceManage.AllDevList.Count - DeviceManage.DictOnlineDevs.Count);
             }
         }
 
