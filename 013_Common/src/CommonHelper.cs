@@ -1632,11 +1632,12 @@ namespace Common
             /// <summary>
             /// 相对路径
             /// </summary>
-            public const string cnsSubDirName = "\\Resources\\Images\\";
+            public static readonly string cnsSubDirName = System.IO.Path.DirectorySeparatorChar + System.IO.Path.Combine("Resources", "Images") + System.IO.Path.DirectorySeparatorChar;
 
             /// <summary>
-            /// cnsSubDirName starts and ends with a backslash, joining StartupPath, which has no
-            /// trailing one, to the file name.
+            /// cnsSubDirName starts and ends with a directory separator, joining StartupPath, which
+            /// has no trailing one, to the file name (the images are read by GDI+, which takes the
+            /// platform's separator).
             /// </summary>
             public static string sOnline
             {

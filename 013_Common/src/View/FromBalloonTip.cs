@@ -90,7 +90,7 @@ namespace Common.View
 
         public void ShowWaitingPic(bool show)
         {
-            string gif = Path.Combine(Application.StartupPath, "Resources\\Images\\running.gif");
+            string gif = Path.Combine(Application.StartupPath, Path.Combine("Resources", Path.Combine("Images", "running.gif")));
             if (show && _picWaiting.Image == null && File.Exists(gif))
             {
                 _picWaiting.Image = Image.FromFile(gif);

@@ -194,7 +194,7 @@ namespace Framework.View
                 Common.Localizable.LangMng.EditControlTxt(this, _dictStringTable);
 
                 LoadLoginInfo();
-                pictureBox1.Image = Image.FromFile(Application.StartupPath + "\\Resources\\Images\\running.gif");
+                pictureBox1.Image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, System.IO.Path.Combine("Resources", System.IO.Path.Combine("Images", "running.gif"))));
                 textBoxPassword.Focus();
                 chkbAutoLogin.Checked = ConfigMng.FacConfig.loginInfo.AutoLogin;
                 chkbSavePwd.Checked = ConfigMng.FacConfig.loginInfo.CurUser.KeepPassword;

@@ -82,7 +82,7 @@ namespace Framework.View
         private void InitBtnImage()
         {
             //创建按钮图片
-            string strPath = System.Windows.Forms.Application.StartupPath + "\\Resources\\Images\\";
+            string strPath = System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, System.IO.Path.Combine("Resources", "Images")) + System.IO.Path.DirectorySeparatorChar;
             // Without the images folder, the buttons keep their designer look. Each image file is
             // also optional on its own.
             if (!System.IO.Directory.Exists(System.Windows.Forms.Application.StartupPath + "\\Resources\\Images"))
