@@ -1,12 +1,16 @@
 namespace Common.Data
 {
+    // The tree nodes keep their object in Tag, where the search, the sorting and Clone (which
+    // makes the node through the parameterless constructor and copies Tag) find it.
+
     /// <summary>
-    /// Tree node of one device. RelevantObj is also kept in Tag, where the search and the
-    /// sorting read it.
+    /// Tree node of one device.
     /// </summary>
     public class DeviceTreeNode : BaseTreeNode
     {
-        private Device _device;
+        public DeviceTreeNode() : this("")
+        {
+        }
 
         public DeviceTreeNode(string sText) : base(sText)
         {
@@ -15,8 +19,8 @@ namespace Common.Data
 
         public Device RelevantObj
         {
-            get { return _device; }
-            set { _device = value; Tag = value; }
+            get { return Tag as Device; }
+            set { Tag = value; }
         }
     }
 
@@ -25,8 +29,11 @@ namespace Common.Data
     /// </summary>
     public class ChannelTreeNode : BaseTreeNode
     {
-        private ChannelInfo _channel;
         private IVideoPlayer _player;
+
+        public ChannelTreeNode() : this("")
+        {
+        }
 
         public ChannelTreeNode(string sText) : base(sText)
         {
@@ -35,18 +42,18 @@ namespace Common.Data
 
         public ChannelInfo RelevantObj
         {
-            get { return _channel; }
-            set { _channel = value; Tag = value; }
+            get { return Tag as ChannelInfo; }
+            set { Tag = value; }
         }
 
         public string sDeviceID
         {
-            get { return _channel == null || _channel.Device == null ? "" : _channel.Device.ID; }
+            get { return RelevantObj == null || RelevantObj.Device == null ? "" : RelevantObj.Device.ID; }
         }
 
         public int nChannelID
         {
-            get { return _channel == null ? 0 : _channel.ID; }
+            get { return RelevantObj == null ? 0 : RelevantObj.ID; }
         }
 
         public override bool bCanPlay
@@ -66,7 +73,9 @@ namespace Common.Data
     /// </summary>
     public class DeviceGroupTreeNode : BaseTreeNode
     {
-        private DeviceGroup _group;
+        public DeviceGroupTreeNode() : this("")
+        {
+        }
 
         public DeviceGroupTreeNode(string sText) : base(sText)
         {
@@ -75,8 +84,8 @@ namespace Common.Data
 
         public DeviceGroup RelevantObj
         {
-            get { return _group; }
-            set { _group = value; Tag = value; }
+            get { return Tag as DeviceGroup; }
+            set { Tag = value; }
         }
     }
 }
