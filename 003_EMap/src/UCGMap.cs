@@ -575,7 +575,7 @@ namespace EMap
                 string sConvertedLng = string.Empty;
                 string sConvertedLat = string.Empty;
 
-                AdjustLongLat(lng, lat, out sConvertedLat, out sConvertedLng);
+                AdjustLongLat(lng, lat, out sConvertedLng, out sConvertedLat);
 
                 // marker_add takes its arguments by position, so this order must match the page
                 // function exactly.
@@ -600,7 +600,7 @@ namespace EMap
             {
                 string sConvertedLng = string.Empty;
                 string sConvertedLat = string.Empty;
-                AdjustLongLat(lng, lat, out sConvertedLat, out sConvertedLng);
+                AdjustLongLat(lng, lat, out sConvertedLng, out sConvertedLat);
 
                 RunJavaScript("marker_add", new object[] {
                     markerID, markerType,
@@ -652,7 +652,7 @@ namespace EMap
         {
             string sConvertedLng = string.Empty;
             string sConvertedLat = string.Empty;
-            AdjustLongLat(lng, lat, out sConvertedLat, out sConvertedLng);
+            AdjustLongLat(lng, lat, out sConvertedLng, out sConvertedLat);
 
             // [1]根据经纬度移动图标
             RunJavaScript("marker_moveTo", new object[] { markerID, sConvertedLng, sConvertedLat, center });

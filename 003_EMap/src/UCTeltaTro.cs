@@ -6,6 +6,7 @@ using System.Threading;
 using MapXLib;
 using System.Drawing;
 using System.ComponentModel;
+using Common;
 
 
 namespace EMap
@@ -2125,7 +2126,9 @@ namespace EMap
 
         void IMap.MapDistanceScale(bool enable)
         {
-
+            // The ruler measures a path clicked on the map; switching it off goes back to panning.
+            this.axMap1.MousePointer = enable ? CursorConstants.miCrossCursor : CursorConstants.miPanCursor;
+            this.axMap1.CurrentTool = enable ? ToolConstants.miRulerTool : ToolConstants.miPanTool;
         }
         #endregion
     }

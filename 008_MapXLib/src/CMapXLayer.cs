@@ -155,5 +155,14 @@ namespace MapXLib
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		[DispId(48)]
 		string FeatureKeyFromFeatureName([MarshalAs(UnmanagedType.BStr)]string strKeyValue);
+
+		// Properties of the layer the program sets or reads.
+		string Name { get; }
+		Style Style { get; }
+		bool ZoomLayer { get; set; }
+		bool Editable { get; set; }
+		bool AutoLabel { get; set; }
+		bool DrawLabelsAfter { get; set; }
+		LabelProperties LabelProperties { get; }
 	}
 }

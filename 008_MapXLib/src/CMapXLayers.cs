@@ -82,5 +82,10 @@ namespace MapXLib
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		[DispId(14)]
 		void RemoveAll();
+
+		int Count { get; }
+
+		/// <summary>The layer redrawn on its own, above the others, when its features move.</summary>
+		Layer AnimationLayer { get; set; }
 	}
 }

@@ -20,5 +20,8 @@ namespace MapXLib
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		[DispId(4)]
 		void Offset(double deltaX, double deltaY);
+
+		double X { get; }
+		double Y { get; }
 	}
 }

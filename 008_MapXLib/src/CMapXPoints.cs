@@ -43,5 +43,7 @@ namespace MapXLib
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		[DispId(6)]
 		void RemoveAll();
+
+		int Count { get; }
 	}
 }

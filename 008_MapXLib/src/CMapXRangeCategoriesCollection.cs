@@ -1,4 +1,5 @@
-namespace MapXLib;
+namespace MapXLib
+{
 
 /// <summary>
 /// Represents a C#-friendly wrapper for the COM interface <c>CMapXRangeCategoriesCollection</c>.
@@ -18,4 +19,5 @@ public interface CMapXRangeCategoriesCollection
     [System.Runtime.InteropServices.DispId(2)]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
     RangeCategory Item([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] object Index);
+}
 }

@@ -1,4 +1,5 @@
-namespace MapXLib;
+namespace MapXLib
+{
 
 /// <summary>
 /// Represents a C#-friendly wrapper for the <see cref="object"/> <strong>CMapXRectangle</strong>.
@@ -23,4 +24,10 @@ public interface CMapXRectangle
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     [System.Runtime.InteropServices.DispId(8)]
     void Offset(double deltaX, double deltaY);
+
+    double XMin { get; }
+    double YMin { get; }
+    double XMax { get; }
+    double YMax { get; }
+}
 }

@@ -1,4 +1,5 @@
-namespace MapXLib;
+namespace MapXLib
+{
 
 /// <summary>
 /// C# wrapper for the COM interface <c>CMapXSelection</c>.
@@ -132,4 +133,5 @@ public interface CMapXSelection
     void SelectByID(
         [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] object FeatureID,
         short Flag);
+}
 }

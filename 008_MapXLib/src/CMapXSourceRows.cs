@@ -1,4 +1,5 @@
-namespace MapXLib;
+namespace MapXLib
+{
 
 /// <summary>
 /// C# wrapper for the COM interface <c>CMapXSourceRows</c>.
@@ -18,4 +19,5 @@ public interface CMapXSourceRows
     [System.Runtime.InteropServices.DispId(2)]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
     SourceRow Item([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] object Index);
+}
 }

@@ -1,4 +1,5 @@
-namespace MapXLib;
+namespace MapXLib
+{
 
 /// <summary>
 /// C# wrapper for the COM interface <c>CMapXStyle</c>.
@@ -134,4 +135,24 @@ public interface CMapXStyle
         double Height,
         [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string SampleText,
         [System.Runtime.InteropServices.Optional] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] object BackgroundColor);
+    // Properties of the style the program sets or reads: text, symbol, line and region parts.
+    // Colours are OLE colours (0x00BBGGRR).
+    stdole.IFontDisp TextFont { get; }
+    uint TextFontColor { get; set; }
+    short SymbolType { get; set; }
+    string SymbolBitmapName { get; set; }
+    int SymbolBitmapSize { get; set; }
+    bool SymbolBitmapTransparent { get; set; }
+    uint SymbolFontColor { get; set; }
+    short SymbolFontRotation { get; set; }
+    stdole.IFontDisp SymbolFont { get; }
+    short SymbolCharacter { get; set; }
+    uint LineColor { get; set; }
+    short LineWidth { get; set; }
+    StyleUnitConstants LineWidthUnit { get; set; }
+    short LineStyle { get; set; }
+    uint RegionBorderColor { get; set; }
+    short RegionBorderWidth { get; set; }
+    FillPatternConstants RegionPattern { get; set; }
+}
 }

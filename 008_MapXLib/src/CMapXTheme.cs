@@ -1,4 +1,5 @@
-namespace MapXLib;
+namespace MapXLib
+{
 
 /// <summary>
 /// C# wrapper for the COM interface <c>CMapXTheme</c>.
@@ -19,4 +20,5 @@ public interface CMapXTheme
     bool ThemeDlg(
         [System.Runtime.InteropServices.Optional] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] object HelpFile,
         [System.Runtime.InteropServices.Optional] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] object HelpID);
+}
 }

@@ -1,4 +1,5 @@
-namespace MapXLib;
+namespace MapXLib
+{
 
 /// <summary>
 /// C# wrapper for the COM interface <c>CMapXThemes</c>.
@@ -44,4 +45,5 @@ public interface CMapXThemes
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     [System.Runtime.InteropServices.DispId(5)]
     void RemoveAll();
+}
 }

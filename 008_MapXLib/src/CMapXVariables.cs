@@ -1,4 +1,5 @@
-namespace MapXLib;
+namespace MapXLib
+{
 
 /// <summary>
 /// C# wrapper for the COM interface <c>CMapXVariables</c>.
@@ -50,4 +51,5 @@ public interface CMapXVariables
     [System.Runtime.InteropServices.DispId(6)]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
     Variables Clone();
+}
 }

@@ -1,4 +1,5 @@
-namespace MapXLib;
+namespace MapXLib
+{
 
 /// <summary>Indicates whether a circle is defined by screen or map dimensions.</summary>
 public enum CircleTypeConstants
@@ -7,4 +8,5 @@ public enum CircleTypeConstants
     miCircleTypeScreen,
     /// <summary>The circle is defined by map dimensions.</summary>
     miCircleTypeMap
+}
 }

@@ -1,4 +1,5 @@
-namespace MapXLib;
+namespace MapXLib
+{
 
 /// <summary>Indicates a color taken from COLORREF.</summary>
 public enum ColorConstants
@@ -146,4 +147,5 @@ public enum ColorConstants
 
     /// <summary>The color InfoBackground.</summary>
     miColorInfoBackground = unchecked((int)0x80000018)
+}
 }

@@ -1,4 +1,5 @@
-namespace MapXLib;
+namespace MapXLib
+{
 
 /// <summary>Specifies the available values for the colour spreading method.</summary>
 public enum ColorSpreadingMethodConstants
@@ -7,4 +8,5 @@ public enum ColorSpreadingMethodConstants
     miColorMethodRGB,
     /// <summary>Use the HSV spreading method.</summary>
     miColorMethodHSV
+}
 }

@@ -1,4 +1,5 @@
-namespace MapXLib;
+namespace MapXLib
+{
 
 /// <summary>Specifies the direction of conversion between map coordinates and screen coordinates.</summary>
 public enum ConversionConstants
@@ -8,4 +9,5 @@ public enum ConversionConstants
 
     /// <summary>Converts detail window coordinates into map coordinates (the inverse of Map-to-Screen conversions).</summary>
     miScreenToMap
+}
 }

@@ -1,7 +1,8 @@
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-namespace MapXLib;
+namespace MapXLib
+{
 
 /// <summary>
 /// Represents a C#-friendly wrapper for the COM class <strong>CoordSys</strong>.
@@ -9,17 +10,16 @@ namespace MapXLib;
 [ClassInterface(ClassInterfaceType.None)]
 [Guid("9D6ED183-5910-11D2-98A6-00A0C9742CCA")]
 [TypeLibType(TypeLibTypeFlags.FCanCreate)]
-[ComImport()]
 public class CoordSysClass : CMapXCoordSys, CoordSys
 {
+    // Made by the program with new, so a plain managed object (see PointClass). The managed map
+    // works in degrees only, so the system set here changes nothing.
     /// <summary>
     /// Only Type is required. Each omitted optional argument is marshalled as an empty VARIANT, so
-    /// callers can pass just the parameters their coordinate system uses. The runtime supplies the
-    /// body from the COM object.
+    /// callers can pass just the parameters their coordinate system uses.
     /// </summary>
     [DispId(15)]
-    [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
-    public virtual extern void Set(short Type, [Optional] [MarshalAs(UnmanagedType.Struct)] object Datum,
+    public virtual void Set(short Type, [Optional] [MarshalAs(UnmanagedType.Struct)] object Datum,
         [Optional] [MarshalAs(UnmanagedType.Struct)] object Units,
         [Optional] [MarshalAs(UnmanagedType.Struct)] object OriginLongitude,
         [Optional] [MarshalAs(UnmanagedType.Struct)] object OriginLatitude,
@@ -31,21 +31,20 @@ public class CoordSysClass : CMapXCoordSys, CoordSys
         [Optional] [MarshalAs(UnmanagedType.Struct)] object FalseNorthing,
         [Optional] [MarshalAs(UnmanagedType.Struct)] object Range,
         [Optional] [MarshalAs(UnmanagedType.Struct)] object Bounds,
-        [Optional] [MarshalAs(UnmanagedType.Struct)] object AffineTransform);
+        [Optional] [MarshalAs(UnmanagedType.Struct)] object AffineTransform) { }
 
     /// <summary>
     /// HelpFile and HelpID are optional VARIANTs and may be omitted together.
     /// </summary>
     [DispId(16)]
-    [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
-    public virtual extern bool PickCoordSys([Optional] [MarshalAs(UnmanagedType.Struct)] object HelpFile,
-        [Optional] [MarshalAs(UnmanagedType.Struct)] object HelpID);
+    public virtual bool PickCoordSys([Optional] [MarshalAs(UnmanagedType.Struct)] object HelpFile,
+        [Optional] [MarshalAs(UnmanagedType.Struct)] object HelpID) { return false; }
 
     /// <summary>
     /// The copy comes back as a CoordSys interface pointer, not as CoordSysClass.
     /// </summary>
     [DispId(17)]
-    [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
     [return: MarshalAs(UnmanagedType.Interface)]
-    public virtual extern CoordSys Clone();
+    public virtual CoordSys Clone() { return (CoordSys)MemberwiseClone(); }
+}
 }

@@ -328,6 +328,13 @@ namespace MapXLib
         [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
         [DispId(48)]
         public virtual extern string FeatureKeyFromFeatureName([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string strKeyValue);
+        public virtual extern string Name { get; }
+        public virtual extern Style Style { get; }
+        public virtual extern bool ZoomLayer { get; set; }
+        public virtual extern bool Editable { get; set; }
+        public virtual extern bool AutoLabel { get; set; }
+        public virtual extern bool DrawLabelsAfter { get; set; }
+        public virtual extern LabelProperties LabelProperties { get; }
     }
 
     /// <summary>
@@ -335,7 +342,8 @@ namespace MapXLib
     /// </summary>
     public enum LayerEndAccessConstants
     {
-        miAccessEnd
+        miAccessEnd,
+        miSaveChanges
     }
 
     [global::System.Runtime.InteropServices.TypeLibType((short)2)]

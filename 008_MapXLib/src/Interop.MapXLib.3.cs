@@ -39,6 +39,8 @@ namespace MapXLib
         public virtual extern Layer AddServerLayer([MarshalAs(UnmanagedType.BStr)] string Name, [MarshalAs(UnmanagedType.BStr)] string ConnectString, [MarshalAs(UnmanagedType.BStr)] string Query, [Optional, MarshalAs(UnmanagedType.Struct)] object Position, [Optional, MarshalAs(UnmanagedType.Struct)] object Options);
         [DispId(14), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         public virtual extern void RemoveAll();
+        public virtual extern int Count { get; }
+        public virtual extern Layer AnimationLayer { get; set; }
     }
 
     [ComImport, ClassInterface(ClassInterfaceType.None), Guid("77306D5D-5C82-11CF-8795-00AA00B7EF73"), TypeLibType(2)]
@@ -254,37 +256,47 @@ namespace MapXLib
         miPenSolid = 1
     }
 
-    [ComImport, Guid("9D6ED18B-5910-11D2-98A6-00A0C9742CCA"), ClassInterface(ClassInterfaceType.None), TypeLibType(2)]
+    /// <summary>
+    /// The program makes points itself (new PointClass()) and hands them to the map, which reads
+    /// their coordinates; so this is a plain managed object, as are PointsClass, CoordSysClass,
+    /// StyleClass and RowValuesClass.
+    /// </summary>
+    [Guid("9D6ED18B-5910-11D2-98A6-00A0C9742CCA"), ClassInterface(ClassInterfaceType.None), TypeLibType(2)]
     public class PointClass : CMapXPoint, Point
     {
-        [DispId(3), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
-        public virtual extern void Set(double X, double Y);
-        [DispId(4), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
-        public virtual extern void Offset(double deltaX, double deltaY);
+        [DispId(3)]
+        public virtual void Set(double X, double Y) { this.X = X; this.Y = Y; }
+        [DispId(4)]
+        public virtual void Offset(double deltaX, double deltaY) { X += deltaX; Y += deltaY; }
+        public virtual double X { get; private set; }
+        public virtual double Y { get; private set; }
     }
 
-    [ComImport, Guid("9D6ED18C-5910-11D2-98A6-00A0C9742CCA"), TypeLibType(2), ClassInterface(ClassInterfaceType.None)]
+    [Guid("9D6ED18C-5910-11D2-98A6-00A0C9742CCA"), TypeLibType(2), ClassInterface(ClassInterfaceType.None)]
     public class PointsClass : CMapXPoints, Points
     {
-        [DispId(2), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        private readonly System.Collections.Generic.List<Point> points = new System.Collections.Generic.List<Point>();
+        // Indexes count from 1.
+        [DispId(2)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern Point Item([In, MarshalAs(UnmanagedType.Struct)] object Index);
-        [DispId(3), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
-        public virtual extern void Remove([In, MarshalAs(UnmanagedType.Struct)] object Index);
+        public virtual Point Item([In, MarshalAs(UnmanagedType.Struct)] object Index) { return points[Convert.ToInt32(Index) - 1]; }
+        [DispId(3)]
+        public virtual void Remove([In, MarshalAs(UnmanagedType.Struct)] object Index) { points.RemoveAt(Convert.ToInt32(Index) - 1); }
         /// <summary>
         /// Point crosses as IDispatch, and Position is an optional VARIANT.
         /// </summary>
-        [DispId(4), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(4)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern Point Add([MarshalAs(UnmanagedType.IDispatch)] object Point, [Optional, MarshalAs(UnmanagedType.Struct)] object Position);
+        public virtual Point Add([MarshalAs(UnmanagedType.IDispatch)] object Point, [Optional, MarshalAs(UnmanagedType.Struct)] object Position) { return AddXY(((MapXLib.Point)Point).X, ((MapXLib.Point)Point).Y, Position); }
         /// <summary>
         /// The point is built from raw coordinates, and Position is optional as in Add.
         /// </summary>
-        [DispId(5), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(5)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern Point AddXY(double X, double Y, [Optional, MarshalAs(UnmanagedType.Struct)] object Position);
-        [DispId(6), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
-        public virtual extern void RemoveAll();
+        public virtual Point AddXY(double X, double Y, [Optional, MarshalAs(UnmanagedType.Struct)] object Position) { Point p = new PointClass(); p.Set(X, Y); points.Add(p); return p; }
+        [DispId(6)]
+        public virtual void RemoveAll() { points.Clear(); }
+        public virtual int Count { get { return points.Count; } }
     }
 
     /// <summary>
@@ -333,6 +345,10 @@ namespace MapXLib
         public virtual extern void Set(double X1, double Y1, double X2, double Y2);
         [DispId(8), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         public virtual extern void Offset(double deltaX, double deltaY);
+        public virtual extern double XMin { get; }
+        public virtual extern double YMin { get; }
+        public virtual extern double XMax { get; }
+        public virtual extern double YMax { get; }
     }
 
     /// <summary>

@@ -20,6 +20,12 @@ namespace Common
         DevMapLock,
         DevMasterPwd,
         DevSubPwd,
+        // No query type chosen yet (school-bus tab before its kind is picked).
+        InvalidDBType = 0,
+        // School-bus events of students, drivers and teachers: the log module reads the file itself.
+        SchoolBus = 15,
+        SBDriverEvents,
+        SBTeacherEvents,
     }
 
     /// <summary>

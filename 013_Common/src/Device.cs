@@ -59,6 +59,9 @@ namespace Common
         public List<int> ListenCH { get; set; }
         public GPSInfo GPSInfo { get; set; }
         public VehicleInfo DBVehicleInfo { get; set; }
+        /// <summary>The bus line view's last station and road point of the vehicle (UCBusLine).</summary>
+        public int LastStationPos { get; set; }
+        public int LastRoadPointPos { get; set; }
         public DeviceState DeviceState { get; set; }
         public VelLimit VelLimit { get; set; }
         public OfflineInfo OfflineInfo;
@@ -80,6 +83,13 @@ namespace Common
         /// </summary>
         public string Position { get; set; }
         public bool ShowPosInfo { get; set; }
+        /// <summary>
+        /// The position last drawn on a map (UCEMap), and whether the next move is the first one
+        /// since the device was added there.
+        /// </summary>
+        public string LngOnMap { get; set; }
+        public string LatOnMap { get; set; }
+        public bool FirstMoveOnMap { get; set; }
 
         /// <summary>
         /// The state in words, from the language table DeviceState (key = the state's name).

@@ -19,6 +19,7 @@ namespace Common
             // Refreshes every toolbar caption from DictStrForLang. A missing key keeps the
             // built-in Chinese text.
             base.Lang_Changing(sender, arg);
+            dictStr = DictStrForLang;
             InitGpsInfoTitle();
 
 
@@ -115,9 +116,9 @@ namespace Common
         private void UCEMap_Load(object sender, EventArgs e)
         {
             // Applies the localized texts on first show. The ruler stays hidden until LoadMap
-            // shows it for Baidu.
+            // shows it for Baidu or TeltaTro.
             Lang_Changing(null, null);
-            this.btniRangeFinder.Visible = false;
+            if (map == null) this.btniRangeFinder.Visible = false;
         }
 
         private void btniClearDev_Click(object sender, EventArgs e)
@@ -535,6 +536,8 @@ namespace Common
                 {
                     type = EMap.MapType.Google;
                 }
+                // ESRI, the settings' default, names the electronic (MapX) map.
+                if (type == EMap.MapType.ESRI) type = EMap.MapType.TeltaTro;
                 // A disabled type falls back in a fixed order: Baidu goes to Google then TeltaTro,
                 // Google goes to Baidu then TeltaTro, and anything else to Google then Baidu. If
                 // none is enabled, the method returns with the current map untouched.
@@ -626,7 +629,7 @@ namespace Common
                 btniSelectTeltaTro.Visible = btniDrag.Visible = btniZoomIn.Visible = btniZoomOut.Visible = false;
                 btniRangeFinder.Visible = false;
                 // All TeltaTro-only tools are hidden first and then shown again per type. The ruler
-                // is shown only for Baidu.
+                // is shown for Baidu and TeltaTro.
                 switch (type)
                 {
                     case EMap.MapType.Google:
@@ -653,7 +656,7 @@ namespace Common
                     case EMap.MapType.TeltaTro:
 
                         cbMapType.SelectedItem = cbiTeltaTro;
-                        this.btniSelectTeltaTro.Visible = btniDrag.Visible = btniZoomIn.Visible = btniZoomOut.Visible = true;
+                        this.btniSelectTeltaTro.Visible = btniDrag.Visible = btniZoomIn.Visible = btniZoomOut.Visible = btniRangeFinder.Visible = true;
                         barMenu.Refresh();
                         this.intervalSingle = SysConfig.ConfigMng.FunConfig.TeltaTro.DevGpsUpdateIntervalSingle;
                         this.intervalMultity = SysConfig.ConfigMng.FunConfig.TeltaTro.DevGpsUpdateIntervalMultity;
@@ -678,9 +681,11 @@ namespace Common
             }
             catch (Exception ex)
             {
-                // Any failure shows the message and then reloads Google at 113, 22 with zoom 1.
+                // Any failure shows the message and then reloads Google at 113, 22 with zoom 1,
+                // unless Google itself failed or is switched off (no endless retry).
                 Common.MsgBox.Warning(ex.Message);
-                LoadMap(EMap.MapType.Google, 113.00, 22.00, 1);
+                if (type != EMap.MapType.Google && AppConfig.ConfigMng.FunConfig.MapType.Google)
+                    LoadMap(EMap.MapType.Google, 113.00, 22.00, 1);
             }
         }
 

@@ -934,7 +934,7 @@ namespace Common
                     if (Common.DeviceManage.DictAllDev.ContainsKey(devID))
                     {
                         Common.Device dev = Common.DeviceManage.DictAllDev[devID];
-                        if (dev.DeviceState == Common.DeviceState.unknown || dev.DeviceState == Common.DeviceState.offline)
+                        if (dev.DeviceState == Common.DeviceState.none || dev.DeviceState == Common.DeviceState.offline)
                         {
                             return;
                         }

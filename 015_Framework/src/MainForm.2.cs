@@ -467,6 +467,8 @@ namespace Framework
                 this.Logout();
 
                 this._moduleMng.Quit();
+                // The modules keep their map zoom, centre and window count in FunConfig on Quit.
+                Common.SysConfig.ConfigMng.SaveFunConfig();
 
 
                     

@@ -475,8 +475,9 @@ namespace Framework
             cmdEventArg.cmdType = CmdType.ImageDownLoadSuccess;
             cmdEventArg.cmdData = taskID;
             _moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.mtReplay, cmdEventArg);
-            // Both the video module and the charting module are told about a finished download.
-            _moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.mtUnkown, cmdEventArg);
+            // Both the video module and the charting module (the log module's driving and school-bus
+            // photos) are told about a finished download.
+            _moduleMng.SendCmd2Module(Common.ModuleInterface.ModuleType.mtLogManage, cmdEventArg);
         }
 
         internal void ImageSnapFaild(int taskID, int errcode)
@@ -754,11 +755,11 @@ namespace Framework
                                     // all) stops it.
                                     if (aci.bOpenSound && !_bPlayAlarmSound)
                                     {
-                                        if (File.Exists(aci.SoundFile))
+                                        string strSoundFile = File.Exists(aci.SoundFile) ? aci.SoundFile : Common.SysConfig.AlarmConfig.Config.SoundFile;
+                                        if (File.Exists(strSoundFile))
                                         {
                                             try
                                             {
-                                                string strSoundFile = aci.SoundFile;
 
                                                 _soundPlayer.sFileName = strSoundFile;
                                                 _soundPlayer.Play();

@@ -571,6 +571,17 @@ namespace Framework
                 return;
             }
 
+            // School-bus events are read from the result file by the log module's school-bus tab.
+            if (dbT == DBQueryType.SchoolBus || dbT == DBQueryType.SBDriverEvents || dbT == DBQueryType.SBTeacherEvents)
+            {
+                CmdEventArgs cmdEvent = new CmdEventArgs();
+                cmdEvent.cmdType = CmdType.RESPONSE_DBQUERY;
+                cmdEvent.cmdData = fileName;
+                cmdEvent.cmdDataEx = dbT;
+                _moduleMng.SendCmd2Module((ModuleType)moduleType, cmdEvent);
+                return;
+            }
+
             // All other query types are parsed from the result file and handled by DBQueryResult.
             List<DBResult> records = CommonHelper.ParseDBResult(fileName, dbT);
             DBQueryResult(records, dbT, moduleType);

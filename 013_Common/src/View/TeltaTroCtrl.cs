@@ -1607,7 +1607,7 @@ namespace Common.View {
 					}
 				}
 			} catch (System.Exception ex) {
-				Common.SysConfig.MsgBox.Exp(ex, false);
+				Common.MsgBox.Exp(ex, false);
 			}
 		}
 

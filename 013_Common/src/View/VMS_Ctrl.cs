@@ -21,6 +21,11 @@ namespace Common.View
 
         protected override void Dispose(bool disposing)
         {
+            // A disposed control no longer follows language changes.
+            if (disposing)
+            {
+                LangMng.LanguageChangedEventHandler -= new EventHandler(Lang_Changing);
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();

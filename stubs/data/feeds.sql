@@ -1,0 +1,53 @@
+-- What the devices report, read by the stand-in server library (stubs/native/business.c).
+-- Times are text 'yyyy-MM-dd HH:mm:ss'. at_ms counts from the subscription (GPS, alarms) or from
+-- the login (other events). Paths are relative to this data folder.
+
+-- GPS feed: replayed for a device after the client subscribes to it; also the source of GPS
+-- track files and of the positions shown during remote time replay. A NULL time means "now".
+CREATE TABLE stub_gps(device TEXT, at_ms INTEGER, time TEXT, lng REAL, lat REAL, speed REAL, direct INTEGER,
+  acc INTEGER, brake INTEGER, sat INTEGER, elev INTEGER);
+INSERT INTO stub_gps VALUES
+  ('10001', 1000, '2024-05-06 08:00:00', 113.9512, 22.5431, 32, 90, 1, 0, 8, 12),
+  ('10001', 3000, '2024-05-06 08:00:10', 113.9530, 22.5432, 36, 90, 1, 0, 8, 12),
+  ('10001', 5000, '2024-05-06 08:00:20', 113.9549, 22.5434, 40, 88, 1, 0, 9, 13),
+  ('10001', 7000, '2024-05-06 08:00:30', 113.9568, 22.5437, 38, 85, 1, 1, 9, 13),
+  ('10002', 1500, '2024-05-06 08:00:00', 113.9601, 22.5502, 25, 180, 1, 0, 7, 10),
+  ('10002', 4500, '2024-05-06 08:00:15', 113.9601, 22.5489, 28, 180, 1, 0, 7, 10);
+
+-- Events. kind: alarm (a = alarm type), alarm_remove (after the alarm subscription of the
+-- device); online (a = connect type 1 3G, 2 WiFi, 3 cable), offline, talk_request (a = session
+-- id), talk_stop, connect_lost (timed from the login).
+CREATE TABLE stub_events(at_ms INTEGER, kind TEXT, device TEXT, channel INTEGER, a INTEGER);
+INSERT INTO stub_events VALUES
+  (6000, 'alarm', '10001', 1, 196609),
+  (9000, 'alarm_remove', '10001', 1, 0),
+  (10000, 'online', '10003', 0, 2);
+
+-- Files on the devices or the server. kind: record | wifi | gpstrack | image; source: device |
+-- server (NULL: both); size NULL = size of the file. A gpstrack row without path is built from
+-- stub_gps between its times. Sidecars <path>.meta, .gps.tsv and .jpg go along with a download.
+CREATE TABLE stub_files(kind TEXT, device TEXT, channel INTEGER, source TEXT, name TEXT, start_time TEXT,
+  stop_time TEXT, rec_type INTEGER, size INTEGER, path TEXT);
+INSERT INTO stub_files VALUES
+  ('record', '10001', 1, NULL, '10001_CH1_20240506_080000.asf', '2024-05-06 08:00:00', '2024-05-06 08:00:40', 1, NULL,
+   'files/10001_CH1_20240506_080000.asf'),
+  ('gpstrack', '10001', 0, NULL, '10001_20240506_080000.gpx', '2024-05-06 08:00:00', '2024-05-06 08:00:40', 0, NULL, '');
+
+-- Last position of a device that is offline.
+CREATE TABLE stub_offline(device TEXT, lng REAL, lat REAL, time TEXT);
+INSERT INTO stub_offline VALUES ('10003', 113.9350, 22.5320, '2024-05-05 19:30:00');
+
+-- Device parameters as the device stores them (data: the raw struct, e.g. X'...').
+CREATE TABLE stub_params(device TEXT, channel INTEGER, type INTEGER, data BLOB);
+
+-- Lines and fences of a device. kind: line | fence; points 'lng,lat;lng,lat'.
+CREATE TABLE stub_lines(device TEXT, kind TEXT, idx INTEGER, valid INTEGER, mode INTEGER, radius INTEGER, points TEXT);
+INSERT INTO stub_lines VALUES ('10001', 'line', 1, 1, 0, 50, '113.9512,22.5431;113.9568,22.5437;113.9601,22.5502');
+
+-- Electronic locks (state1/state2/operater/rec_type/vol/hw are byte codes).
+CREATE TABLE stub_elock(device TEXT, lock_id TEXT, state1 INTEGER, state2 INTEGER, operater INTEGER, rec_type INTEGER,
+  vol INTEGER, hw INTEGER, bill TEXT, line TEXT, password TEXT, abs_time TEXT, rel_time TEXT);
+
+-- Bus queries: the SQL answering a query type (5 station report, 6 schedules, 7 violations,
+-- 8 SMS reports, 9 commands, others: base info), with :dev :line :sched :driver :start :end.
+CREATE TABLE stub_bus(query_type INTEGER, sql TEXT);

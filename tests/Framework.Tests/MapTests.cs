@@ -1,0 +1,251 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Threading;
+using System.Windows.Forms;
+using AxMapXLib;
+using Common;
+using GpsTrackAnalyser;
+using MapXLib;
+using Xunit;
+
+namespace Framework.Tests
+{
+    // Windows Forms under Mono shares one display connection: these tests run alone.
+    [CollectionDefinition("Map tests", DisableParallelization = true)]
+    public class MapTestsCollection
+    {
+    }
+
+    // The map control (Common.UCEMap) with the MapX engine, whose ActiveX is the in-memory stand-in.
+    [Collection("Map tests")]
+    public class MapTests
+    {
+        static UCEMap Host(Form form)
+        {
+            // The language files are read below the program folder.
+            Common.Data.ConstDefine.AppPath = Path.GetDirectoryName(typeof(MapTests).Assembly.Location);
+            string geoset = Path.Combine(Path.GetTempPath(), "maptests.gst");
+            File.WriteAllText(geoset, "");
+            Common.SysConfig.ConfigMng.FunConfig.TeltaTro.MapDataFile = geoset;
+            AppConfig.ConfigMng.FunConfig.GPS = true;
+            AppConfig.ConfigMng.FunConfig.MapType.TeltaTro = AppConfig.ConfigMng.FunConfig.MapType.Google = true;
+            UCEMap map = new UCEMap();
+            map.Dock = DockStyle.Fill;
+            form.Width = 800;
+            form.Height = 600;
+            form.Controls.Add(map);
+            form.Show();
+            map.LoadMap(EMap.MapType.TeltaTro, 113.9, 22.5, 5000);
+            map.MapSetZoom(5000);
+            return map;
+        }
+
+        static Device Dev(string id, double lng, double lat)
+        {
+            Device d = new Device();
+            d.ID = id;
+            d.Name = "car " + id;
+            d.DeviceState = DeviceState.online_normal;
+            d.GrpPath.Add("group");
+            d.GPSInfo.Lng = lng.ToString();
+            d.GPSInfo.Lat = lat.ToString();
+            d.GPSInfo.Direction = "90";
+            d.GPSInfo.EffectLng = d.GPSInfo.EffectLat = true;
+            DeviceManage.DictAllDev[id] = d;
+            return d;
+        }
+
+        static T Find<T>(Control root) where T : Control
+        {
+            foreach (Control c in root.Controls)
+            {
+                T found = c as T ?? Find<T>(c);
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
+
+        static ToolStripItem Tool(Control map, string tooltip)
+        {
+            foreach (ToolStripItem i in Find<ToolStrip>(map).Items)
+            {
+                if (i.ToolTipText == tooltip)
+                    return i;
+            }
+            throw new ArgumentException(tooltip);
+        }
+
+        // The features of the map's GPS layer of one kind (FeatureTypeConstants).
+        static List<Feature> Features(UCEMap map, FeatureTypeConstants kind)
+        {
+            Features all = Find<AxMap>(map).Layers.Item("MVS_GPSDataLayer").AllFeatures();
+            List<Feature> list = new List<Feature>();
+            for (int i = 1; i <= all.Count; i++)
+            {
+                if (all.Item(i).Type == (short)kind)
+                    list.Add(all.Item(i));
+            }
+            return list;
+        }
+
+        static Feature Marker(UCEMap map, string label)
+        {
+            return Features(map, FeatureTypeConstants.miFeatureTypeSymbol).Find(f => f.KeyValue == label);
+        }
+
+        static void Pump(int ms)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            while (DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        static void LeftClick(AxMap map, double lng, double lat)
+        {
+            float x = 0, y = 0;
+            map.ConvertCoord(ref x, ref y, ref lng, ref lat, (short)ConversionConstants.miMapToScreen);
+            typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(map, new object[] { new MouseEventArgs(MouseButtons.Left, 1, (int)x, (int)y, 0) });
+        }
+
+        [Fact]
+        public void DevicesShowAsMarkersWithInfoWindowFollowGpsFlashAndCentre()
+        {
+            using (Form form = new Form())
+            {
+                UCEMap map = Host(form);
+                AxMap ax = Find<AxMap>(map);
+                Device car = Dev("M1", 113.90, 22.50);
+                map.DevAdd(car);
+                Feature marker = Marker(map, "car M1");
+                Assert.Equal(113.90, marker.CenterX, 6);
+
+                car.GPSInfo.Lng = "113.91";
+                car.GPSInfo.Lat = "22.51";
+                Pump(1300);
+                Assert.Equal(113.91, marker.CenterX, 6);
+                Assert.Equal(22.51, marker.CenterY, 6);
+
+                map.DevFlash("M1", true);
+                Pump(1200);
+                Assert.Equal("AlarmCar.BMP", marker.Style.SymbolBitmapName);
+                map.DevFlash("M1", false);
+                Assert.Equal("Normal.BMP", marker.Style.SymbolBitmapName);
+
+                LeftClick(ax, 113.91, 22.51);
+                EMap.FrmInfoWin info = null;
+                foreach (Form f in Application.OpenForms)
+                    info = f as EMap.FrmInfoWin ?? info;
+                Assert.Equal("M1", info.ID);
+                info.Close();
+
+                map.MapSetCenter(113.0, 22.0);
+                map.DevFocus("M1");
+                Assert.Equal(113.91, ax.CenterX, 6);
+            }
+        }
+
+        [Fact]
+        public void TracksLinesAndFencesAreDrawnAndRemoved()
+        {
+            using (Form form = new Form())
+            {
+                UCEMap map = Host(form);
+                string track = Path.Combine(Path.GetTempPath(), "maptests.gpx");
+                using (FileStream fs = File.Create(track))
+                {
+                    byte[] head = new byte[Marshal.SizeOf(typeof(GPSTrackInfo))];
+                    fs.Write(head, 0, head.Length);
+                    for (int i = 0; i < 3; i++)
+                    {
+                        GPSNode n = new GPSNode();
+                        n.BaseInfo.Valid = 1;
+                        n.BaseInfo.Lng = 113.90 + i * 0.01;
+                        n.BaseInfo.Lat = 22.50;
+                        n.Time = "2026-01-01 08:00:0" + i;
+                        byte[] buf = new byte[Marshal.SizeOf(typeof(GPSNode))];
+                        GCHandle h = GCHandle.Alloc(buf, GCHandleType.Pinned);
+                        Marshal.StructureToPtr(n, h.AddrOfPinnedObject(), false);
+                        h.Free();
+                        fs.Write(buf, 0, buf.Length);
+                    }
+                }
+                map.ShowGPSTrack(track);
+                Assert.NotNull(Marker(map, track));
+                Assert.Equal(2, Features(map, FeatureTypeConstants.miFeatureTypeLine).Count);
+
+                List<GPSInfo> fence = new List<GPSInfo>();
+                foreach (double lng in new[] { 113.90, 113.92, 113.91 })
+                    fence.Add(new GPSInfo { Lng = lng.ToString(), Lat = (lng == 113.91 ? 22.52 : 22.49).ToString() });
+                map.SideLineShow("fence", "fence", fence, false, false);
+                Assert.NotNull(Marker(map, "fence"));
+                Assert.Equal(5, Features(map, FeatureTypeConstants.miFeatureTypeLine).Count);
+
+                map.LineRemove(track);
+                Assert.Null(Marker(map, track));
+                Assert.Equal(3, Features(map, FeatureTypeConstants.miFeatureTypeLine).Count);
+            }
+        }
+
+        [Fact]
+        public void ToolbarRulerClearFullScreenAndVehicleListWork()
+        {
+            using (Form form = new Form())
+            {
+                UCEMap map = Host(form);
+                AxMap ax = Find<AxMap>(map);
+                map.DevAdd(Dev("M2", 113.90, 22.50));
+
+                Tool(map, "测距").PerformClick();
+                Assert.Equal(ToolConstants.miRulerTool, ax.CurrentTool);
+                Tool(map, "放大").PerformClick();
+                Assert.Equal(ToolConstants.miZoomInTool, ax.CurrentTool);
+
+                Tool(map, "车辆列表").PerformClick();
+                Form list = null;
+                foreach (Form f in Application.OpenForms)
+                    list = f is Common.map.FrmDevsOnMap ? f : list;
+                Assert.Equal("M2", Find<ListView>(list).Items[0].Text);
+                list.Close();
+
+                Tool(map, "全屏").PerformClick();
+                Assert.IsType<Common.map.FrmMap>(map.Parent);
+                Tool(map, "还原").PerformClick();
+                Assert.Same(form, map.Parent);
+
+                Tool(map, "清空车辆").PerformClick();
+                Assert.Null(Marker(map, "car M2"));
+                Assert.Empty(map.DevsOnMap);
+            }
+        }
+
+        [Fact]
+        public void MapEngineIsChosenFromTheSettingsAndTheTypeList()
+        {
+            using (Form form = new Form())
+            {
+                UCEMap map = Host(form);
+                EMap.MapType configured = (EMap.MapType)Enum.Parse(typeof(EMap.MapType), new Common.SysConfig.ModuleCfgMap().MapType);
+                map.LoadMap(configured, 113.9, 22.5, 5000);
+                Assert.Equal(EMap.MapType.TeltaTro, map.MapType);
+                Assert.NotNull(Find<AxMap>(map));
+
+                ToolStripComboBox types = (ToolStripComboBox)Find<ToolStrip>(map).Items[0];
+                foreach (object item in types.Items)
+                {
+                    if (item.ToString() == "谷歌地图")
+                        types.SelectedItem = item;
+                }
+                Assert.Equal(EMap.MapType.Google, map.MapType);
+                Assert.NotNull(Find<EMap.UCGMap>(map));
+            }
+        }
+    }
+}
