@@ -225,7 +225,7 @@ namespace Video
                 if (null != dev && null != ac && ac.bMapWink && dev.Online)
                 {
                     _clientCtrl.AddDevToMap(dev);
-                    _clientCtrl.Flash(dev.sGpsTrackID, true);//报警时地图에서闪烁
+                    _clientCtrl.Flash(dev.ID, true);//报警时地图에서闪烁
                 }
             }
             else if (cmd.cmdType == CmdType.ClearAlarmInfoCmdData)

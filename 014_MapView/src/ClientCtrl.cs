@@ -404,14 +404,13 @@ namespace Map.View
 
         #region 地图对象（图标）闪烁
         /// <summary>
-        /// Looked up by the GPS track ID, not by dev.ID as the other map calls are. A null device
-        /// is ignored.
+        /// Looked up by dev.ID, the key of the device's marker. A null device is ignored.
         /// </summary>
         internal void Flash(Device dev, Boolean bFlash)
         {
             if (dev != null)
             {
-                ucMap.DevFlash(dev.sGpsTrackID, bFlash);
+                ucMap.DevFlash(dev.ID, bFlash);
             }
         }        
         #endregion

@@ -496,7 +496,7 @@ namespace Video.View
                             // Extra data is the full path, the bare name and OriginalGPSData as
                             // text. For example, C:\r\a.xml gives "C:\r\a.xml", "a.xml", then the
                             // flag.
-                            argCmdEvent.cmdDataEx = new string[] { ofd.FileName, Path.GetFileName(ofd.FileName), line.OriginalGPSData.ToString() };
+                            argCmdEvent.cmdDataEx = new string[] { ofd.FileName, Path.GetFileName(ofd.FileName), line.OriginalGPSData.ToString().ToLower() };
 
                             eCmdFire(this, argCmdEvent);
                         }
