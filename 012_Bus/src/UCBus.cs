@@ -127,9 +127,11 @@ namespace Bus
         {
             try
             {
-                if (!DeviceManage.DictAllDev.ContainsKey(data.nDeviceID.ToString()))
+                // Device keys are five-digit strings, as in OnSMSReport: 42 becomes "00042".
+                string devID = data.nDeviceID.ToString("00000");
+                if (!DeviceManage.DictAllDev.ContainsKey(devID))
                 {
-                    CommonEvent.ShowStateMsgTrigger("公交报站异常：不存在设备" + data.nDeviceID.ToString());
+                    CommonEvent.ShowStateMsgTrigger("公交报站异常：不存在设备" + devID);
                     return;
                 }
                 // Only line views in ucLines receive reports. Hidden views stay in the list, so
@@ -138,7 +140,7 @@ namespace Bus
                 if (ucbl != null)
                 {
                     // nInOutFlag 0 is treated as arrival and any other value as departure.
-                    ucbl.StationReport(data.nInOutFlag == 0, data.nLineStationIndex, data.nDeviceID.ToString());
+                    ucbl.StationReport(data.nInOutFlag == 0, data.nLineStationIndex, devID);
                 }
             }
             catch (Exception ex)
@@ -155,7 +157,7 @@ namespace Bus
             {
                 InitVehicleLine();
                 //再读取短信类型信息
-                ConstDefine.DataTransceiver.BusQueryBaseInfo(Bus_DBQueryType.CN_BUS_MESSAGE_INFO);
+                ConstDefine.DataTransceiver.BusQueryBaseInfo(Bus_DBQueryType.SMS);
             }
         }
 

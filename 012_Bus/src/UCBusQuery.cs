@@ -466,7 +466,7 @@ namespace Bus
             // 司机
             cbi.Text = DictStrForLang["strLogType1"];
             cbi.Table = dtDriver;
-            cbi.QueryType = Bus_DBQueryType.BUS_DRIVERS;
+            cbi.QueryType = Bus_DBQueryType.Driver;
 
             cbLogType.Items.Add(cbi);
 
@@ -474,7 +474,7 @@ namespace Bus
             cbi = new BusQueryCbi();
             cbi.Text = DictStrForLang["strLogType2"];
             cbi.Table = dtLine;
-            cbi.QueryType = Bus_DBQueryType.BUS_LINES;
+            cbi.QueryType = Bus_DBQueryType.Line;
 
             cbLogType.Items.Add(cbi);
 
@@ -482,7 +482,7 @@ namespace Bus
             cbi = new BusQueryCbi();
             cbi.Text = DictStrForLang["strLogType3"];
             cbi.Table = dtWorker;
-            cbi.QueryType = Bus_DBQueryType.BUS_WORKERS;
+            cbi.QueryType = Bus_DBQueryType.Worker;
 
             cbLogType.Items.Add(cbi);
 
@@ -490,7 +490,7 @@ namespace Bus
             cbi = new BusQueryCbi();
             cbi.Text = DictStrForLang["strLogType5"];
             cbi.Table = dtSMS;
-            cbi.QueryType = Bus_DBQueryType.BUS_SMS_TEXTS;
+            cbi.QueryType = Bus_DBQueryType.SMS;
 
             cbLogType.Items.Add(cbi);
 
@@ -500,7 +500,7 @@ namespace Bus
             // Station reports use dtStationReport, while the station list entry further down uses
             // dtStation.
             cbi.Table = dtStationReport;
-            cbi.QueryType = Bus_DBQueryType.BUS_STATION_REPORT;
+            cbi.QueryType = Bus_DBQueryType.StationReport;
 
             cbLogType.Items.Add(cbi);
 
@@ -508,7 +508,7 @@ namespace Bus
             cbi = new BusQueryCbi();
             cbi.Text = DictStrForLang["strLogType7"];
             cbi.Table = dtBanci;
-            cbi.QueryType = Bus_DBQueryType.BUS_SCHEDULES;
+            cbi.QueryType = Bus_DBQueryType.Shedule;
 
             cbLogType.Items.Add(cbi);
 
@@ -516,7 +516,7 @@ namespace Bus
             cbi = new BusQueryCbi();
             cbi.Text = DictStrForLang["strLogType8"];
             cbi.Table = dtWeiGui;
-            cbi.QueryType = Bus_DBQueryType.BUS_PECCANCIES;
+            cbi.QueryType = Bus_DBQueryType.Peccancy;
 
             cbLogType.Items.Add(cbi);
 
@@ -524,7 +524,7 @@ namespace Bus
             cbi = new BusQueryCbi();
             cbi.Text = DictStrForLang["strLogType9"];
             cbi.Table = dtSMSReport;
-            cbi.QueryType = Bus_DBQueryType.BUS_SMS_REPORTS;
+            cbi.QueryType = Bus_DBQueryType.SMSReport;
 
             cbLogType.Items.Add(cbi);
 
@@ -532,7 +532,7 @@ namespace Bus
             cbi = new BusQueryCbi();
             cbi.Text = DictStrForLang["strLogType10"];
             cbi.Table = dtVehicleCmd;
-            cbi.QueryType = Bus_DBQueryType.BUS_COMMANDS;
+            cbi.QueryType = Bus_DBQueryType.TranCmd;
 
             cbLogType.Items.Add(cbi);
 
@@ -540,7 +540,7 @@ namespace Bus
             cbi = new BusQueryCbi();
             cbi.Text = DictStrForLang["strLogType11"];
             cbi.Table = dtStation;
-            cbi.QueryType = Bus_DBQueryType.BUS_STATIONS;
+            cbi.QueryType = Bus_DBQueryType.Station;
 
             cbLogType.Items.Add(cbi);
 
@@ -657,11 +657,11 @@ namespace Bus
             // Only logs held on the device are queried. Drivers, lines, staff, SMS templates and
             // stations are filled from the local cache in InitTables.
             if (
-                nType == (int)Bus_DBQueryType.BUS_STATION_REPORT
-                || nType == (int)Bus_DBQueryType.BUS_SCHEDULES
-                || nType == (int)Bus_DBQueryType.BUS_PECCANCIES
-                || nType == (int)Bus_DBQueryType.BUS_SMS_REPORTS
-                || nType == (int)Bus_DBQueryType.BUS_COMMANDS)
+                nType == (int)Bus_DBQueryType.StationReport
+                || nType == (int)Bus_DBQueryType.Shedule
+                || nType == (int)Bus_DBQueryType.Peccancy
+                || nType == (int)Bus_DBQueryType.SMSReport
+                || nType == (int)Bus_DBQueryType.TranCmd)
             {
                 btnQuery.Enabled = true;
             }
@@ -687,11 +687,16 @@ namespace Bus
         /// </summary>
         internal void OnDBQueryDone(Bus_TranDbQueryAnswer data)
         {
+            // Before the first Load there are no tables; Load fills them from VehicleMng.
+            if (dtDriver == null)
+            {
+                return;
+            }
             try
             {
                 switch (data.nQueryType)
                 {
-                    case (int)Bus_DBQueryType.BUS_DRIVERS:
+                    case (int)Bus_DBQueryType.Driver:
                         {
                             dtDriver.Rows.Clear();
                             foreach (VehicleDriver vd in VehicleMng.Core.DictDriver.Values)
@@ -700,10 +705,16 @@ namespace Bus
 
                                 DataRow r = dtDriver.NewRow();
                                 r[0] = dtDriver.Rows.Count + 1;
+                                r[1] = vd.Name;
+                                r[2] = vd.Sex == "0" ? DictStrForLang["strMale"] : DictStrForLang["strFemale"];
+                                r[3] = vd.Tel;
+                                r[4] = vd.DrivingAge;
+                                r[5] = vd.License;
+                                dtDriver.Rows.Add(r);
                             }
                         }
                         break;
-                    case (int)Bus_DBQueryType.BUS_PECCANCIES:
+                    case (int)Bus_DBQueryType.Peccancy:
                         {
                             XmlDocument xmlDoc = new XmlDocument();
                             // With no resolver, loading the file does not fetch external DTDs or
@@ -742,7 +753,7 @@ namespace Bus
                             }
                         }
                         break;
-                    case (int)Bus_DBQueryType.BUS_SCHEDULES:
+                    case (int)Bus_DBQueryType.Shedule:
                         {
                             XmlDocument xmlDoc = new XmlDocument();
                             xmlDoc.XmlResolver = null;
@@ -780,7 +791,7 @@ namespace Bus
                             }
                         }
                         break;
-                    case (int)Bus_DBQueryType.BUS_SMS_REPORTS:
+                    case (int)Bus_DBQueryType.SMSReport:
                         {
                             XmlDocument xmlDoc = new XmlDocument();
                             xmlDoc.XmlResolver = null;
@@ -814,7 +825,7 @@ namespace Bus
                             }
                         }
                         break;
-                    case (int)Bus_DBQueryType.BUS_STATION_REPORT:
+                    case (int)Bus_DBQueryType.StationReport:
                         {
                             XmlDocument xmlDoc = new XmlDocument();
                             xmlDoc.XmlResolver = null;
@@ -854,7 +865,7 @@ namespace Bus
                             }
                         }
                         break;
-                    case (int)Bus_DBQueryType.BUS_COMMANDS:
+                    case (int)Bus_DBQueryType.TranCmd:
                         {
                             XmlDocument xmlDoc = new XmlDocument();
                             xmlDoc.XmlResolver = null;
@@ -893,6 +904,8 @@ namespace Bus
                         }
                         break;
                     default:
+                        // The other base data (lines, workers, SMS templates, stations) arrived.
+                        InitTables();
                         break;
                 }
                 // Export is enabled after any handled reply, even one that added no rows.
@@ -1026,7 +1039,7 @@ namespace Bus
                 // Log types not listed here send nothing; their query button is disabled anyway.
                 switch (logType)
                 {
-                    case (int)Bus_DBQueryType.BUS_SMS_REPORTS:
+                    case (int)Bus_DBQueryType.SMSReport:
                         {
                             // The table is cleared before the request so the reply does not add to
                             // older results.
@@ -1043,7 +1056,7 @@ namespace Bus
                                   , int.Parse(cfg.SMSType), int.Parse(cfg.SMSID));
                         }
                         break;
-                    case (int)Bus_DBQueryType.BUS_COMMANDS:
+                    case (int)Bus_DBQueryType.TranCmd:
                         {
                             dtVehicleCmd.Rows.Clear();
                             ConstDefine.DataTransceiver.BusQueryCmd(
@@ -1057,7 +1070,7 @@ namespace Bus
                                 , int.Parse(cfg.CmdType));
                         }
                         break;
-                    case (int)Bus_DBQueryType.BUS_STATION_REPORT:
+                    case (int)Bus_DBQueryType.StationReport:
                         {
                             dtStationReport.Rows.Clear();
                             ConstDefine.DataTransceiver.BusQueryRunningDetail(
@@ -1071,7 +1084,7 @@ namespace Bus
                                 int.Parse(cfg.StationIndexEnd));
                         }
                         break;
-                    case (int)Bus_DBQueryType.BUS_PECCANCIES:
+                    case (int)Bus_DBQueryType.Peccancy:
                         {
                             dtWeiGui.Rows.Clear();
                             ConstDefine.DataTransceiver.BusQueryPeccancy(
@@ -1084,7 +1097,7 @@ namespace Bus
                                   , int.Parse(cfg.WGType));
                         }
                         break;
-                    case (int)Bus_DBQueryType.BUS_SCHEDULES:
+                    case (int)Bus_DBQueryType.Shedule:
                         {
                             dtBanci.Rows.Clear();
                             ConstDefine.DataTransceiver.BusQuerySchedule(

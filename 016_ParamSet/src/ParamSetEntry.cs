@@ -15,7 +15,7 @@ namespace ParamSet
         public ParamSetEntry(DataTransceiver dataTCver) : base(dataTCver)
         {
             _sModuleName = "ModuleParamSet";
-            _moduleType = ModuleType.ModuleParamSet;
+            _moduleType = ModuleType.mtParaSet;
             HaveInterface = true;
         }
 
@@ -52,6 +52,10 @@ namespace ParamSet
             // Every host command falls to default, so none is handled.
             switch (cmd.cmdType)
             {
+                // Sent once after login: apply the saved settings that live in the server link.
+                case CmdType.ASYNC_CMD_SYSTEM_CONFIG:
+                    _dataTCver.SetListenMode(Common.SysConfig.ConfigMng.FunConfig.DevListen.IsListenMode);
+                    break;
                 default:
                     break;
             }

@@ -51,3 +51,31 @@ CREATE TABLE stub_elock(device TEXT, lock_id TEXT, state1 INTEGER, state2 INTEGE
 -- Bus queries: the SQL answering a query type (5 station report, 6 schedules, 7 violations,
 -- 8 SMS reports, 9 commands, others: base info), with :dev :line :sched :driver :start :end.
 CREATE TABLE stub_bus(query_type INTEGER, sql TEXT);
+
+-- Bus base data and answers (tester data for the bus module; attribute names = column names).
+CREATE TABLE bus_driver(ID TEXT, Name TEXT, Sex TEXT, Tel TEXT, DrivingAge TEXT, License TEXT);
+INSERT INTO bus_driver VALUES ('D01', 'Li Ming', '0', '555-0101', '8', 'L-0001'), ('D02', 'Zhao Hua', '1', '555-0102', '5', 'L-0002');
+CREATE TABLE bus_worker(ID TEXT, Name TEXT, Sex TEXT, IDCard TEXT, Addr TEXT, Tel TEXT, WorkNum TEXT);
+INSERT INTO bus_worker VALUES ('W1', 'Wang Dispatch', '0', 'ID-W1', 'Depot 1', '555-0201', '7001');
+CREATE TABLE bus_line(ID TEXT, Name TEXT, LastUpRunStationIndex INTEGER, Mileage TEXT, UpRunTime TEXT, DownRunTime TEXT);
+INSERT INTO bus_line VALUES ('3', 'Line 3', 2, '12.5', '35', '38');
+CREATE TABLE bus_station(ID TEXT, Name TEXT, LineID TEXT);
+INSERT INTO bus_station VALUES ('0', 'North Gate', '3'), ('1', 'Market', '3'), ('2', 'Harbour', '3'), ('3', 'Museum', '3'), ('4', 'Park', '3'), ('5', 'Depot', '3');
+CREATE TABLE bus_sms(ID TEXT, Type TEXT, Text TEXT);
+INSERT INTO bus_sms VALUES ('1', '1', 'Traffic jam'), ('2', '1', 'Breakdown');
+CREATE TABLE bus_report(Device TEXT, LineName TEXT, ScheduleID TEXT, PlateNum TEXT, DriverName TEXT, StartStation TEXT, StartTime TEXT);
+INSERT INTO bus_report VALUES ('10001', 'Line 3', '5', 'B-10001', 'Li Ming', 'Market', '2024-05-06 08:05:00'),
+  ('10001', 'Line 3', '5', 'B-10001', 'Li Ming', 'Harbour', '2024-05-06 08:11:00');
+INSERT INTO stub_bus VALUES
+  (0, 'SELECT ID, Name, Sex, Tel, DrivingAge, License FROM bus_driver'),
+  (1, 'SELECT ID, Name, Sex, IDCard, Addr, Tel, WorkNum FROM bus_worker'),
+  (3, 'SELECT ID, Name, LastUpRunStationIndex, Mileage, UpRunTime, DownRunTime FROM bus_line'),
+  (4, 'SELECT ID, Type, Text FROM bus_sms'),
+  (13, 'SELECT ID, Name, LineID FROM bus_station'),
+  (5, 'SELECT LineName, ScheduleID, PlateNum, DriverName, StartStation, StartTime FROM bus_report WHERE Device = :dev');
+-- Bus events (timed from login): bus_in/bus_out = station report (channel = line, a = station
+-- index), bus_sms = SMS report (channel = line, a = message code).
+INSERT INTO stub_events VALUES
+  (45000, 'bus_in', '10001', 3, 1),
+  (55000, 'bus_out', '10001', 3, 1),
+  (60000, 'bus_sms', '10001', 3, 2);

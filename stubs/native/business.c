@@ -66,7 +66,7 @@ enum {
     OT_PIC_DOWNLOAD_PROGRESS = 38, OT_FENCE_SET = 40, OT_FENCE_GOT = 41, OT_LINE_SET = 42,
     OT_LINE_GOT = 43, OT_FENCE_GET_FAILED = 45, OT_LINE_GET_FAILED = 47,
     OT_AUTORECORD_QUERY = 61, OT_AUTODOWNLOAD_PROGRESS = 62, OT_DEVSTARTTALK = 63,
-    OT_DEVSTOPTALK = 64, OT_GETELOCKDATA = 68, OT_GET_BUS_CMD_RESULT = 75, OT_GET_BUS_DB = 78,
+    OT_DEVSTOPTALK = 64, OT_GETELOCKDATA = 68, OT_GET_BUS_CMD_RESULT = 75, OT_GET_BUS_SMS = 76, OT_GET_PREPARSE_STOP = 77, OT_GET_BUS_DB = 78,
     NT_ConnectLost = 1, NT_PLAYBACK_GPSTRACK_Finish = 4, NT_PLAYBACK_GPSTRACK_Error = 5,
     NT_PLAYBACK_Finish = 6, NT_PLAYBACK_Error = 7, NT_DB_QUERY_Err = 21,
     NT_DB_QUERY_None_Record = 22, NT_PIC_QUERY_Finish = 24, NT_PIC_QUERY_Err = 25,
@@ -409,6 +409,28 @@ static void deliver_event(int64_t rid)
     else if (!strcmp(kind, "talk_request")) reqd(dev, ch, OT_DEVSTARTTALK, NULL, 0, a, 0);
     else if (!strcmp(kind, "talk_stop")) reqd(dev, ch, OT_DEVSTOPTALK, NULL, 0, 0, 0);
     else if (!strcmp(kind, "connect_lost")) note(NT_ConnectLost, 0, 0, 0);
+    else if (!strncmp(kind, "bus_", 4)) { /* bus_in/bus_out: Bus_ReportStation (channel = line, a = station index);
+                                             bus_sms: Bus_TranMsg (channel = line, a = message code) */
+        char b[292] = {0};
+        int id = atoi(dev), sms = !strcmp(kind, "bus_sms"), out = !strcmp(kind, "bus_out"), one = 1;
+        time_t tt = time(NULL);
+        struct tm lt;
+        localtime_r(&tt, &lt);
+        memcpy(b + 4, &ch, 4);
+        memcpy(b + 24, &id, 4);
+        if (sms) {
+            strftime(b + 28, 27, "%Y-%m-%d %H:%M:%S", &lt);
+            memcpy(b + 56, &one, 4);
+            memcpy(b + 60, &a, 4);
+            snprintf(b + 68, 200, "message %d", a);
+            reqd(dev, 0, OT_GET_BUS_SMS, b, 292, 0, 0);
+        } else {
+            memcpy(b + 28, &a, 4);
+            memcpy(b + 36, &out, 4);
+            strftime(b + 40, 27, "%Y-%m-%d %H:%M:%S", &lt);
+            reqd(dev, 0, OT_GET_PREPARSE_STOP, b, 92, 0, 0);
+        }
+    }
 }
 
 static int job_feed(job *j)

@@ -6,7 +6,6 @@ using System.Reflection;
 
 using Common;
 using Common.View;
-using Common.Lang;
 using Common.Data;
 using Common.SysConfig;
 
@@ -38,24 +37,33 @@ namespace ParamSet.View
             _dictAlarmTypeRowIndex.Clear();
             foreach (AlarmType at in Enum.GetValues(typeof(AlarmType)))
             {
-                if (at == AlarmType.eNull)
+                if (at == AlarmType.AlarmType_Invalid)
                     continue;
                 //add record to dgv
                 vmsDGV[colAlarmType.Index, iIndex].Value = CommonHelper.GetAlarmDesc(at);
                 // Later code reads each row's alarm type back from this Tag, so every row must get
                 // one.
-                vmsDGV.Rows[iIndex].Tag = AlarmConfig.Cfg.GetCfgByAlarmType(at);
+                AlarmCfgItem item = AlarmConfig.Cfg.GetCfgByAlarmType(at);
+                // A new or empty config file has no item for this type yet: add one, so the row
+                // has a Tag and Save writes it.
+                if (item == null)
+                {
+                    item = new AlarmCfgItem();
+                    item.AlarmType = at;
+                    AlarmConfig.Config.Items.Add(item);
+                }
+                vmsDGV.Rows[iIndex].Tag = item;
                 _dictAlarmTypeRowIndex.Add(at, iIndex);
                 vmsDGV[ColBrowseSoundFile.Index, iIndex].Value = "...";
                 iIndex++;
 
             }
-            vmsDGV[colOpenVideo.Index, _dictAlarmTypeRowIndex[AlarmType.eAlarmInput]].ReadOnly = true;//不允许禁用
-            vmsDGV[colRecord.Index, _dictAlarmTypeRowIndex[AlarmType.eAlarmInput]].ReadOnly = true;//不允许禁用
+            vmsDGV[colOpenVideo.Index, _dictAlarmTypeRowIndex[AlarmType.AlarmType_Input]].ReadOnly = true;//不允许禁用
+            vmsDGV[colRecord.Index, _dictAlarmTypeRowIndex[AlarmType.AlarmType_Input]].ReadOnly = true;//不允许禁用
 
             // This only holds until UpdateGUIP runs, which calls CHEnable again from the saved
             // bOpenVideo.
-            CHEnable(false, _dictAlarmTypeRowIndex[AlarmType.eAlarmInput]);
+            CHEnable(false, _dictAlarmTypeRowIndex[AlarmType.AlarmType_Input]);
 
 
         }
@@ -84,10 +92,10 @@ namespace ParamSet.View
             vmsDGV[colTTS.Index, rowIndex].Value = data.bTTS;
             // Each channel cell receives the masked bit. With CHS = 5, CH1 gets 1, CH2 gets 0, CH3
             // gets 4 and CH4 gets 0.
-            vmsDGV[ColCH1.Index, rowIndex].Value = data.CHS & 0x00000001;
-            vmsDGV[ColCH2.Index, rowIndex].Value = data.CHS & 0x00000002;
-            vmsDGV[ColCH3.Index, rowIndex].Value = data.CHS & 0x00000004;
-            vmsDGV[ColCH4.Index, rowIndex].Value = data.CHS & 0x00000008;
+            vmsDGV[ColCH1.Index, rowIndex].Value = (data.CHS & 0x00000001) != 0;
+            vmsDGV[ColCH2.Index, rowIndex].Value = (data.CHS & 0x00000002) != 0;
+            vmsDGV[ColCH3.Index, rowIndex].Value = (data.CHS & 0x00000004) != 0;
+            vmsDGV[ColCH4.Index, rowIndex].Value = (data.CHS & 0x00000008) != 0;
             vmsDGV[ColBrowseSoundFile.Index, rowIndex].Value = data.SoundFile;
         }
         public void UpdateGUI()
@@ -131,6 +139,7 @@ namespace ParamSet.View
             // This can raise CheckedChanged against the old Tag and enable Save. The
             // ParamChanged(false) below must come after it to undo that.
             chkbAlarmEnable.Checked = AlarmConfig.Config.Enable;
+            txbAlarmSoundFile.Text = AlarmConfig.Config.SoundFile;
 
             ParamChanged(false);
 
@@ -188,6 +197,7 @@ namespace ParamSet.View
                 }
 
                 root.Enable = chkbAlarmEnable.Checked;
+                root.SoundFile = txbAlarmSoundFile.Text.Trim();
                 AlarmConfig.SaveConfig();
             }
             catch (Exception ex)

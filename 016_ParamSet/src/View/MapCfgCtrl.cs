@@ -602,6 +602,8 @@ namespace ParamSet.View
             // Every refresh returns to the popup target. The baseline and the disabled Save button
             // are set only after the boxes hold their loaded state.
             this.rchkbMapMsgBoxItem.Checked = true;
+            // Checked is usually true already, so no CheckedChanged loads the boxes: load them here.
+            ShowMapMsgBoxCfg();
             ParamChanged(false);
             SaveParamState();
         }
@@ -648,22 +650,22 @@ namespace ParamSet.View
         private string GetVehicleGpsItemSelected()
         {
             string itemValue = string.Empty;
-            itemValue += this.chkbDevID.Checked ? (LangKey.VehicleInfo.DeviceID).ToString() + "|" : "";
-            itemValue += this.chkbDevName.Checked ? (LangKey.VehicleInfo.VehicleName).ToString() + "|" : "";
-            itemValue += this.chkbCompany.Checked ? (LangKey.VehicleInfo.CompanyName).ToString() + "|" : "";
-            itemValue += this.chkbVehicleNum.Checked ? (LangKey.VehicleInfo.VehicleID).ToString() + "|" : "";
-            itemValue += this.chkbDriver.Checked ? (LangKey.VehicleInfo.Driver).ToString() + "|" : "";
-            itemValue += this.chkbLine.Checked ? (LangKey.VehicleInfo.LineName).ToString() + "|" : "";
-            itemValue += this.chkbTeam.Checked ? (LangKey.VehicleInfo.TeamName).ToString() + "|" : "";
-            itemValue += this.chkbNet.Checked ? (LangKey.VehicleInfo.Network).ToString() + "|" : "";
-            itemValue += this.chkbPlateNum.Checked ? (LangKey.VehicleInfo.PlateNum).ToString() + "|" : "";
-            itemValue += this.chkbSex.Checked ? (LangKey.VehicleInfo.Sex).ToString() + "|" : "";
-            itemValue += this.chkbStaffNum.Checked ? (LangKey.VehicleInfo.StaffNum).ToString() + "|" : "";
-            itemValue += this.chkbTel.Checked ? (LangKey.VehicleInfo.Phone).ToString() + "|" : "";
-            itemValue += this.chkbVehicleType.Checked ? (LangKey.VehicleInfo.VehicleType).ToString() + "|" : "";
+            itemValue += this.chkbDevID.Checked ? (LangKey.VehicleInfo.lblDeviceID).ToString() + "|" : "";
+            itemValue += this.chkbDevName.Checked ? (LangKey.VehicleInfo.lblDeviceName).ToString() + "|" : "";
+            itemValue += this.chkbCompany.Checked ? (LangKey.VehicleInfo.lblCompany).ToString() + "|" : "";
+            itemValue += this.chkbVehicleNum.Checked ? (LangKey.VehicleInfo.lblVehicleID).ToString() + "|" : "";
+            itemValue += this.chkbDriver.Checked ? (LangKey.VehicleInfo.lblDriver).ToString() + "|" : "";
+            itemValue += this.chkbLine.Checked ? (LangKey.VehicleInfo.lblLine).ToString() + "|" : "";
+            itemValue += this.chkbTeam.Checked ? (LangKey.VehicleInfo.lblTeam).ToString() + "|" : "";
+            itemValue += this.chkbNet.Checked ? (LangKey.VehicleInfo.lblNet).ToString() + "|" : "";
+            itemValue += this.chkbPlateNum.Checked ? (LangKey.VehicleInfo.lblPlateNum).ToString() + "|" : "";
+            itemValue += this.chkbSex.Checked ? (LangKey.VehicleInfo.lblSex).ToString() + "|" : "";
+            itemValue += this.chkbStaffNum.Checked ? (LangKey.VehicleInfo.lblStaffNum).ToString() + "|" : "";
+            itemValue += this.chkbTel.Checked ? (LangKey.VehicleInfo.lblPhone).ToString() + "|" : "";
+            itemValue += this.chkbVehicleType.Checked ? (LangKey.VehicleInfo.lblVehicleType).ToString() + "|" : "";
 
 
-            itemValue += this.chkbLnglat.Checked ? (LangKey.GpsInfo.lnglat).ToString() + "|" : "";
+            itemValue += this.chkbLnglat.Checked ? (LangKey.GpsInfo.Lnglat).ToString() + "|" : "";
             itemValue += this.chkbSpeed.Checked ? (LangKey.GpsInfo.Speed).ToString() + "|" : "";
             itemValue += this.chkbDir.Checked ? (LangKey.GpsInfo.Direction).ToString() + "|" : "";
             // Offline time and position use literal keys, so the same literals in ShowMapMsgBoxCfg
@@ -710,33 +712,33 @@ namespace ParamSet.View
             // This key list must stay in step with GetVehicleGpsItemSelected.
             for (int i = 0; i < arr.Length; i++)
             {
-                if (arr[i] == (LangKey.VehicleInfo.CompanyName).ToString())
+                if (arr[i] == (LangKey.VehicleInfo.lblCompany).ToString())
                     chkbCompany.Checked = true;
-                else if (arr[i] == (LangKey.VehicleInfo.DeviceID).ToString())
+                else if (arr[i] == (LangKey.VehicleInfo.lblDeviceID).ToString())
                     this.chkbDevID.Checked = true;
-                else if (arr[i] == (LangKey.VehicleInfo.VehicleName).ToString())
+                else if (arr[i] == (LangKey.VehicleInfo.lblDeviceName).ToString())
                     this.chkbDevName.Checked = true;
-                else if (arr[i] == (LangKey.VehicleInfo.Driver).ToString())
+                else if (arr[i] == (LangKey.VehicleInfo.lblDriver).ToString())
                     this.chkbDriver.Checked = true;
-                else if (arr[i] == (LangKey.VehicleInfo.LineName).ToString())
+                else if (arr[i] == (LangKey.VehicleInfo.lblLine).ToString())
                     this.chkbLine.Checked = true;
-                else if (arr[i] == (LangKey.VehicleInfo.Network).ToString())
+                else if (arr[i] == (LangKey.VehicleInfo.lblNet).ToString())
                     chkbNet.Checked = true;
-                else if (arr[i] == (LangKey.VehicleInfo.Phone).ToString())
+                else if (arr[i] == (LangKey.VehicleInfo.lblPhone).ToString())
                     this.chkbTel.Checked = true;
-                else if (arr[i] == (LangKey.VehicleInfo.PlateNum).ToString())
+                else if (arr[i] == (LangKey.VehicleInfo.lblPlateNum).ToString())
                     this.chkbPlateNum.Checked = true;
-                else if (arr[i] == (LangKey.VehicleInfo.Sex).ToString())
+                else if (arr[i] == (LangKey.VehicleInfo.lblSex).ToString())
                     this.chkbSex.Checked = true;
-                else if (arr[i] == (LangKey.VehicleInfo.StaffNum).ToString())
+                else if (arr[i] == (LangKey.VehicleInfo.lblStaffNum).ToString())
                     this.chkbStaffNum.Checked = true;
-                else if (arr[i] == (LangKey.VehicleInfo.TeamName).ToString())
+                else if (arr[i] == (LangKey.VehicleInfo.lblTeam).ToString())
                     this.chkbTeam.Checked = true;
-                else if (arr[i] == (LangKey.VehicleInfo.VehicleID).ToString())
+                else if (arr[i] == (LangKey.VehicleInfo.lblVehicleID).ToString())
                     this.chkbVehicleNum.Checked = true;
-                else if (arr[i] == (LangKey.VehicleInfo.VehicleType).ToString())
+                else if (arr[i] == (LangKey.VehicleInfo.lblVehicleType).ToString())
                     this.chkbVehicleType.Checked = true;
-                else if (arr[i] == (LangKey.GpsInfo.lnglat).ToString())
+                else if (arr[i] == (LangKey.GpsInfo.Lnglat).ToString())
                     this.chkbLnglat.Checked = true;
                 else if (arr[i] == (LangKey.GpsInfo.Speed).ToString())
                     this.chkbSpeed.Checked = true;
@@ -777,33 +779,33 @@ namespace ParamSet.View
             string[] arr = sArr.Split('|');
             for (int i = 0; i < arr.Length; i++)
             {
-                if (arr[i] == (LangKey.VehicleInfo.CompanyName).ToString())
+                if (arr[i] == (LangKey.VehicleInfo.lblCompany).ToString())
                     chkbCompany.Checked = true;
-                else if (arr[i] == (LangKey.VehicleInfo.DeviceID).ToString())
+                else if (arr[i] == (LangKey.VehicleInfo.lblDeviceID).ToString())
                     this.chkbDevID.Checked = true;
-                else if (arr[i] == (LangKey.VehicleInfo.VehicleName).ToString())
+                else if (arr[i] == (LangKey.VehicleInfo.lblDeviceName).ToString())
                     this.chkbDevName.Checked = true;
-                else if (arr[i] == (LangKey.VehicleInfo.Driver).ToString())
+                else if (arr[i] == (LangKey.VehicleInfo.lblDriver).ToString())
                     this.chkbDriver.Checked = true;
-                else if (arr[i] == (LangKey.VehicleInfo.LineName).ToString())
+                else if (arr[i] == (LangKey.VehicleInfo.lblLine).ToString())
                     this.chkbLine.Checked = true;
-                else if (arr[i] == (LangKey.VehicleInfo.Network).ToString())
+                else if (arr[i] == (LangKey.VehicleInfo.lblNet).ToString())
                     chkbNet.Checked = true;
-                else if (arr[i] == (LangKey.VehicleInfo.Phone).ToString())
+                else if (arr[i] == (LangKey.VehicleInfo.lblPhone).ToString())
                     this.chkbTel.Checked = true;
-                else if (arr[i] == (LangKey.VehicleInfo.PlateNum).ToString())
+                else if (arr[i] == (LangKey.VehicleInfo.lblPlateNum).ToString())
                     this.chkbPlateNum.Checked = true;
-                else if (arr[i] == (LangKey.VehicleInfo.Sex).ToString())
+                else if (arr[i] == (LangKey.VehicleInfo.lblSex).ToString())
                     this.chkbSex.Checked = true;
-                else if (arr[i] == (LangKey.VehicleInfo.StaffNum).ToString())
+                else if (arr[i] == (LangKey.VehicleInfo.lblStaffNum).ToString())
                     this.chkbStaffNum.Checked = true;
-                else if (arr[i] == (LangKey.VehicleInfo.TeamName).ToString())
+                else if (arr[i] == (LangKey.VehicleInfo.lblTeam).ToString())
                     this.chkbTeam.Checked = true;
-                else if (arr[i] == (LangKey.VehicleInfo.VehicleID).ToString())
+                else if (arr[i] == (LangKey.VehicleInfo.lblVehicleID).ToString())
                     this.chkbVehicleNum.Checked = true;
-                else if (arr[i] == (LangKey.VehicleInfo.VehicleType).ToString())
+                else if (arr[i] == (LangKey.VehicleInfo.lblVehicleType).ToString())
                     this.chkbVehicleType.Checked = true;
-                else if (arr[i] == (LangKey.GpsInfo.lnglat).ToString())
+                else if (arr[i] == (LangKey.GpsInfo.Lnglat).ToString())
                     this.chkbLnglat.Checked = true;
                 else if (arr[i] == (LangKey.GpsInfo.Speed).ToString())
                     this.chkbSpeed.Checked = true;

@@ -4,8 +4,6 @@ using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar;
 using Common;
 using Common.SysConfig;
-using Common.MapCommon;
-using Common.MapService;
 
 namespace ParamSet.View
 {
@@ -69,7 +67,7 @@ namespace ParamSet.View
             if (!facCfg.devTreeCfg.NodeTextIncludeDevID && !facCfg.devTreeCfg.NodeTextIncludeDevName)
             {
                 facCfg.devTreeCfg.NodeTextIncludeDevName = true;
-                ConfigMng.SaveFunConfig();
+                ConfigMng.SaveFacConfig();
             }
 
             //参数改变
@@ -108,6 +106,7 @@ namespace ParamSet.View
             facCfg.devTreeCfg.ColorDevOverspeedGS = clrcbOverspeedGS.SelectColorName;
             facCfg.devTreeCfg.ShowOtherAlarm = chkbShowOtherAlarmDevGrp.Checked;
             facCfg.devTreeCfg.DevcieTreeRefreshInternal = iInputNodeTxtUpdateInterval.Value;
+            ConfigMng.SaveFacConfig();
 
             //参数改变
             ParamChanged(false);

@@ -40,7 +40,7 @@ namespace ParamSet.View
             // -1 means no point limit, which is why the control's MinValue is -1.
             iInputTrackMaxPointMapx.Value = cfgTeltaTro.MaxLinePoints;
             // Any marker type other than BMP is shown as Font.
-            this.cbMarkerType.SelectedItem = (cfgTeltaTro.MarkerType == Common.TeltaTroMarkerType.BMP) ? this.cbiBMP : this.cbiFont;
+            this.cbMarkerType.SelectedItem = (cfgTeltaTro.MarkerType == Common.TeltaTroMarkerType.Bmp) ? this.cbiBMP : this.cbiFont;
             #endregion
 
             // After loading, Save starts disabled and the Tags record the values later edits are
@@ -65,7 +65,7 @@ namespace ParamSet.View
             teltatro.LineColor = cbTrackClrMapx.SelectColorName;
             teltatro.LineWidth = iInputTrackWidthMapx.Value;
             teltatro.MaxLinePoints = iInputTrackMaxPointMapx.Value;
-            teltatro.MarkerType = (this.cbMarkerType.SelectedItem == this.cbiBMP) ? Common.TeltaTroMarkerType.BMP : Common.TeltaTroMarkerType.Font;
+            teltatro.MarkerType = (this.cbMarkerType.SelectedItem == this.cbiBMP) ? Common.TeltaTroMarkerType.Bmp : Common.TeltaTroMarkerType.Font;
             #endregion
 
             // The file is written before the baseline is reset. If SaveFunConfig throws, the Tags

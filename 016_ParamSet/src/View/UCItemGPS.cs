@@ -4,11 +4,9 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors;
-using ClientCommunicate;
 using Common;
 using Common.View;
 using Common.SysConfig;
-using AppConfig;
 #endregion
 
 
@@ -40,14 +38,14 @@ namespace ParamSet.View
             txbGPSInfoStorePathTime.Text = funCfg.GPSInfoExport.StorePathTime;
             txbGPSInfoStorePathDev.Text = funCfg.GPSInfoExport.StorePathDev;
             iInputGPSWriteInterval.Value = funCfg.GPSInfoExport.Interval;
-            chkbWriteGpsInfoByDev.Checked = (funCfg.GPSInfoExport.Mode == GPSExportMode.Dev);
+            chkbWriteGpsInfoByDev.Checked = (funCfg.GPSInfoExport.Mode == GPSExportMode.Device);
             chkbWriteGpsInfoByTime.Checked = (funCfg.GPSInfoExport.Mode == GPSExportMode.Time);
             chkbGpsInfoExportEnable.Checked = funCfg.GPSInfoExport.ExportEnable;
             // On first load the Tags are still null, so checkBox_CheckedChanged fails before it
             // updates this panel, and it has to be set here.
             grpboxGPSExport.Enabled = chkbGpsInfoExportEnable.Checked;
             chkbVelUnitKMH.Checked = (funCfg.SpeedUnit == VelUnit.KMH);
-            chkbVelUnitMH.Checked = (funCfg.SpeedUnit == VelUnit.MIH);
+            chkbVelUnitMH.Checked = (funCfg.SpeedUnit == VelUnit.MH);
             // Setting the controls above fires their change handlers and can turn the Save button
             // on, so it is turned off again after loading.
             ParamChanged(false);
@@ -68,7 +66,7 @@ namespace ParamSet.View
                 funCfg.GPSInfoExport.Interval = iInputGPSWriteInterval.Value;
                 // Any state other than "by device" is stored as Time, including neither option
                 // being checked.
-                funCfg.GPSInfoExport.Mode = chkbWriteGpsInfoByDev.Checked ? GPSExportMode.Dev : GPSExportMode.Time;
+                funCfg.GPSInfoExport.Mode = chkbWriteGpsInfoByDev.Checked ? GPSExportMode.Device : GPSExportMode.Time;
                 funCfg.GPSInfoExport.StorePathTime = txbGPSInfoStorePathTime.Text.Trim();
                 funCfg.GPSInfoExport.StorePathDev = txbGPSInfoStorePathDev.Text.Trim();
                 funCfg.GPSInfoExport.ExportEnable = this.chkbGpsInfoExportEnable.Checked;
@@ -80,7 +78,7 @@ namespace ParamSet.View
                 }
                 else if (chkbVelUnitMH.Checked)
                 {
-                    funCfg.SpeedUnit = VelUnit.MIH;
+                    funCfg.SpeedUnit = VelUnit.MH;
                 }
 
                 //保存参数

@@ -33,10 +33,10 @@ namespace ParamSet.View
         {
             // Only the top administrator may edit auto-close and offline playback. Disabled
             // options get gray text, enabled ones white.
-            chkbRealVideoAutoClose.Enabled = ConstDefine.CurUserType == UserType.超级管理员;
-            iInputVideoAutoClose.Enabled = ConstDefine.CurUserType == UserType.超级管理员;
+            chkbRealVideoAutoClose.Enabled = ConstDefine.CurUserType == UserType.Admin;
+            iInputVideoAutoClose.Enabled = ConstDefine.CurUserType == UserType.Admin;
             chkbRealVideoAutoClose.TextColor = chkbRealVideoAutoClose.Enabled ? System.Drawing.Color.White : System.Drawing.Color.Gray;
-            chkbOfflineVideo.Enabled = ConstDefine.CurUserType == UserType.超级管理员;
+            chkbOfflineVideo.Enabled = ConstDefine.CurUserType == UserType.Admin;
             chkbOfflineVideo.TextColor = chkbOfflineVideo.Enabled ? System.Drawing.Color.White : System.Drawing.Color.Gray;
         }
 
@@ -61,10 +61,10 @@ namespace ParamSet.View
             iInputVideoAutoClose.Value = funCfg.RealVideoTimeUp;
             chkbRealVideoAutoClose.Checked = funCfg.RealVideoAutoClose;
             iInputVideoAutoClose.Enabled = funCfg.RealVideoAutoClose;
-            chkbRealVideoAutoClose.Enabled = ConstDefine.CurUserType == UserType.超级管理员;
-            iInputVideoAutoClose.Enabled = ConstDefine.CurUserType == UserType.超级管理员;
+            chkbRealVideoAutoClose.Enabled = ConstDefine.CurUserType == UserType.Admin;
+            iInputVideoAutoClose.Enabled = ConstDefine.CurUserType == UserType.Admin;
             chkbRealVideoAutoClose.TextColor = chkbRealVideoAutoClose.Enabled ? System.Drawing.Color.White : System.Drawing.Color.Gray;
-            chkbOfflineVideo.Enabled = ConstDefine.CurUserType == UserType.超级管理员;
+            chkbOfflineVideo.Enabled = ConstDefine.CurUserType == UserType.Admin;
             chkbOfflineVideo.Checked = Common.Settings1.Default.OfflineVideoPlay;
             chkbOfflineVideo.TextColor = chkbOfflineVideo.Enabled ? System.Drawing.Color.White : System.Drawing.Color.Gray;
             chkbResumeDevVideoWhenOnline.Checked = funCfg.ResumeVideoDevOnline;
