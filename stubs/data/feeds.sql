@@ -19,7 +19,7 @@ INSERT INTO stub_gps VALUES
 -- id), talk_stop, connect_lost (timed from the login).
 CREATE TABLE stub_events(at_ms INTEGER, kind TEXT, device TEXT, channel INTEGER, a INTEGER);
 INSERT INTO stub_events VALUES
-  (6000, 'alarm', '10001', 1, 196609),
+  (6000, 'alarm', '10001', 1, 1),
   (9000, 'alarm_remove', '10001', 1, 0),
   (10000, 'online', '10003', 0, 2);
 
