@@ -52,6 +52,7 @@ namespace Framework.Tests
             DBUserList user = (DBUserList)Assert.Single(rows);
             Assert.Equal("operator", user.UserName);
             dt.Disconnect();
+            DataTransceiver.Release();
         }
     }
 }
