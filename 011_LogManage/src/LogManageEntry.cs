@@ -73,7 +73,7 @@ namespace LogManage
         {
             HaveInterface = true;
             _sModuleName = "ModuleLogManage";
-            _moduleType = ModuleType.LogManage;
+            _moduleType = ModuleType.mtLogManage;
         }
 
         /// <summary>
@@ -188,8 +188,8 @@ namespace LogManage
 
                     // These three types carry their result as text, not as a List<DBResult>. They
                     // must be routed before the cast below.
-                    if (cmdType == DBQueryType.MONITORVIDEO_CONFIG || cmdType == DBQueryType.SCHOOLBUS_TRIP
-                     || cmdType == DBQueryType.STUDENT_INFO)
+                    if (cmdType == DBQueryType.SBTeacherEvents || cmdType == DBQueryType.SBDriverEvents
+                     || cmdType == DBQueryType.SchoolBus)
                     {
                         string schoolbus = cmd.cmdData.ToString();
                         _ucSchoolBus.ShowRecords(cmdType, schoolbus);
@@ -200,7 +200,7 @@ namespace LogManage
                         // iterating.
                         List<DBResult> results = (List<DBResult>)cmd.cmdData;
 
-                        if (cmdType == DBQueryType.LOG_QUERY)
+                        if (cmdType == DBQueryType.Log)
                         {
                             #region LOG_QUERY
                             // The list is cleared before a null check, so an empty answer also
@@ -224,7 +224,7 @@ namespace LogManage
 
                             #endregion
                         }
-                        else if (cmdType == DBQueryType.WORK_FLOW_QUERY)
+                        else if (cmdType == DBQueryType.Flow)
                         {
                             #region WORK_FLOW_QUERY
                             _FlowQueryCtrl.ClearList();
@@ -247,7 +247,7 @@ namespace LogManage
 
                             #endregion
                         }
-                        else if (cmdType == DBQueryType.ASSET_QUERY)
+                        else if (cmdType == DBQueryType.Vehicle)
                         {
                             #region VIHECLEINFO_QUERY
                             _tabVehicleInfoCtrl.Clear();
@@ -266,7 +266,7 @@ namespace LogManage
                             _tabVehicleInfoCtrl.EnableControls(true);
                             #endregion
                         }
-                        else if (cmdType == DBQueryType.MONTH_LOG)
+                        else if (cmdType == DBQueryType.MonthlyLog)
                         {
                             //月志
                             #region ModuleMonthlyLog
@@ -288,7 +288,7 @@ namespace LogManage
                             _monthlyLog.EnableControls(true);
                             #endregion
                         }
-                        else if (cmdType == DBQueryType.MILEAGE_QUERY)
+                        else if (cmdType == DBQueryType.Odometer)
                         {
                             #region MILEAGE_QUERY
                             if (results == null)
@@ -309,7 +309,7 @@ namespace LogManage
                             _odoMeterCtrl.SetCtrlState(true);
                             #endregion
                         }
-                        else if(cmdType==DBQueryType.DRIVING_BEHAVIOR)
+                        else if(cmdType==DBQueryType.Driving)
                         {
                             #region DRIVING_BEHAVIOR
                             if (results == null)
@@ -344,7 +344,7 @@ namespace LogManage
                     DBQueryType cmdType = (DBQueryType)cmd.cmdDataEx;
                     string strErr = Common.Localizable.LangMng.DictStrTableMsg[Common.Localizable.LangKey.Msg.QueryError.ToString()];
 
-                    if (cmdType == DBQueryType.WORK_FLOW_QUERY)
+                    if (cmdType == DBQueryType.Flow)
                     {
                         _FlowQueryCtrl.ShowMsg(strErr);
                         _FlowQueryCtrl.EnableControls(true);
@@ -352,37 +352,37 @@ namespace LogManage
                         // the tabs. An unhandled type leaves the tab lock as it was.
                         _clientCtrl.bCanChangeTab = true;
                     }
-                    else if (cmdType == DBQueryType.LOG_QUERY)
+                    else if (cmdType == DBQueryType.Log)
                     {
                         _LogQueryCtrl.ShowMsg(strErr);
                         _LogQueryCtrl.EnableControls(true);
                         _clientCtrl.bCanChangeTab = true;
                     }
-                    else if (cmdType == DBQueryType.ASSET_QUERY)
+                    else if (cmdType == DBQueryType.Vehicle)
                     {
                         _tabVehicleInfoCtrl.ShowMsg(strErr);
                         _tabVehicleInfoCtrl.EnableControls(true);
                         _clientCtrl.bCanChangeTab = true;
                     }
-                    else if (cmdType == DBQueryType.MONTH_LOG)
+                    else if (cmdType == DBQueryType.MonthlyLog)
                     {
                         _monthlyLog.ShowMsg(strErr);
                         _monthlyLog.EnableControls(true);
                         _clientCtrl.bCanChangeTab = true;
                     }
-                    else if (cmdType == DBQueryType.MILEAGE_QUERY)
+                    else if (cmdType == DBQueryType.Odometer)
                     {
                         _odoMeterCtrl.ShowMsg(strErr);
                         _odoMeterCtrl.SetCtrlState(true);
                         _clientCtrl.bCanChangeTab = true;
                     }
-                    else if (cmdType == DBQueryType.DRIVING_BEHAVIOR)
+                    else if (cmdType == DBQueryType.Driving)
                     {
                         _ucDriving.ShowMsg(strErr);
                         _ucDriving.EnableControls(true);
                         _clientCtrl.bCanChangeTab = true ;
                     }
-                    else if (cmdType == DBQueryType.STUDENT_INFO || cmdType == DBQueryType.SCHOOLBUS_TRIP || cmdType == DBQueryType.MONITORVIDEO_CONFIG)
+                    else if (cmdType == DBQueryType.SchoolBus || cmdType == DBQueryType.SBDriverEvents || cmdType == DBQueryType.SBTeacherEvents)
                     {
                         _ucSchoolBus.ShowMsg(strErr);
                         _ucSchoolBus.SetCtrlState(true);
@@ -390,51 +390,51 @@ namespace LogManage
                     }
                     #endregion
                 }
-                else if (cmd.cmdType == CmdType.CANCEL_DBQUERY)
+                else if (cmd.cmdType == CmdType.DBQueryNoRecordResult)
                 {
                     #region CANCEL_DBQUERY
                     DBQueryType cmdType = (DBQueryType)cmd.cmdDataEx;
-                    if (cmdType == DBQueryType.WORK_FLOW_QUERY)
+                    if (cmdType == DBQueryType.Flow)
                     {
                         _FlowQueryCtrl.ShowMsg(Common.Localizable.LangMng.DictStrTableMsg[Common.Localizable.LangKey.Msg.SearchNoRecord.ToString()]);
                         _FlowQueryCtrl.EnableControls(true);
                         _FlowQueryCtrl.ClearList();
                         _clientCtrl.bCanChangeTab = true;
                     }
-                    else if (cmdType == DBQueryType.LOG_QUERY)
+                    else if (cmdType == DBQueryType.Log)
                     {
                         _LogQueryCtrl.ShowMsg(Common.Localizable.LangMng.DictStrTableMsg[Common.Localizable.LangKey.Msg.SearchNoRecord.ToString()]);
                         _LogQueryCtrl.EnableControls(true);
                         _LogQueryCtrl.ClearList();
                         _clientCtrl.bCanChangeTab = true;
                     }
-                    else if (cmdType == DBQueryType.ASSET_QUERY)
+                    else if (cmdType == DBQueryType.Vehicle)
                     {
                         _tabVehicleInfoCtrl.ShowMsg(Common.Localizable.LangMng.DictStrTableMsg[Common.Localizable.LangKey.Msg.SearchNoRecord.ToString()]);
                         _tabVehicleInfoCtrl.EnableControls(true);
                         _tabVehicleInfoCtrl.Clear();
                         _clientCtrl.bCanChangeTab = true;
                     }
-                    else if (cmdType == DBQueryType.MONTH_LOG)
+                    else if (cmdType == DBQueryType.MonthlyLog)
                     {
                         // Unlike the other tabs, the monthly table is not cleared on cancel.
                         _monthlyLog.ShowMsg(Common.Localizable.LangMng.DictStrTableMsg[Common.Localizable.LangKey.Msg.SearchNoRecord.ToString()]);
                         _monthlyLog.EnableControls(true);
                         _clientCtrl.bCanChangeTab = true;
                     }
-                    else if (cmdType == DBQueryType.MILEAGE_QUERY)
+                    else if (cmdType == DBQueryType.Odometer)
                     {
                         _odoMeterCtrl.ShowMsg(Common.Localizable.LangMng.DictStrTableMsg[Common.Localizable.LangKey.Msg.SearchNoRecord.ToString()]);
                         _odoMeterCtrl.SetCtrlState(true);
                         _clientCtrl.bCanChangeTab = true;
                     }
-                    else if (cmdType == DBQueryType.DRIVING_BEHAVIOR)
+                    else if (cmdType == DBQueryType.Driving)
                     {
                         _ucDriving.ShowMsg(Common.Localizable.LangMng.DictStrTableMsg[Common.Localizable.LangKey.Msg.SearchNoRecord.ToString()]);
                         _ucDriving.EnableControls(true);
                         _clientCtrl.bCanChangeTab = true ;
                     }
-                    else if (cmdType == DBQueryType.STUDENT_INFO || cmdType == DBQueryType.SCHOOLBUS_TRIP || cmdType == DBQueryType.MONITORVIDEO_CONFIG)
+                    else if (cmdType == DBQueryType.SchoolBus || cmdType == DBQueryType.SBDriverEvents || cmdType == DBQueryType.SBTeacherEvents)
                     {
                         _ucSchoolBus.ShowMsg(Common.Localizable.LangMng.DictStrTableMsg[Common.Localizable.LangKey.Msg.SearchNoRecord.ToString()]);
                         _ucSchoolBus.SetCtrlState(true);
@@ -442,7 +442,7 @@ namespace LogManage
                     }
                     #endregion
                 }
-                else if (cmd.cmdType == CmdType.DOWNLOAD_COMPLETED)
+                else if (cmd.cmdType == CmdType.ImageDownLoadSuccess)
                 {
                     
                     // The downloaded item's index is passed to both image-showing tabs. The null
@@ -458,7 +458,7 @@ namespace LogManage
                         _ucSchoolBus.OnImageDownloadDone(index);
                     }
                 }
-                else if (cmd.cmdType == CmdType.THROW_TIPS_INFO)
+                else if (cmd.cmdType == CmdType.LogoutSuccess)
                 {
                     // A general recovery step: every tab that exists is re-enabled and tab
                     // switching is unlocked. The school bus and driving tabs are not included.
@@ -511,14 +511,15 @@ namespace LogManage
             }
             else if (arg.eCmd == cmdInternal.cmdQueryOdometerCancel)
             {
-                // Tag tells whether a query is still in progress. When true, a running worker
-                // thread is aborted. When false, the controls are simply re-enabled.
-                bool bQueryFinished = (bool)arg.Tag;
-                if (bQueryFinished)
+                // Tag is the control's "data from local file" box. A local count runs on the worker
+                // thread, which is aborted (its catch re-enables the controls). A server query is
+                // only waited for, so the controls and the tabs are freed here.
+                bool bLocal = (bool)arg.Tag;
+                if (bLocal)
                 {
                     if (_threadOdometer != null)
                     {
-                        if (_threadOdometer.ThreadState == System.Threading.ThreadState.Running)
+                        if (_threadOdometer.IsAlive)
                         {
                             _threadOdometer.Abort();
                         }
@@ -527,6 +528,7 @@ namespace LogManage
                 else
                 {
                     _odoMeterCtrl.SetCtrlState(true);
+                    _clientCtrl.bCanChangeTab = true;
                 }
             }
         }
@@ -544,10 +546,10 @@ namespace LogManage
 
                 // Device logs need the frame's current selection, fetched through Request before
                 // the query is built. Without a device, the query stops with a message.
-                if (oSchCfg.LogType == Log_MainType.FLAG_ONLYDEVOPERT)
+                if (oSchCfg.LogType == Log_MainType.LogType_Device)
                 {
                     CmdEventArgs cmdGetDev = new CmdEventArgs();
-                    cmdGetDev.cmdType = CmdType.GET_SELDEVICE;
+                    cmdGetDev.cmdType = CmdType.APPLICATION_GET_SELECTED_DEVICE;
 
                     base.Request(cmdGetDev);
                     if (cmdGetDev.cmdData != null)
@@ -566,7 +568,7 @@ namespace LogManage
                 {
                     string sLogQueryCmd = "";
                     
-                    if (oSchCfg.LogType == Log_MainType.FLAG_ONLYDEVOPERT)
+                    if (oSchCfg.LogType == Log_MainType.LogType_Device)
                     {
                         // The builder holds the field list, FROM and WHERE. The Format below only
                         // adds the leading SELECT and the SubType filter, which works because the
@@ -579,7 +581,7 @@ namespace LogManage
                      
                     }
                     //根据日志类型选择对应的查询语句字符串
-                    else if (oSchCfg.LogType == Log_MainType.FLAG_OPERATOR)
+                    else if (oSchCfg.LogType == Log_MainType.LogType_Client)
                     {
                         // Operator logs are limited to the logged-in user's own name.
                         sLogQueryCmd = string.Format("Select StartTime,StopTime,Description,UserInfo.UserName from (LogInfo LEFT JOIN UserInfo ON LogInfo.UserID = UserInfo.UserID ) where MainType={0} and SubType={1} and StartTime >= '{2}' and StopTime <='{3}' and UserInfo.UserName='{4}'", (int)oSchCfg.LogType, oSchCfg.LogEvent, EscapeSql(oSchCfg.sStartTime), EscapeSql(oSchCfg.sEndTime), EscapeSql(ConfigMng.FacConfig.loginInfo.CurUser.UserName));
@@ -594,7 +596,7 @@ namespace LogManage
                     }
                     // Controls and tabs are locked only when the query was accepted for sending. A
                     // rejected query leaves them usable.
-                    if (_dataTCver.OperationDB(sLogQueryCmd, CommonHelper.Combine2Int((int)DBQueryType.LOG_QUERY, (int)ModuleType.LogManage)))
+                    if (_dataTCver.OperationDB(sLogQueryCmd, CommonHelper.Combine2Int((int)DBQueryType.Log, (int)ModuleType.mtLogManage)))
                     {
                         _LogQueryCtrl.EnableControls(false);
                         _clientCtrl.bCanChangeTab = false;
@@ -635,7 +637,7 @@ namespace LogManage
                     sFlowQueryCmd = string.Format("{0} AND MainType ={1} AND SubType= {2} ORDER BY StartTime", sFlowQueryCmd, oSchCfg.nMainType, oSchCfg.nSubType);
 
                     if (_dataTCver.OperationDB(sFlowQueryCmd, CommonHelper.Combine2Int(
-                          (int)DBQueryType.WORK_FLOW_QUERY, (int)ModuleType.LogManage)))
+                          (int)DBQueryType.Flow, (int)ModuleType.mtLogManage)))
                     {
                         _FlowQueryCtrl.EnableControls(false);
                         _clientCtrl.bCanChangeTab = false;
@@ -659,7 +661,7 @@ namespace LogManage
             try
             {
                 CmdEventArgs cmdGetDev = new CmdEventArgs();
-                cmdGetDev.cmdType = CmdType.GET_SELDEVICE;
+                cmdGetDev.cmdType = CmdType.APPLICATION_GET_SELECTED_DEVICE;
 
                 base.Request(cmdGetDev);
                 // The selected device is fetched before the command type is checked. Without a
@@ -685,7 +687,7 @@ namespace LogManage
                     sCmd += string.Format(" WHERE DeviceInfo.[GUID]='{0}'", EscapeSql(_SelectedDevice.ID));
 
                     if (_dataTCver.OperationDB(sCmd, CommonHelper.Combine2Int(
-                      (int)DBQueryType.ASSET_QUERY, (int)ModuleType.LogManage)))
+                      (int)DBQueryType.Vehicle, (int)ModuleType.mtLogManage)))
                     {
                         _clientCtrl.bCanChangeTab = false;
                         _tabVehicleInfoCtrl.EnableControls(false);
@@ -849,7 +851,7 @@ namespace LogManage
 
                     // The query type given here decides which branch of MainFrmCmdHandler receives
                     // the rows. It must stay MONTH_LOG for this control to be filled.
-                    if (_dataTCver.OperationDB(sMonthlyLogQueryCmd, CommonHelper.Combine2Int((int)DBQueryType.MONTH_LOG, (int)ModuleType.LogManage)))
+                    if (_dataTCver.OperationDB(sMonthlyLogQueryCmd, CommonHelper.Combine2Int((int)DBQueryType.MonthlyLog, (int)ModuleType.mtLogManage)))
                     {
                         _monthlyLog.EnableControls(false);
                         _clientCtrl.bCanChangeTab = false;
@@ -1100,11 +1102,15 @@ namespace LogManage
                     sOdometerCmd += " from (GpsMileage LEFT JOIN DeviceInfo ON GpsMileage.DeviceID = DeviceInfo.DeviceID ) ";
                     sOdometerCmd += string.Format("where GpsMileage.Time >= '{0}' and GpsMileage.Time <= '{1}' and [GUID]='{2}'", EscapeSql(cfg.sStartTime), EscapeSql(cfg.sEndTime), EscapeSql(ConstDefine.CurSelectedDevice.ID));
 
-                    if (_dataTCver.OperationDB(sOdometerCmd, CommonHelper.Combine2Int((int)DBQueryType.MILEAGE_QUERY, (int)ModuleType.LogManage)))
+                    if (_dataTCver.OperationDB(sOdometerCmd, CommonHelper.Combine2Int((int)DBQueryType.Odometer, (int)ModuleType.mtLogManage)))
                     {
                         // Tabs are locked only when the query was accepted. The matching unlock
                         // happens on the reply, error or cancel.
                         _clientCtrl.bCanChangeTab = false;
+                    }
+                    else
+                    {
+                        _odoMeterCtrl.SetCtrlState(true);
                     }
                 }
             }

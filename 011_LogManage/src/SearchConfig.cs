@@ -24,7 +24,7 @@ namespace LogManage
             sEndTime = "";
             nMainType = -1;
             nSubType = -1;
-            LogType = Log_MainType.SYSTEM;
+            LogType = Log_MainType.LogType_Client;
             LogEvent = 0;
             CalculateLocal = false;
             bQueryAllDevices = false;

@@ -88,5 +88,18 @@ namespace Common
         WORKSPACE_RESTORE,
         WifiRecordDownloadPrgReport,
         WifiRecordFileQueryResult,
+        // Live video (001): the player grid and the main window.
+        PLAYER_SELECTED_CHANGED,
+        GetCurrentPlayerNode,
+        SnapDevFaild,
+        SnapDevSuccess,
+        SavePlayDevChns,
+        CMD_Play_Start,
+        CMD_Play_Stop,
+        CMD_Record_Start,
+        CMD_Record_Stop,
+        PLAYCONTORLREFRESH,
+        CMD_LIVE_SOUND_STOP,
+        CMD_TreeNode_BtnPlay,
     }
 }

@@ -68,6 +68,13 @@ namespace Common
         public event EventHandler DeviceNodeCheckedChanged;
 
         /// <summary>
+        /// The tree's play gesture (double-click on a channel) to the active module:
+        /// CMD_TreeNode_BtnPlay with the channel node.
+        /// </summary>
+        [EventPublication("Topic:@TreeViewEvent")]
+        public event EventHandler TreeNodePlay;
+
+        /// <summary>
         /// 设备控件选择模式
         /// </summary>
         public DevCheckedMode DeviceCheckedMode
@@ -591,6 +598,14 @@ namespace Common
         private void UpdateAllDeviceImage(DeviceGroupTreeNode groupNode)
         {
 
+        }
+
+        private void treeView_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
+        {
+            if (TreeNodePlay != null && e.Node is ChannelTreeNode)
+            {
+                TreeNodePlay(this, new CmdEventArgs { cmdType = CmdType.CMD_TreeNode_BtnPlay, cmdData = e.Node });
+            }
         }
 
         private void treeView_NodeMouseClick(object sender, TreeViewExEventArgs e)
@@ -1522,6 +1537,7 @@ namespace Common
                     treeView.AfterCheck += treeView_AfterCheck;
                     treeView.NodeMouseClick += treeView_NodeMouseClick;
                     treeView.ItemDrag += treeView_ItemDrag;
+                    treeView.NodeMouseDoubleClick += treeView_NodeMouseDoubleClick;
 
                     _deviceMng = deviceMng;
                     _bHadInited = true;

@@ -386,6 +386,8 @@ namespace Common
         public override bool CloseChannel()
         {
             DecoderSDKLC.DecTrans_CloseChannel(_chHandle);
+            // A closed channel is opened again by the next OpenChannel.
+            _chHandle = -1;
 
             return base.CloseChannel();
         }

@@ -507,6 +507,9 @@ namespace Framework
             // changes it affects the modules after it. Setting, VideoWall, Bus and AudioTalk are
             // not sent this command.
             CmdEventArgs cmd = new CmdEventArgs();
+            // The live video keeps its open channels for the next login first.
+            cmd.cmdType = CmdType.SavePlayDevChns;
+            _moduleMng.SendCmd2Module(ModuleType.mtVideo, cmd);
             cmd.cmdType = CmdType.LogoutSuccess;
             _moduleMng.SendCmd2Module(ModuleType.mtVideo, cmd);
             _moduleMng.SendCmd2Module(ModuleType.mtMapGis, cmd);

@@ -17,16 +17,19 @@ INSERT INTO VehicleInfo VALUES
 CREATE TABLE DeviceGroupUnderUserGroup(DeviceID INTEGER, UserGroupID INTEGER, parentID INTEGER);
 INSERT INTO DeviceGroupUnderUserGroup VALUES (1, 1, 1), (2, 1, 1), (3, 1, 1);
 
--- MainType 1 client log (SubType 2 = flow, Reserved1 in KB), 2 device log; SubType 4096 on, 8192 off.
+-- MainType 1 client log (SubType 2 = flow, Reserved1 in KB), 2 device log; SubType 4096 on, 8192 off
+-- (Reserved1 = connect type 1 3G, 2 WiFi, 3 cable), 1 speeding (Reserved1 speed, Reserved2 limit).
 CREATE TABLE LogInfo(ID INTEGER PRIMARY KEY, DeviceID INTEGER, UserID INTEGER, MainType INTEGER, SubType INTEGER,
   StartTime TEXT, StopTime TEXT, Description TEXT, Reserved1 TEXT, Reserved2 TEXT);
 INSERT INTO LogInfo VALUES
-  (1, 1, NULL, 2, 4096, '2024-05-06 07:55:00', '2024-05-06 07:55:00', 'power on', NULL, NULL),
-  (2, 1, NULL, 2, 8192, '2024-05-06 18:10:00', '2024-05-06 18:10:00', 'power off', NULL, NULL),
-  (3, 2, NULL, 2, 4096, '2024-05-06 08:02:00', '2024-05-06 08:02:00', 'power on', NULL, NULL),
-  (4, 1, NULL, 2, 1, '2024-05-06 09:15:00', '2024-05-06 09:16:30', 'alarm', NULL, NULL),
+  (1, 1, NULL, 2, 4096, '2024-05-06 07:55:00', '2024-05-06 07:55:00', 'power on', '1', NULL),
+  (2, 1, NULL, 2, 8192, '2024-05-06 18:10:00', '2024-05-06 18:10:00', 'power off', '1', NULL),
+  (3, 2, NULL, 2, 4096, '2024-05-06 08:02:00', '2024-05-06 08:02:00', 'power on', '2', NULL),
+  (4, 1, NULL, 2, 1, '2024-05-06 09:15:00', '2024-05-06 09:16:30', 'alarm', '72', '60'),
   (5, NULL, 1, 1, 1, '2024-05-06 08:00:00', '2024-05-06 08:00:00', 'login', NULL, NULL),
-  (6, NULL, 1, 1, 2, '2024-05-06 08:00:00', '2024-05-06 12:00:00', 'video flow', '20480', NULL);
+  (6, NULL, 1, 1, 2, '2024-05-06 08:00:00', '2024-05-06 12:00:00', 'video flow', '20480', NULL),
+  (7, 1, NULL, 2, 4096, '2024-05-07 08:01:00', '2024-05-07 08:01:00', 'power on', '2', NULL),
+  (8, 1, NULL, 2, 8192, '2024-05-07 17:55:00', '2024-05-07 17:55:00', 'power off', '2', NULL);
 
 CREATE TABLE GpsMileage(DeviceID INTEGER, Distance REAL, Time TEXT);
 INSERT INTO GpsMileage VALUES (1, 120.5, '2024-05-06 23:59:59'), (2, 98.25, '2024-05-06 23:59:59');
@@ -40,7 +43,8 @@ INSERT INTO DriverInfo VALUES (1, 'Driver One', 0, 'ID-D1');
 
 CREATE TABLE TrainLog(StudentID INTEGER, TeacherID INTEGER, TrainingSubject INTEGER, PlateNum TEXT, EventType INTEGER,
   CurrentTime TEXT, TimeLength INTEGER, Mileage REAL, CaptureFile TEXT);
-INSERT INTO TrainLog VALUES (1, 1, 1, 'B-10001', 1, '2024-05-06 09:00:00', 45, 12.5, NULL);
+INSERT INTO TrainLog VALUES (1, 1, 1, 'B-10001', 1, '2024-05-06 09:00:00', 45, 12.5, NULL),
+  (1, 1, 1, 'B-10001', 2, '2024-05-06 10:00:00', 30, 8.5, 'capture\train1.jpg');
 
 CREATE TABLE StudentLog(PersonID INTEGER, EventType INTEGER, CurrentPresonNum INTEGER, CurrentTime TEXT, PlateNum TEXT,
   CaptureFile TEXT, Class TEXT);

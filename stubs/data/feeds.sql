@@ -31,6 +31,7 @@ CREATE TABLE stub_files(kind TEXT, device TEXT, channel INTEGER, source TEXT, na
 INSERT INTO stub_files VALUES
   ('record', '10001', 1, NULL, '10001_CH1_20240506_080000.asf', '2024-05-06 08:00:00', '2024-05-06 08:00:40', 1, NULL,
    'files/10001_CH1_20240506_080000.asf'),
+  ('image', '', 0, 'server', 'capture\train1.jpg', '2024-05-06 10:00:00', '2024-05-06 10:00:00', 0, NULL, 'files/train1.jpg'),
   ('gpstrack', '10001', 0, NULL, '10001_20240506_080000.gpx', '2024-05-06 08:00:00', '2024-05-06 08:00:40', 0, NULL, '');
 
 -- Last position of a device that is offline.

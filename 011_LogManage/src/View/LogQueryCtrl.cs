@@ -438,7 +438,7 @@ namespace LogManage.View
                 int nIndex = 1;
                 // Tag holds a boxed Log_MainType, and Equals on it compares both type and value,
                 // so only a tag of that enum can match.
-                if (((ComboItem)cbLogType.SelectedItem).Tag.Equals(Log_MainType.Alarm))
+                if (((ComboItem)cbLogType.SelectedItem).Tag.Equals(Log_MainType.LogType_Device))
                 {
                     //报警
                     foreach (ComboItem item in this.cbAlarmType.Items)
@@ -450,7 +450,7 @@ namespace LogManage.View
                         nIndex++;
                     }
                 }
-                else if (((ComboItem)cbLogType.SelectedItem).Tag.Equals(Log_MainType.System))
+                else if (((ComboItem)cbLogType.SelectedItem).Tag.Equals(Log_MainType.LogType_Client))
                 {
                     //系统
                     foreach (ComboItem item in this.cbAlarmType.Items)
@@ -545,7 +545,7 @@ namespace LogManage.View
             // query was started with.
             ComboItem cbItem =(ComboItem)cbLogType.SelectedItem;
             Log_MainType logType = (Log_MainType)cbItem.Tag;
-            if(logType==Log_MainType.System)
+            if(logType==Log_MainType.LogType_Client)
             {
                 // System logs show the user name in column 9, with a literal fallback when the key
                 // is missing.
@@ -553,11 +553,11 @@ namespace LogManage.View
                 // A blank heading is allowed, but it must differ from every other column name.
                 table.Columns[10].ColumnName=" ";
             }
-            else if (logType == Log_MainType.Alarm)
+            else if (logType == Log_MainType.LogType_Device)
             {
                 ComboItem cbItem1 = (ComboItem)cbAlarmType.SelectedItem;
                 AlarmType alarmtype =(AlarmType)cbItem1.Tag;
-                if (alarmtype == AlarmType.SpeedOut)
+                if (alarmtype == AlarmType.AlarmType_SpeedOut)
                 {
                     if (this.DictStrForLang.ContainsKey(ColHeaderTxt.Data2.sKey))
                     {
@@ -568,7 +568,7 @@ namespace LogManage.View
                         table.Columns[9].ColumnName = this.DictStrForLang[ColHeaderTxt.Data1.sKey];
                     }
                 }
-                else if (((int)alarmtype == (int)AlarmType.DeviceOnline)||((int)alarmtype == (int)AlarmType.DeviceOffline))
+                else if (((int)alarmtype == (int)AlarmType.AlarmType_Device_Link)||((int)alarmtype == (int)AlarmType.AlarmType_Device_offLink))
                 {
                     table.Columns[9].ColumnName = LangMng.DictStrTableMsg.ContainsKey("NetMode")?LangMng.DictStrTableMsg["NetMode"]:"连网方式";
                     table.Columns[10].ColumnName = " ";
@@ -694,36 +694,36 @@ namespace LogManage.View
             // record arrives.
             ComboItem cbItem =(ComboItem)cbLogType.SelectedItem;
             Log_MainType logType = (Log_MainType)cbItem.Tag;
-            if (logType==Log_MainType.System)
+            if (logType==Log_MainType.LogType_Client)
             {
                 dataRow[ColHeaderTxt.Data1.nIndex] = logInfo.UserName;
                 dataRow[ColHeaderTxt.Data2.nIndex] = "";
             }
-            else if (logType == Log_MainType.Alarm)
+            else if (logType == Log_MainType.LogType_Device)
             {
                 ComboItem cbItem1 = (ComboItem)cbAlarmType.SelectedItem;
                 AlarmType alarmtype = (AlarmType)cbItem1.Tag;
-                if (((int)alarmtype == (int)AlarmType.DeviceOnline)||((int)alarmtype == (int)AlarmType.DeviceOffline))
+                if (((int)alarmtype == (int)AlarmType.AlarmType_Device_Link)||((int)alarmtype == (int)AlarmType.AlarmType_Device_offLink))
                 {
                     // Data1 must hold integer text here, or int.Parse throws FormatException and
                     // the method exits without adding the row. A value that matches none of the
                     // three ConnectType values leaves column 9 as DBNull.
-                    if(int.Parse(logInfo.Data1)==(int)ConnectType.tpConnectType3G)
+                    if(int.Parse(logInfo.Data1)==(int)eDeviceConnectType.ConnectType_3G)
                     {
                         dataRow[ColHeaderTxt.Data1.nIndex] = LangMng.DictStrTableMsg.ContainsKey("InfoConnectType3G")?LangMng.DictStrTableMsg["InfoConnectType3G"]:"3G";
                     }
-                    else if (int.Parse(logInfo.Data1) == (int)ConnectType.tpConnectTypeWifi)
+                    else if (int.Parse(logInfo.Data1) == (int)eDeviceConnectType.ConnectType_Wifi)
                     {
                         dataRow[ColHeaderTxt.Data1.nIndex] = LangMng.DictStrTableMsg.ContainsKey("InfoConnectTypeWifi")?LangMng.DictStrTableMsg["InfoConnectTypeWifi"]:"Wifi";
                     }
-                    else if (int.Parse(logInfo.Data1) == (int)ConnectType.tpConnectTypeCable)
+                    else if (int.Parse(logInfo.Data1) == (int)eDeviceConnectType.ConnectType_Cable)
                     {
                         dataRow[ColHeaderTxt.Data1.nIndex] = LangMng.DictStrTableMsg.ContainsKey("infoConnectTypeCable")?LangMng.DictStrTableMsg["infoConnectTypeCable"]:"有线";
                     }
                     // Only the connection type is shown for these alarms, and Data2 stays empty.
                     dataRow[ColHeaderTxt.Data2.nIndex] = "";
                 }
-                else if (alarmtype== AlarmType.SpeedOut)
+                else if (alarmtype== AlarmType.AlarmType_SpeedOut)
                 {
                     // Speed-out passes both raw values through unchanged.
                     dataRow[ColHeaderTxt.Data1.nIndex] = logInfo.Data1;
@@ -774,7 +774,7 @@ namespace LogManage.View
             int nIndex=1;
             // Each branch clears the list itself, so a log type that matches neither branch leaves
             // the previous event list in place.
-            if(logType==Log_MainType.Alarm)
+            if(logType==Log_MainType.LogType_Device)
             {
                 //报警
                 cbAlarmType.Items.Clear();
@@ -784,12 +784,11 @@ namespace LogManage.View
                 {
                     switch (n)
                     {
-                        // Null and PHOTO are never offered.
-                        case AlarmType.Null:
-                        case AlarmType.PHOTO:
+                        // The invalid type is never offered.
+                        case AlarmType.AlarmType_Invalid:
                             //不显示
                             break;
-                        case AlarmType.AccFire:
+                        case AlarmType.AlarmType_Acc_Fire:
                             // Each listed alarm appears only when its flag in
                             // AppConfig.ConfigMng.FunConfig.AlarmType is set. nIndex grows only
                             // when an item is added, so the numbers stay contiguous: with the
@@ -803,7 +802,7 @@ namespace LogManage.View
                                 nIndex=nIndex+1;
                             }
                             break;
-                        case AlarmType.AccShutDown:
+                        case AlarmType.AlarmType_Acc_ShutDown:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.AccShutDown)
                             {
                                 comboItem = new ComboItem();
@@ -813,7 +812,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.BackDoorClose:
+                        case AlarmType.AlarmType_BackDoor_Close:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.BackDoorClose)
                             {
                                 comboItem = new ComboItem();
@@ -823,7 +822,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.BackDoorOpen:
+                        case AlarmType.AlarmType_BackDoor_Open:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.BackDoorOpen)
                             {
                                 comboItem = new ComboItem();
@@ -833,7 +832,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.BounderOut:
+                        case AlarmType.AlarmType_Bounder_OutOfRange:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.BounderOut)
                             {
                                 comboItem = new ComboItem();
@@ -843,7 +842,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.BounderOutCancel:
+                        case AlarmType.AlarmType_Bounder_Reset:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.BounderOutCancel)
                             {
                                 comboItem = new ComboItem();
@@ -853,7 +852,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.BoxDoorAlarm:
+                        case AlarmType.AlarmType_BoxDoorAlarm:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.BoxDoorAlarm)
                             {
                                 comboItem = new ComboItem();
@@ -863,7 +862,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.DeviceOffline:
+                        case AlarmType.AlarmType_Device_offLink:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.DeviceOffline)
                             {
                                 comboItem = new ComboItem();
@@ -873,7 +872,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.DeviceOnline:
+                        case AlarmType.AlarmType_Device_Link:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.DeviceOnline)
                             {
                                 comboItem = new ComboItem();
@@ -883,7 +882,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.DoorOperationInvalid:
+                        case AlarmType.AlarmType_InvalidDoor_OpenClose:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.DoorOperationInvalid)
                             {
                                 comboItem = new ComboItem();
@@ -893,7 +892,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.DriveTired:
+                        case AlarmType.AlarmType_FatigueDriver:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.DriveTired)
                             {
                                 comboItem = new ComboItem();
@@ -903,7 +902,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.DriveTiredCancel:
+                        case AlarmType.AlarmType_FatigueDriver_Reset:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.DriveTiredCancel)
                             {
                                 comboItem = new ComboItem();
@@ -913,7 +912,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.DriveWithDoorOpened:
+                        case AlarmType.AlarmType_OpenDoorAndRun:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.DriveWithDoorOpened)
                             {
                                 comboItem = new ComboItem();
@@ -923,7 +922,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.ELockClose:
+                        case AlarmType.AlarmType_ElectronicLockClose:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.ELockClose)
                             {
                                 comboItem = new ComboItem();
@@ -933,7 +932,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.ELockExp:
+                        case AlarmType.AlarmType_ElectronicLockException:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.ELockExp)
                             {
                                 comboItem = new ComboItem();
@@ -943,7 +942,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.ELockOpen:
+                        case AlarmType.AlarmType_ElectronicLockOpen:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.ELockOpen)
                             {
                                 comboItem = new ComboItem();
@@ -953,7 +952,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.FrontDoorClose:
+                        case AlarmType.AlarmType_FrontDoor_Close:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.FrontDoorClose)
                             {
                                 comboItem = new ComboItem();
@@ -963,7 +962,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.FrontDoorOpen:
+                        case AlarmType.AlarmType_FrontDoor_Open:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.FrontDoorOpen)
                             {
                                 comboItem = new ComboItem();
@@ -973,7 +972,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.GDSpeedIn:
+                        case AlarmType.AlarmType_GDSpeedIn:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.GDSpeedIn)
                             {
                                 comboItem = new ComboItem();
@@ -983,7 +982,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.GDSpeedInCancel:
+                        case AlarmType.AlarmType_GDSpeedInMove:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.GDSpeedInCancel)
                             {
                                 comboItem = new ComboItem();
@@ -993,7 +992,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.GDSpeedOut:
+                        case AlarmType.AlarmType_GDSpeedOut:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.GDSpeedOut)
                             {
                                 comboItem = new ComboItem();
@@ -1003,7 +1002,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.GDSpeedOutCancel:
+                        case AlarmType.AlarmType_GDSpeedOutMove:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.GDSpeedOutCancel)
                             {
                                 comboItem = new ComboItem();
@@ -1013,7 +1012,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.GPSModeError:
+                        case AlarmType.AlarmType_GPSModeError:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.GPSModeError)
                             {
                                 comboItem = new ComboItem();
@@ -1023,7 +1022,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.GPSStoreNoDisk:
+                        case AlarmType.AlarmType_GPSStore_NoDisk:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.GPSStoreNoDisk)
                             {
                                 comboItem = new ComboItem();
@@ -1033,7 +1032,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.GPSStoreStopSave:
+                        case AlarmType.AlarmType_GPSStore_StopSave:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.GPSStoreStopSave)
                             {
                                 comboItem = new ComboItem();
@@ -1043,7 +1042,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.GSensor:
+                        case AlarmType.AlarmType_GSensor:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.GSensor)
                             {
                                 comboItem = new ComboItem();
@@ -1053,7 +1052,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.GSSpeedIn:
+                        case AlarmType.AlarmType_GSSpeedIn:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.GSSpeedIn)
                             {
                                 comboItem = new ComboItem();
@@ -1063,7 +1062,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.GSSpeedInCancel:
+                        case AlarmType.AlarmType_GSSpeedInMove:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.GSSpeedInCancel)
                             {
                                 comboItem = new ComboItem();
@@ -1073,7 +1072,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.GSSpeedOut:
+                        case AlarmType.AlarmType_GSSpeedOut:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.GSSpeedOut)
                             {
                                 comboItem = new ComboItem();
@@ -1083,7 +1082,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.GSSpeedOutCancel:
+                        case AlarmType.AlarmType_GSSpeedOutMove:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.GSSpeedOutCancel)
                             {
                                 comboItem = new ComboItem();
@@ -1093,7 +1092,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.IllegalParking:
+                        case AlarmType.AlarmType_IllegalParking:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.IllegalParking)
                             {
                                 comboItem = new ComboItem();
@@ -1103,7 +1102,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.IllegalParkingCancel:
+                        case AlarmType.AlarmType_IllegalParkingMove:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.IllegalParkingCancel)
                             {
                                 comboItem = new ComboItem();
@@ -1113,7 +1112,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.Input1:
+                        case AlarmType.AlarmType_Input1:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.Input1)
                             {
                                 comboItem = new ComboItem();
@@ -1123,7 +1122,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.Input2:
+                        case AlarmType.AlarmType_Input2:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.Input2)
                             {
                                 comboItem = new ComboItem();
@@ -1133,7 +1132,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.Input3:
+                        case AlarmType.AlarmType_Input3:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.Input3)
                             {
                                 comboItem = new ComboItem();
@@ -1143,7 +1142,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.Input4:
+                        case AlarmType.AlarmType_Input4:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.Input4)
                             {
                                 comboItem = new ComboItem();
@@ -1153,7 +1152,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.Input5:
+                        case AlarmType.AlarmType_Input5:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.Input5)
                             {
                                 comboItem = new ComboItem();
@@ -1163,7 +1162,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.Input6:
+                        case AlarmType.AlarmType_Input6:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.Input6)
                             {
                                 comboItem = new ComboItem();
@@ -1173,7 +1172,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.Input7:
+                        case AlarmType.AlarmType_Input7:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.Input7)
                             {
                                 comboItem = new ComboItem();
@@ -1183,7 +1182,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.Input8:
+                        case AlarmType.AlarmType_Input8:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.Input8)
                             {
                                 comboItem = new ComboItem();
@@ -1193,7 +1192,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.MiddleDoorClose:
+                        case AlarmType.AlarmType_MiddleDoor_Close:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.MiddleDoorClose)
                             {
                                 comboItem = new ComboItem();
@@ -1203,7 +1202,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.MiddleDoorOpen:
+                        case AlarmType.AlarmType_MiddleDoor_Open:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.MiddleDoorOpen)
                             {
                                 comboItem = new ComboItem();
@@ -1213,7 +1212,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.Motion:
+                        case AlarmType.AlarmType_Motion:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.Motion)
                             {
                                 comboItem = new ComboItem();
@@ -1223,7 +1222,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.OpenDoorOnWay:
+                        case AlarmType.AlarmType_MidwayOpenDoor:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.OpenDoorOnWay)
                             {
                                 comboItem = new ComboItem();
@@ -1233,7 +1232,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.OutOfLine:
+                        case AlarmType.AlarmType_DepartureLine:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.OutOfLine)
                             {
                                 comboItem = new ComboItem();
@@ -1243,7 +1242,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.RailwayTempHigh:
+                        case AlarmType.AlarmType_RailwayTemperatureHigh:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.RailwayTempHigh)
                             {
                                 comboItem = new ComboItem();
@@ -1253,7 +1252,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.RailwayTempLow:
+                        case AlarmType.AlarmType_RailwayTemperatureLow:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.RailwayTempLow)
                             {
                                 comboItem = new ComboItem();
@@ -1263,7 +1262,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.ReachStationUnOpenDoor:
+                        case AlarmType.AlarmType_ReachStationUnOpenDoor:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.ReachStationUnOpenDoor)
                             {
                                 comboItem = new ComboItem();
@@ -1273,7 +1272,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.SpeedLow:
+                        case AlarmType.AlarmType_SpeedLow:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.SpeedLow)
                             {
                                 comboItem = new ComboItem();
@@ -1283,7 +1282,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.SpeedLowCancel:
+                        case AlarmType.AlarmType_SpeedLowMove:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.SpeedLowCancel)
                             {
                                 comboItem = new ComboItem();
@@ -1293,7 +1292,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.SpeedOut:
+                        case AlarmType.AlarmType_SpeedOut:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.SpeedOut)
                             {
                                 comboItem = new ComboItem();
@@ -1303,7 +1302,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.SpeedOutCancel:
+                        case AlarmType.AlarmType_SpeedOutMove:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.SpeedOutCancel)
                             {
                                 comboItem = new ComboItem();
@@ -1313,7 +1312,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.StationStayOvertime:
+                        case AlarmType.AlarmType_DelayAtStop:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.StationStayOvertime)
                             {
                                 comboItem = new ComboItem();
@@ -1323,7 +1322,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.StationUnStop:
+                        case AlarmType.AlarmType_UnReachStationStop:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.StationUnStop)
                             {
                                 comboItem = new ComboItem();
@@ -1333,7 +1332,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.StopOvertime:
+                        case AlarmType.AlarmType_Stop_OutOfRange:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.StopOvertime)
                             {
                                 comboItem = new ComboItem();
@@ -1343,7 +1342,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.StopOvertimeCancel:
+                        case AlarmType.AlarmType_Stop_Reset:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.StopOvertimeCancel)
                             {
                                 comboItem = new ComboItem();
@@ -1353,7 +1352,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.Storage1:
+                        case AlarmType.AlarmType_Storage1:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.Storage1)
                             {
                                 comboItem = new ComboItem();
@@ -1363,7 +1362,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.Storage2:
+                        case AlarmType.AlarmType_Storage2:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.Storage2)
                             {
                                 comboItem = new ComboItem();
@@ -1373,7 +1372,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                            break;
-                        case  AlarmType.SystemError:
+                        case  AlarmType.AlarmType_Device_SystemError:
                            if(AppConfig.ConfigMng.FunConfig.AlarmType.SystemError)
                            {
                                comboItem = new ComboItem();
@@ -1383,7 +1382,7 @@ namespace LogManage.View
                                nIndex=nIndex+1;
                            }
                             break;
-                        case AlarmType.UrgentAlarm:
+                        case AlarmType.AlarmType_UrgentAlarm:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.UrgentAlarm)
                             {
                                 comboItem = new ComboItem();
@@ -1393,7 +1392,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.UrgentBrake:
+                        case AlarmType.AlarmType_UrgentBrake:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.UrgentBrake)
                             {
                                 comboItem = new ComboItem();
@@ -1403,7 +1402,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.UrgentSpeedup:
+                        case AlarmType.AlarmType_UrgentSpeedup:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.UrgentSpeedup)
                             {
                                 comboItem = new ComboItem();
@@ -1413,7 +1412,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.VideoLost:
+                        case AlarmType.AlarmType_VideoLost:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.VideoLost)
                             {
                                 comboItem = new ComboItem();
@@ -1423,7 +1422,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.WIFIEnter:
+                        case AlarmType.AlarmType_Device_WIFI_Enter:
                             if(AppConfig.ConfigMng.FunConfig.AlarmType.WIFIEnter)
                             {
                                 comboItem = new ComboItem();
@@ -1433,7 +1432,7 @@ namespace LogManage.View
                                 nIndex = nIndex + 1;
                             }
                             break;
-                        case AlarmType.WIFILeave:
+                        case AlarmType.AlarmType_Device_WIFI_Leave:
                             if (AppConfig.ConfigMng.FunConfig.AlarmType.WIFILeave)
                             {
                                 comboItem = new ComboItem();
@@ -1456,7 +1455,7 @@ namespace LogManage.View
 
                 }
             }
-            else if (logType == Log_MainType.System)
+            else if (logType == Log_MainType.LogType_Client)
             {
                 //系统
                 cbAlarmType.Items.Clear();
@@ -1489,9 +1488,9 @@ namespace LogManage.View
             int nIndex = 1;
             foreach (Log_MainType t in Enum.GetValues(typeof(Log_MainType)))
             {
-                // Log_MainType.Null is never offered, and the numbering counts only the listed
+                // Log_MainType.LogType_Invalid is never offered, and the numbering counts only the listed
                 // types.
-                if (t != Log_MainType.Null)
+                if (t != Log_MainType.LogType_Invalid)
                 {
                     comboItem = new ComboItem();
                     comboItem.Text = nIndex.ToString() + ". " + CommonHelper.GetLogTypeDesc(t);

@@ -201,8 +201,9 @@ namespace LogManage.View
         {
             if (this.InvokeRequired)
             {
+                // Waits for the clear: the worker adds rows to the new list right after this.
                 MethodInvoker showRecordDelegate = new MethodInvoker(ClearRecords);
-                this.BeginInvoke(showRecordDelegate);
+                this.Invoke(showRecordDelegate);
                 return;
             }
             _Rows = new List<DataRow>();

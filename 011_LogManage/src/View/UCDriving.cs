@@ -48,7 +48,9 @@ namespace LogManage.View
                 {
                     Directory.CreateDirectory(ConfigMng.FunConfig.Paths.Files + @"\temp\");
                 }
-                return ConfigMng.FunConfig.Paths.Files + @"\temp\";
+                // The separator of the platform: the path also goes to the image decoder, which maps no
+                // backslashes.
+                return Path.Combine(ConfigMng.FunConfig.Paths.Files, "temp") + Path.DirectorySeparatorChar;
             }
         }
 
@@ -173,6 +175,7 @@ namespace LogManage.View
             tempRow[colTeacher.ColumnName] = dbDriving.Teacher;
             tempRow[colTime.ColumnName]=dbDriving.Time;
             tempRow[colDuration.ColumnName] = dbDriving.Duration;
+            tempRow[colMileage.ColumnName] = dbDriving.Mileage;
             tempRow[colPicFileSerHide.ColumnName] = dbDriving.PicFileName;
             // Event codes other than "1" and "2" show as an empty cell.
             tempRow[colEventType.ColumnName] = dbDriving.EventType == "1" ? DictStrForLang["strGetIn"] : (dbDriving.EventType=="2"?DictStrForLang["strGetOut"]:"");
@@ -192,11 +195,11 @@ namespace LogManage.View
             }
             else if (dbDriving.PicFileName.Trim() != string.Empty)
             {
-                tempRow[colPic.ColumnName] = new Bitmap(Image.FromFile(Application.StartupPath + "\\Resources\\images\\pic.png"), new Size(20, 20));
+                tempRow[colPic.ColumnName] = new Bitmap(Image.FromFile(Path.Combine(Application.StartupPath, "Resources", "Images", "pic.png")), new Size(20, 20));
             }
             else
             {
-                tempRow[colPic.ColumnName] = new Bitmap(Image.FromFile(Application.StartupPath + "\\Resources\\images\\noPic.png"), new Size(20, 20));
+                tempRow[colPic.ColumnName] = new Bitmap(Image.FromFile(Path.Combine(Application.StartupPath, "Resources", "Images", "noPic.png")), new Size(20, 20));
             }
             _Rows.Add(tempRow);
         }
@@ -515,7 +518,7 @@ namespace LogManage.View
             {
                 // Totals are grouped per student name and subject, with duration and mileage
                 // summed. Only StudentInfo is joined here.
-                sql = "select StudentInfo.Name Student,TrainLog.TrainingSubject,SUM(TrainLog.TimeLength) TimeLength ,SUM(TrainLog.Mileage) MileageSum"
+                sql = "select StudentInfo.Name Student,TrainLog.TrainingSubject,SUM(TrainLog.TimeLength) TimeLength ,SUM(TrainLog.Mileage) Mileage"
                     + " from TrainLog inner join StudentInfo on (TrainLog.StudentID = StudentInfo.StudentID) where " + conditions +" group by StudentInfo.Name,TrainLog.TrainingSubject order by TrainLog.TrainingSubject";
             }
             return sql;

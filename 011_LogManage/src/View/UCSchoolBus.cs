@@ -343,7 +343,9 @@ namespace LogManage.View
                 {
                     Directory.CreateDirectory(ConfigMng.FunConfig.Paths.Files + @"\temp\");
                 }
-                return ConfigMng.FunConfig.Paths.Files + @"\temp\";
+                // The separator of the platform: the path also goes to the image decoder, which maps no
+                // backslashes.
+                return Path.Combine(ConfigMng.FunConfig.Paths.Files, "temp") + Path.DirectorySeparatorChar;
             }
         }
 
@@ -432,9 +434,10 @@ namespace LogManage.View
                         dr[colPlateNum.ColumnName] = person.Attributes["PlateNum"].InnerText;
                     }
 
-                    if (person.Attributes["CaptureFile"] != null)
+                    // A record without a capture (a NULL column gives no attribute) shows the no-photo icon
+                    // like an empty name: an image cell left empty cannot be painted.
                     {
-                        fileName = person.Attributes["CaptureFile"].InnerText;
+                        fileName = person.Attributes["CaptureFile"] != null ? person.Attributes["CaptureFile"].InnerText : "";
 
                         // Backslashes in the server path become underscores, so every capture
                         // lands flat in the temp folder. For example, "cam1\a.jpg" is cached as
@@ -456,12 +459,12 @@ namespace LogManage.View
                             //如果没有图片字符，但是赋值table,有些用户在某些情况下，会没有图片
                             if (fileName.Trim() != string.Empty)
                             {
-                                dr[colPic.ColumnName] = new Bitmap(Image.FromFile(System.Windows.Forms.Application.StartupPath + @"\Resources\images\pic.png"),
+                                dr[colPic.ColumnName] = new Bitmap(Image.FromFile(Path.Combine(System.Windows.Forms.Application.StartupPath, "Resources", "Images", "pic.png")),
                                                                new Size(20, 20));
                             }
                             else
                             {
-                                dr[colPic.ColumnName] = new Bitmap(Image.FromFile(System.Windows.Forms.Application.StartupPath + @"\Resources\images\noPic.png"),
+                                dr[colPic.ColumnName] = new Bitmap(Image.FromFile(Path.Combine(System.Windows.Forms.Application.StartupPath, "Resources", "Images", "noPic.png")),
                                                                                               new Size(20, 20));
                             }
                         }
