@@ -108,6 +108,7 @@ namespace Communicate
         LEDProtocal_KDRHL201,
         LEDProtocal_KDRCP5200,
         LEDProtocal_SYHH,
+        LED_UDP,
     }
     /// <summary>
     /// There are three groups: 0 to 3, 0x1001 to 0x1005, and 0x2001 to 0x2005. Members after each

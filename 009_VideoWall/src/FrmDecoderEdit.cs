@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Net;
 using System.Text;
 using System.Windows.Forms;
-using Common.SysConfig.VideoWall;
 
 namespace VideoWall
 {
@@ -88,7 +87,7 @@ namespace VideoWall
                 this._vd.Name = txbDecName.Text.Trim();
                 this._vd.ID = txbID.Text.Trim();
                 
-                this._vd.ServerIP = this.cbLocIP.SelectedItem.ToString();
+                this._vd.ServerIP = this.cbLocIP.Text.Trim();
                 this._vd.ServerPort = int.Parse(txbLocPort.Text.Trim());
            
            
@@ -158,6 +157,8 @@ namespace VideoWall
                
                 this.iInputDecCHS.Enabled = false;
             }
+            else
+                this.iInputDecCHS.Enabled = true; // a new decoder's channel count is chosen here
             // Every address of the local host is offered, and the first is selected by default.
             IPAddress[] addressList = Dns.GetHostEntry(Dns.GetHostName()).AddressList;
             for (int i = 0; i < addressList.Length; i++)
@@ -167,6 +168,14 @@ namespace VideoWall
             if (addressList.Length>0)
             {
                 cbLocIP.SelectedIndex = 0;
+            }
+            // An edited decoder keeps its local (server) address and port.
+            if (this._vd != null && !string.IsNullOrEmpty(this._vd.ServerIP))
+            {
+                if (!cbLocIP.Items.Contains(this._vd.ServerIP))
+                    cbLocIP.Items.Add(this._vd.ServerIP);
+                cbLocIP.SelectedItem = this._vd.ServerIP;
+                this.txbLocPort.Text = this._vd.ServerPort.ToString();
             }
         }
     }

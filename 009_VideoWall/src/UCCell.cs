@@ -57,6 +57,15 @@ namespace VideoWall
 
         protected override void Dispose(bool disposing)
         {
+            // A removed tile ends its live stream and no longer follows the device events.
+            if (disposing)
+            {
+                if (_realVideoHandle != 0)
+                    StopVideo();
+                CommonEvent.DeviceOffline -= new EventHandler(CommonEvent_DeviceOffline);
+                CommonEvent.DeviceOnline -= new EventHandler(CommonEvent_DeviceOnline);
+                CommonEvent.UserLogout -= new EventHandler(CommonEvent_UserLogout);
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
@@ -313,8 +322,9 @@ namespace VideoWall
             if (State == WallCellState.Running)
             {
                 string wrnConnectionShutdown = LangMng.DictStrTableMsg.ContainsKey("wrnConnectionShutdown") ? LangMng.DictStrTableMsg["wrnConnectionShutdown"] : "与服务器连接已断开！";
-                ShowLiveInfo(wrnConnectionShutdown);
+                // Stopping clears the info line, so the warning is shown after it.
                 StopVideo();
+                ShowLiveInfo(wrnConnectionShutdown);
             }
         }
 
@@ -452,8 +462,13 @@ namespace VideoWall
             get { return _state; }
             set
             {
+                bool changed = _state != value;
                 _state = value;
                 SetMenuState(value);
+                // Going on the wall and leaving it are told to the host.
+                EventHandler work = value == WallCellState.Running ? RelStartWork : value == WallCellState.Stoped ? RelStopWork : null;
+                if (changed && work != null)
+                    work(this, EventArgs.Empty);
             }
         }
         /// <summary>
@@ -601,7 +616,7 @@ namespace VideoWall
             {
                 // Only embedded audio and video frames go to the decoder. A header frame sets up
                 // the decoder instead, and every other frame type is dropped.
-                if (ft == FrameType.FT_EmBedAudio || ft == FrameType.FT_EmBedVideo)
+                if (ft == FrameType.Audio || ft == FrameType.VideoI || ft == FrameType.VideoV)
                 {
                     // Shown as (bufferSize - 8) / 8 in floating point, so a 1032-byte buffer shows
                     // "128" and an 8-byte buffer shows "0".
@@ -612,7 +627,7 @@ namespace VideoWall
                         ShowStateInfo(msgSendDataFailded);
                     }
                 }
-                else if (ft == FrameType.FT_HeadFrame)
+                else if (ft == FrameType.Heard)
                 {
                     string msg = "";
                     // The decoder is connected only on the first header frame it sees. The file

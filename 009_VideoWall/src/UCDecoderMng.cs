@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Common.View;
 using Common;
+using SysConfig = Common.SysConfig;
 
 namespace VideoWall
 {
@@ -13,6 +14,20 @@ namespace VideoWall
         public UCDecoderMng()
         {
             InitializeComponent();
+            // The connection test is the list's context menu.
+            lvDecoder.ContextMenuStrip = menuForLv;
+        }
+
+        /// <summary>
+        /// Shows text in the state column of the decoder's row.
+        /// </summary>
+        public void ShowDecoderState(VideoDCoder decoder, string text)
+        {
+            foreach (ListViewItem item in lvDecoder.Items)
+            {
+                if (item.Tag == decoder)
+                    item.SubItems[6].Text = text;
+            }
         }
 
         public event DVoidDecorder SelectedDecoderChanged;
@@ -101,6 +116,9 @@ namespace VideoWall
                 dx.GUID = decoder.ID;
                 dx.ServerIP = decoder.ServerIP;
                 dx.ServerPort = decoder.ServerPort;
+                dx.User = decoder.User;
+                dx.Pwd = decoder.Pwd;
+                dx.CurCH = decoder.CurCH;
 
                 SysConfig.VideoWall.SaveConfig();
             }
@@ -152,8 +170,36 @@ namespace VideoWall
                 SelectedDecoderChanged(decoder);
         }
 
+        /// <summary>
+        /// Tests the selected decoder's connection as the edit dialog does (connect, open and close
+        /// a channel) on a copy, so the decoder the wall uses keeps its state; the result goes to
+        /// the row's state column.
+        /// </summary>
         private void btnCheckDecoder_Click(object sender, EventArgs e)
         {
+            if (lvDecoder.SelectedItems.Count < 1)
+                return;
+            VideoDCoder dec = (VideoDCoder)lvDecoder.SelectedItems[0].Tag;
+            VDecoderLC9301R vd = new VDecoderLC9301R();
+            vd.IP = dec.IP;
+            vd.Port = dec.Port;
+            vd.ID = dec.ID;
+            vd.User = dec.User;
+            vd.Pwd = dec.Pwd;
+            vd.ServerIP = dec.ServerIP;
+            vd.ServerPort = dec.ServerPort;
+            Communicate.ETI_FILE_HEAD head = new Communicate.ETI_FILE_HEAD();
+            head.m_filemask = "LAUNCHDIGITAL";
+            head.m_fileversion = 1;
+            head.m_width = 382;
+            head.m_height = 255;
+            head.videofoucc = 875967048;
+            vd.SetFileHead(head);
+            bool ok = vd.Connect() && vd.OpenChannel();
+            if (ok)
+                vd.CloseChannel();
+            string key = ok ? "msgConnectSuccess" : "msgConnectFailded";
+            ShowDecoderState(dec, DictStrForLang.ContainsKey(key) ? DictStrForLang[key] : ok ? "连接成功！" : "连接失败！");
         }
 
         /// <summary>
@@ -267,6 +313,7 @@ namespace VideoWall
 
         private void menuiTestConnection_Click(object sender, EventArgs e)
         {
+            btnCheckDecoder_Click(sender, e);
         }
     }
 }

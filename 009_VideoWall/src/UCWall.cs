@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using Common;
+using SysConfig = Common.SysConfig;
 
 namespace VideoWall
 {
@@ -26,6 +27,8 @@ namespace VideoWall
             // and does not rewrite the saved setting.
             _colCount = SysConfig.VideoWall.Config.UIColumnsCount;
             cbColCount.Text = _colCount.ToString();
+            // The tiles follow the wall's size.
+            pnl.SizeChanged += delegate { ResizeCells(); };
         }
 
         //Events
@@ -156,20 +159,15 @@ namespace VideoWall
 
         public void DelCell(VDecoderSub cell)
         {
-            // Tiles are named by decoder IP, so the panel removal happens only when exactly one
-            // tile carries that name.
-            Control[] ctrs = pnl.Controls.Find(cell.Dec.IP, true);
-            if (ctrs != null && ctrs.Length == 1)
-            {
-                pnl.Controls.Remove(ctrs[0]);
-            }
-
-            // A tile is identified by decoder ID, IP and channel together.
+            // A tile is identified by decoder ID, IP and channel together (all channels of a
+            // decoder carry its IP as name).
             UCCell ucc = _cells.Find(c => c.Decoder.ID == cell.Dec.ID && c.DecoderCH == cell.CH && c.Decoder.IP == cell.Dec.IP);
 
             if (ucc != null)
             {
+                pnl.Controls.Remove(ucc);
                 _cells.Remove(ucc);
+                ucc.Dispose();
             }
 
             CalcRowCount(_cells.Count);

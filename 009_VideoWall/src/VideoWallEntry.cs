@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Common;
+using SysConfig = Common.SysConfig;
 using Communicate;
 using Common.ModuleInterface;
 
@@ -16,7 +17,7 @@ namespace VideoWall
         public VideoWallEntry(DataTransceiver dataTCver):base(dataTCver)
         {
             this._sModuleName = "ModuleVideoWall";
-            _moduleType = ModuleType.VideoWall;
+            _moduleType = ModuleType.mtVideoWall;
             _bShowPTZ = false;
             HaveInterface = true;
 
@@ -105,7 +106,9 @@ namespace VideoWall
         /// </summary>
         public override bool Quit()
         {
-            SysConfig.VideoWall.SaveConfig();
+            // The settings are loaded with the work control; unloaded ones are not written over.
+            if (_controlCreated)
+                SysConfig.VideoWall.SaveConfig();
             DecoderSDKLC.Release();
             return base.Quit();
         }
@@ -120,21 +123,22 @@ namespace VideoWall
         public override void MainFrmCmdHandler(CmdEventArgs cmd)
         {
             // Only this command type is handled; all others are ignored.
-            if (cmd.cmdType == CmdType.AlarmLinkSetBusy)
+            if (cmd.cmdType == CmdType.PlayBackVideoFlow)
             {
-                // The payload is an object array in fixed order: channel, encoder IP, frame ID,
-                // frame type, data pointer, length. A different shape makes the casts throw.
+                // The payload is the main window's object array of the live video callback, in
+                // fixed order: video handle, device ID, channel, media type (a FrameType value),
+                // data pointer, length. A different shape makes the casts throw.
                 object[] objs = cmd.cmdData as object[];
-                int nChannelNumber = (int)objs[0];
-                string strEncoderIP = objs[1].ToString();
-                string strFrameID = objs[2].ToString();
-                Common.Data.FrameType frameType = (Common.Data.FrameType)objs[3];
+                int nVideoHandle = (int)objs[0];
+                string strDeviceID = objs[1].ToString();
+                string strChannel = objs[2].ToString();
+                Common.Data.FrameType frameType = (Common.Data.FrameType)(int)objs[3];
                 IntPtr dataAddr = (IntPtr)objs[4];
                 int length = (int)objs[5];
 
                 // Data arriving before the control exists is dropped.
                 if (_clientCtrl != null)
-                    _clientCtrl.OnVideoFlowData(nChannelNumber,strEncoderIP,strFrameID,frameType,dataAddr,length);
+                    _clientCtrl.OnVideoFlowData(nVideoHandle,strDeviceID,strChannel,frameType,dataAddr,length);
             }
         }
 

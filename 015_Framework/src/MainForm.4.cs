@@ -315,10 +315,11 @@ namespace Framework
 
         public void BroadcastOrder(CmdEventArgs cmd)
         {
-            // Does nothing while f is null, and the command is not kept for later.
-            if (f != null)
+            // Published to the modules (topic @MainForm2Module); with no module registered the
+            // command is dropped.
+            if (AppOrderSended != null)
             {
-                f.Invoke(this, cmd);
+                AppOrderSended.Invoke(this, cmd);
             }
         }
 

@@ -8,14 +8,17 @@ namespace Common.SysConfig
         public ModelLayoutVideoWall()
         {
             this.Visible = true;
+            // The wall takes its channels by drag from the device tree in the left panel.
+            this.ShowLeftPnl = true;
         }
 
         /// <summary>
-        /// Restores only Visible; every other inherited field is left untouched.
+        /// Restores Visible and the left panel; every other inherited field is left untouched.
         /// </summary>
         public override void SetDefault()
         {
             this.Visible = true;
+            this.ShowLeftPnl = true;
         }
     }
 }
