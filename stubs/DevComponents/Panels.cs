@@ -109,6 +109,21 @@ namespace DevComponents.DotNetBar
 
         public eSplitterStyle Style { get; set; }
 
+        // Keeps its thickness when docked to another side, as the control it stands in for does.
+        public override DockStyle Dock
+        {
+            get { return base.Dock; }
+            set
+            {
+                int thickness = base.Dock == DockStyle.Top || base.Dock == DockStyle.Bottom ? Height : Width;
+                base.Dock = value;
+                if (value == DockStyle.Top || value == DockStyle.Bottom)
+                    Height = thickness;
+                else
+                    Width = thickness;
+            }
+        }
+
         public bool Expanded
         {
             get { return expanded; }
