@@ -49,7 +49,7 @@ namespace GpsTrackAnalyser
 
             try
             {
-                fstr = new FileStream(gpsFile, FileMode.Open);
+                fstr = new FileStream(gpsFile, FileMode.Open, FileAccess.Read);
                 br = new BinaryReader(fstr);
 
                 //解析文件头
@@ -74,8 +74,9 @@ namespace GpsTrackAnalyser
                 IntPtr pNode = Marshal.AllocHGlobal(nodeSize);
                 GPSNode nd;
                 GPSNodeEX nd_ex;
-                // Reads fixed-size samples until end of file, reusing one unmanaged buffer.
-                while (br.Read(node, 0, nodeSize) > 0)
+                // Reads fixed-size samples until end of file, reusing one unmanaged buffer. A
+                // partial record at the end (a cut-off file) is not a sample and is dropped.
+                while (br.Read(node, 0, nodeSize) == nodeSize)
                 {
                     Marshal.Copy(node, 0, pNode, nodeSize);
                     nd = (GPSNode)Marshal.PtrToStructure(pNode, typeof(GPSNode));

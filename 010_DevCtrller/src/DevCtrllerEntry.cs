@@ -9,11 +9,9 @@ using Common.SysConfig;
 using Communicate;
 using System.Threading;
 using DevCtrller.View;
-using Common.File;
 using Common.Data;
 using Common.Localizable;
 using System.Runtime.InteropServices;
-using AppConfig.General;
 
 namespace DevCtrller
 {
@@ -70,7 +68,7 @@ namespace DevCtrller
         public DevCtrllerEntry(DataTransceiver dataTCver): base( dataTCver)
             {                       
            _sModuleName = "ModuleDevCtrller";
-            _moduleType = ModuleType.Controller;
+            _moduleType = ModuleType.mtDevCtrller;
             _bShowCheckBox = true;
             HaveInterface = true;
 
@@ -100,11 +98,11 @@ namespace DevCtrller
                 _clientCtrl.CmdFire += new CmdExecute(_clientCtrl_CmdFire);
 
 
-                _clientCtrl.LoadTabItem(ClientCtrl.TabPageIndex._tabiIndexBroadcast, _broadcastCtrl);
-                _clientCtrl.LoadTabItem(ClientCtrl.TabPageIndex._tabiIndexLED, _ledCtrl);
-                _clientCtrl.LoadTabItem(ClientCtrl.TabPageIndex._tabiIndexTxtDownload, _txtDownloadCtrl);
-                _clientCtrl.LoadTabItem(ClientCtrl.TabPageIndex._tabiIndexMapLine, _mapLineCtrl);
-                _clientCtrl.LoadTabItem(ClientCtrl.TabPageIndex._tabiIndexELock, _ucELock);
+                _clientCtrl.LoadTabItem(View.ClientCtrl.TabPageIndex._tabiIndexBroadcast, _broadcastCtrl);
+                _clientCtrl.LoadTabItem(View.ClientCtrl.TabPageIndex._tabiIndexLED, _ledCtrl);
+                _clientCtrl.LoadTabItem(View.ClientCtrl.TabPageIndex._tabiIndexTxtDownload, _txtDownloadCtrl);
+                _clientCtrl.LoadTabItem(View.ClientCtrl.TabPageIndex._tabiIndexMapLine, _mapLineCtrl);
+                _clientCtrl.LoadTabItem(View.ClientCtrl.TabPageIndex._tabiIndexELock, _ucELock);
                 _bIsCreateCtrl = true;
                 
             }
@@ -122,7 +120,7 @@ namespace DevCtrller
                     // Tag is an int[]: index[0] is tested against the tab constants, and index[1]
                     // is passed on to SwitchTabPage.
                     int[] index = (int[])arg.Tag;
-                    if (index[0] == (int)ClientCtrl.TabPageIndex._tabiIndexBroadcast)
+                    if (index[0] == (int)View.ClientCtrl.TabPageIndex._tabiIndexBroadcast)
                     {
                         // While broadcasting, this returns without setting CanSwitchTabPage, so
                         // the tab switch is left refused.
@@ -137,22 +135,22 @@ namespace DevCtrller
                             _clientCtrl.SwitchTabPage(index[1]);
                         }
                     }
-                    else if (index[0] == (int)ClientCtrl.TabPageIndex._tabiIndexLED)
+                    else if (index[0] == (int)View.ClientCtrl.TabPageIndex._tabiIndexLED)
                     {
                         _clientCtrl.CanSwitchTabPage = true;
                         _clientCtrl.SwitchTabPage(index[1]);
                     }
-                    else if (index[0] == (int)ClientCtrl.TabPageIndex._tabiIndexTxtDownload)
+                    else if (index[0] == (int)View.ClientCtrl.TabPageIndex._tabiIndexTxtDownload)
                     {
                         _clientCtrl.CanSwitchTabPage = true;
                         _clientCtrl.SwitchTabPage(index[1]);
                     }
-                    else if (index[0] == (int)ClientCtrl.TabPageIndex._tabiIndexMapLine)
+                    else if (index[0] == (int)View.ClientCtrl.TabPageIndex._tabiIndexMapLine)
                     {
                         _clientCtrl.CanSwitchTabPage = true;
                         _clientCtrl.SwitchTabPage(index[1]);
                     }
-                    else if (index[0] == (int)ClientCtrl.TabPageIndex._tabiIndexELock)
+                    else if (index[0] == (int)View.ClientCtrl.TabPageIndex._tabiIndexELock)
                     {
                         _clientCtrl.CanSwitchTabPage = true;
                         _clientCtrl.SwitchTabPage(index[1]);
@@ -176,7 +174,7 @@ namespace DevCtrller
             {
                 //获取地图透传选中的设备
                 CmdEventArgs mapArg = new CmdEventArgs();
-                mapArg.cmdType = CmdType.GetDevFromMap;
+                mapArg.cmdType = CmdType.APPLICATION_GET_CHECKED_DEVS;
                 // cmdData is read right after Request returns, so the selection must be filled in
                 // during the call. Both null and an empty list count as no selection.
                 this.Request(mapArg);
@@ -197,7 +195,7 @@ namespace DevCtrller
                     {
                         // Offline and Unknown devices are skipped with a status line, and the rest
                         // of the selection still proceeds.
-                        if (devs[j].DeviceState == DeviceState.Offline || devs[j].DeviceState == DeviceState.Unknown)
+                        if (devs[j].DeviceState == DeviceState.offline || devs[j].DeviceState == DeviceState.none)
                         {
                             _mapLineCtrl.AddStateMsg(devs[j].ID + space + (LangMng.DictStrTableMsg.ContainsKey("wrnDeviceOffLine") ? LangMng.DictStrTableMsg["wrnDeviceOffLine"] : "设备不在线！"));
                             continue;
@@ -210,12 +208,12 @@ namespace DevCtrller
                             if (lines[i].IndexOnDev < 1 || lines[i].IndexOnDev > 8)
                             {
                                 //"msgIndexErr"	:"线路编号范围必须是1到8之间的整数。"
-                                if (lines[i].Type == LineType._Line)
+                                if (lines[i].Type == LineType.Line)
                                 {
                                     //"msgLineSetFaild"	:"设置线路{0}失败："
                                     s = string.Format(_mapLineCtrl.DictLangStr.ContainsKey("msgLineSetFaild") ? _mapLineCtrl.DictLangStr["msgLineSetFaild"] : "设置线路{0}失败：", lines[i].FileName) + (_mapLineCtrl.DictLangStr.ContainsKey("msgIndexErr") ? _mapLineCtrl.DictLangStr["msgIndexErr"] : "线路编号范围必须是1到8之间的整数。");
                                 }
-                                else if (lines[i].Type == LineType._Sideline)
+                                else if (lines[i].Type == LineType.Sideline)
                                 {
                                     //"msgSidelineSetFaild"	:"设置围界{0}失败："
                                     s = string.Format(_mapLineCtrl.DictLangStr.ContainsKey("msgSidelineSetFaild") ? _mapLineCtrl.DictLangStr["msgSidelineSetFaild"] : "设置围界{0}失败：", lines[i].FileName) + (_mapLineCtrl.DictLangStr.ContainsKey("msgIndexErr") ? _mapLineCtrl.DictLangStr["msgIndexErr"] : "线路编号范围必须是1到8之间的整数。");
@@ -234,7 +232,7 @@ namespace DevCtrller
                                 llVertex[k].Lat = vertex[k].Lat;
                                 llVertex[k].Lng = vertex[k].Lng;
                             }
-                            if (lines[i].Type == LineType._Line)
+                            if (lines[i].Type == LineType.Line)
                             {
                                 //获取对应设备的线路
                                 if (_dataTCver.SetLine(devs[j].ID, lines[i].IndexOnDev, lines[i].Enable, lines[i].Radius, lines[i].TriggerMode, llVertex))
@@ -244,7 +242,7 @@ namespace DevCtrller
                                     _mapLineCtrl.AddStateMsg(devs[j].ID + space + s);
                                 }
                             }
-                            else if (lines[i].Type == LineType._Sideline)
+                            else if (lines[i].Type == LineType.Sideline)
                             {
                                 //下发对应设备的围界
                                 if (_dataTCver.SetSideLine(devs[j].ID, lines[i].IndexOnDev, lines[i].Enable, lines[i].TriggerMode, llVertex))
@@ -268,7 +266,7 @@ namespace DevCtrller
             {
                 //获取地图透传选中的设备
                 CmdEventArgs mapArg = new CmdEventArgs();
-                mapArg.cmdType = CmdType.GetDevFromMap;
+                mapArg.cmdType = CmdType.APPLICATION_GET_CHECKED_DEVS;
                 this.Request(mapArg);
                 if (mapArg.cmdData != null)
                 {
@@ -284,7 +282,7 @@ namespace DevCtrller
                     _mapLineCtrl.ClearDevLineList();
                     for (int j = 0; j < devs.Count; j++)
                     {
-                        if (devs[j].DeviceState == DeviceState.Offline || devs[j].DeviceState == DeviceState.Unknown)
+                        if (devs[j].DeviceState == DeviceState.offline || devs[j].DeviceState == DeviceState.none)
                         {
                             _mapLineCtrl.AddStateMsg(devs[j].ID + space + (LangMng.DictStrTableMsg.ContainsKey("wrnDeviceOffLine") ? LangMng.DictStrTableMsg["wrnDeviceOffLine"] : "设备不在线！"));
                             continue;
@@ -310,7 +308,7 @@ namespace DevCtrller
             {
                 //获取地图透传选中的设备
                 CmdEventArgs mapArg = new CmdEventArgs();
-                mapArg.cmdType = CmdType.GetDevFromMap;
+                mapArg.cmdType = CmdType.APPLICATION_GET_CHECKED_DEVS;
                 this.Request(mapArg);
                 if (mapArg.cmdData != null)
                 {
@@ -326,7 +324,7 @@ namespace DevCtrller
                     _mapLineCtrl.ClearDevLineList();
                     for (int j = 0; j < devs.Count; j++)
                     {
-                        if (devs[j].DeviceState == DeviceState.Offline || devs[j].DeviceState == DeviceState.Unknown)
+                        if (devs[j].DeviceState == DeviceState.offline || devs[j].DeviceState == DeviceState.none)
                         {
                             _mapLineCtrl.AddStateMsg(devs[j].ID + space + (LangMng.DictStrTableMsg.ContainsKey("wrnDeviceOffLine") ? LangMng.DictStrTableMsg["wrnDeviceOffLine"] : "设备不在线！"));
                             continue;
@@ -359,7 +357,7 @@ namespace DevCtrller
                     if (cfg == null) return;
 
                     CmdEventArgs mapArg = new CmdEventArgs();
-                    mapArg.cmdType = CmdType.GetDevFromMap;
+                    mapArg.cmdType = CmdType.APPLICATION_GET_CHECKED_DEVS;
                     this.Request(mapArg);
                     if (mapArg.cmdData != null)
                     {
@@ -380,7 +378,7 @@ namespace DevCtrller
                             for (int i = 0; i < devs.Count; i++)
                             {
                                 string s = string.Empty;
-                                if (devs[i].DeviceState == DeviceState.Offline || devs[i].DeviceState == DeviceState.Unknown)
+                                if (devs[i].DeviceState == DeviceState.offline || devs[i].DeviceState == DeviceState.none)
                                 {
                                     s = _txtDownloadCtrl.DictForLang.ContainsKey("MsgDevOffline") ? _txtDownloadCtrl.DictForLang["MsgDevOffline"] : "{0} 不在线！";
                                     s = string.Format(s, devs[i].ID);
@@ -407,6 +405,7 @@ namespace DevCtrller
                                 {
                                     s = _txtDownloadCtrl.DictForLang.ContainsKey("MsgDeiveTextSendExecuteFaild") ? _txtDownloadCtrl.DictForLang["MsgDeiveTextSendExecuteFaild"] : "{0} 文字调度执行失败！";
                                     s = string.Format(s, devs[i].ID);
+                                    _txtDownloadCtrl.AddStateMsg(s);
                                 }
                             }
                         }
@@ -444,7 +443,7 @@ namespace DevCtrller
                 {
                     //获取地图透传选中的设备
                     CmdEventArgs mapArg = new CmdEventArgs();
-                    mapArg.cmdType = CmdType.GetDevFromMap;
+                    mapArg.cmdType = CmdType.APPLICATION_GET_CHECKED_DEVS;
                     this.Request(mapArg);
 
                     if (mapArg.cmdData != null)
@@ -473,7 +472,7 @@ namespace DevCtrller
                 {
                     //获取地图透传选中的设备
                     CmdEventArgs mapArg = new CmdEventArgs();
-                    mapArg.cmdType = CmdType.GetDevFromMap;
+                    mapArg.cmdType = CmdType.APPLICATION_GET_CHECKED_DEVS;
                     this.Request(mapArg);
 
                     if (mapArg.cmdData != null)
@@ -505,7 +504,7 @@ namespace DevCtrller
                 {
                     //获取地图透传选中的设备
                     CmdEventArgs mapArg = new CmdEventArgs();
-                    mapArg.cmdType = CmdType.GetDevFromMap;
+                    mapArg.cmdType = CmdType.APPLICATION_GET_CHECKED_DEVS;
                     this.Request(mapArg);
 
                     if (mapArg.cmdData != null)
@@ -537,7 +536,7 @@ namespace DevCtrller
                 {
                     //获取地图透传选中的设备
                     CmdEventArgs mapArg = new CmdEventArgs();
-                    mapArg.cmdType = CmdType.GetDevFromMap;
+                    mapArg.cmdType = CmdType.APPLICATION_GET_CHECKED_DEVS;
                     this.Request(mapArg);
 
                     if (mapArg.cmdData != null)
@@ -602,7 +601,7 @@ namespace DevCtrller
                 {
                     //获取地图透传选中的设备
                     CmdEventArgs mapArg = new CmdEventArgs();
-                    mapArg.cmdType = CmdType.GetDevFromMap;
+                    mapArg.cmdType = CmdType.APPLICATION_GET_CHECKED_DEVS;
                     this.Request(mapArg);
 
                     if (mapArg.cmdData != null)
@@ -648,7 +647,7 @@ namespace DevCtrller
                 if (arg.eCmd == cmdInternal.cmdBroAddDevicesFromTree)
                 {
                     CmdEventArgs mapArg = new CmdEventArgs();
-                    mapArg.cmdType = CmdType.GetDevFromMap;
+                    mapArg.cmdType = CmdType.APPLICATION_GET_CHECKED_DEVS;
                     this.Request(mapArg);
 
                     if (mapArg.cmdData != null)
@@ -809,7 +808,7 @@ namespace DevCtrller
                     bool sendSuccess = false;
                     bool cmdSuccess = false;
                     //设备不在线
-                    if (devs[i].DeviceState == DeviceState.Offline || devs[i].DeviceState == DeviceState.Unknown)
+                    if (devs[i].DeviceState == DeviceState.offline || devs[i].DeviceState == DeviceState.none)
                     {
                         s = _ledCtrl.DictForLang.ContainsKey("MsgDevOffline") ? _ledCtrl.DictForLang["MsgDevOffline"] : "{0} 不在线！";
                         s = string.Format(s, devs[i].ID);
@@ -847,7 +846,7 @@ namespace DevCtrller
                                 // Only the MVS protocol gets a start frame before the data,
                                 // followed by two fixed 2 s pauses. Other protocol types go
                                 // straight to the data step.
-                                if (ConfigMng.FunConfig.LEDConfig.LEDProtocol == MVS_LEDProtocol_ProtocolType._LEDProtocol_MVS)
+                                if (ConfigMng.FunConfig.LEDConfig.LEDProtocol == MVS_LEDProtocol_ProtocolType.LEDProtocal_KDRHL201)
                                 {
                                     //协议ID
                                     s_MVS_LEDProtocol_Data mvsData = new s_MVS_LEDProtocol_Data();
@@ -869,6 +868,10 @@ namespace DevCtrller
                                             StringBuilder sbBuff2 = new StringBuilder(512);
                                             int nOutSize2 = Marshal.SizeOf(typeof(s_MVS_LEDProtocol_Data));
                                             nErrcode = _dataTCver.LEDCreateDataPackage(ref mvsData2, sbBuff2, ref nOutSize2);
+                                            if (nErrcode == (int)Errcode.ERROR_SUCCESS)
+                                            {
+                                                _dataTCver.SendDataToCOMPort(comportHandle, sbBuff2, nOutSize2);
+                                            }
                                             //延时等待
                                             Thread.Sleep(nDelay);
                                         }
@@ -898,6 +901,9 @@ namespace DevCtrller
                     #endregion
                     #region 发送数据
                     _curStep = WorkStep.SendData;
+                    // Answers to the start and stop frames have come during the pauses; each data
+                    // frame waits for its own answer.
+                    SetSignalSendLedData(false);
                     #region 清空
                     if (cmdType == cmdInternal.cmdLedDownloadPlaybill)
                     {
@@ -1058,9 +1064,9 @@ namespace DevCtrller
                     //关闭串口
                     switch (ConfigMng.FunConfig.LEDConfig.LEDProtocol)
                     {
-                        case MVS_LEDProtocol_ProtocolType._LEDProtocol_Unknow:
+                        case MVS_LEDProtocol_ProtocolType.LEDProtocal_None:
                             break;
-                        case MVS_LEDProtocol_ProtocolType._LEDProtocol_MVS:
+                        case MVS_LEDProtocol_ProtocolType.LEDProtocal_KDRHL201:
                             _dataTCver.CloseCOMPort(comportHandle);
                             _ledCtrl.AddStateMsg(space + (_ledCtrl.DictForLang.ContainsKey("MsgStateCOMClosing") ? _ledCtrl.DictForLang["MsgStateCOMClosing"] : "正在关闭串口..."));
                             // The send-data event is reused here as a delay of DelayAfterCOMClosed
@@ -1068,13 +1074,13 @@ namespace DevCtrller
                             _signalSendLedData.WaitOne(ConfigMng.FunConfig.LEDConfig.DelayAfterCOMClosed, true);
                             _ledCtrl.AddStateMsg(space + (_ledCtrl.DictForLang.ContainsKey("MsgStateCOMClosed") ? _ledCtrl.DictForLang["MsgStateCOMClosed"] : "串口已关闭！"));
                             break;
-                        case MVS_LEDProtocol_ProtocolType._LEDProtocol_MVS2:
+                        case MVS_LEDProtocol_ProtocolType.LEDProtocal_KDRCP5200:
                             _dataTCver.CloseCOMPort(comportHandle);
                             _ledCtrl.AddStateMsg(space + (_ledCtrl.DictForLang.ContainsKey("MsgStateCOMClosing") ? _ledCtrl.DictForLang["MsgStateCOMClosing"] : "正在关闭串口..."));
                             _signalSendLedData.WaitOne(ConfigMng.FunConfig.LEDConfig.DelayAfterCOMClosed, true);
                             _ledCtrl.AddStateMsg(space + (_ledCtrl.DictForLang.ContainsKey("MsgStateCOMClosed") ? _ledCtrl.DictForLang["MsgStateCOMClosed"] : "串口已关闭！"));
                             break;
-                        case MVS_LEDProtocol_ProtocolType._LEDProtocol_MVS_10E:
+                        case MVS_LEDProtocol_ProtocolType.LEDProtocal_SYHH:
                             _dataTCver.CloseCOMPort(comportHandle);
                             _ledCtrl.AddStateMsg(space + (_ledCtrl.DictForLang.ContainsKey("MsgStateCOMClosing") ? _ledCtrl.DictForLang["MsgStateCOMClosing"] : "正在关闭串口..."));
                             _signalSendLedData.WaitOne(ConfigMng.FunConfig.LEDConfig.DelayAfterCOMClosed, true);
@@ -1173,7 +1179,7 @@ namespace DevCtrller
             {
                 #region 网络连接状态
                 //连接断开男处理
-                if (cmd.cmdType == CmdType.NetworkConnecionShutDown)
+                if (cmd.cmdType == CmdType.LogoutSuccess)
                 {
                     // On a lost connection, the broadcast control is released and a running LED
                     // worker is aborted. The worker's catch block also re-enables the controls.
@@ -1193,7 +1199,7 @@ namespace DevCtrller
                 }
                 #endregion
                 #region 通讯数据
-                else if (cmd.cmdType == CmdType.MemberData)
+                else if (cmd.cmdType == CmdType.ComPortException)
                 {
                     string s = string.Empty;
                     // Here MemberData is treated as an error reply for the step the LED worker is
@@ -1227,7 +1233,7 @@ namespace DevCtrller
                             break;
                     }
                 }
-                else if (cmd.cmdType == CmdType.LEDData)
+                else if (cmd.cmdType == CmdType.ComPortSendDataBack)
                 {
                     if (_cmdLEDCancel) return;
                     if (cmd.cmdDataReserve.ToString() != _curDeviceID) return;
@@ -1252,7 +1258,7 @@ namespace DevCtrller
                         SetSignalSendLedData(true);
                     }
                 }
-                else if (cmd.cmdType == CmdType.OpenCOMPort)
+                else if (cmd.cmdType == CmdType.ComPortOpenSuccess)
                 {
                     if (_cmdLEDCancel) return;
                     if (cmd.cmdData.ToString() != _curDeviceID) return;
@@ -1262,7 +1268,7 @@ namespace DevCtrller
                 }
                 #endregion
                 #region 文字调度
-                else if (cmd.cmdType == CmdType.TextDispatchSendFailed)
+                else if (cmd.cmdType == CmdType.SendTextFailed)
                 {
                     string s = string.Empty;
                     s = _txtDownloadCtrl.DictForLang.ContainsKey("MsgDeiveTextSendFail") ? _txtDownloadCtrl.DictForLang["MsgDeiveTextSendFail"] : "{0} 文字调度失败！";
@@ -1272,7 +1278,7 @@ namespace DevCtrller
                         _txtDownloadCtrl.AddStateMsg(s);
                     }
                 }
-                else if (cmd.cmdType == CmdType.TextDispatchSendSuccess)
+                else if (cmd.cmdType == CmdType.SendTextSuccess)
                 {
                     string s = string.Empty;
                     s = _txtDownloadCtrl.DictForLang.ContainsKey("MsgDeiveTextSendSuccess") ? _txtDownloadCtrl.DictForLang["MsgDeiveTextSendSuccess"] : "{0} 文字调度成功！";
@@ -1284,7 +1290,7 @@ namespace DevCtrller
                 }
                 #endregion
                 #region 设置线路和围界
-                else if (cmd.cmdType == CmdType.SetGetLine)
+                else if (cmd.cmdType == CmdType.DBConfigChanged)
                 {
                     // modeData is {device ID, message code, payload}. Failure codes carry
                     // object[]{index, error code}. The get-success codes carry object[]{LineInfo,
@@ -1319,7 +1325,7 @@ namespace DevCtrller
                         line.FileName = lineInfo.nIndex.ToString();
                         line.FullName = line.FileName;
                         line.Radius = lineInfo.nRadius;
-                        line.Type = LineType._Line;
+                        line.Type = LineType.Line;
                         line.ID = lineInfo.nIndex.ToString();
                         line.TriggerMode = lineInfo.nWorkMode;
                         List<Common.LatLng> vertex = new List<Common.LatLng>();
@@ -1376,7 +1382,7 @@ namespace DevCtrller
                         line.FileName = lineInfo.nIndex.ToString();
                         line.FullName = line.FileName;
                         line.Radius = lineInfo.nRadius;
-                        line.Type = LineType._Sideline;
+                        line.Type = LineType.Sideline;
                         line.ID = lineInfo.nIndex.ToString();
                         line.TriggerMode = lineInfo.nWorkMode;
                         List<Common.LatLng> vertex = new List<Common.LatLng>();
@@ -1443,7 +1449,7 @@ namespace DevCtrller
                         _ucELock.ShowData(data);
                     }
                 }
-                else if (cmd.cmdType == CmdType.ELockAlarmData)
+                else if (cmd.cmdType == CmdType.ELockAlarm)
                 {
                     ELockAlarmData alarmData = (ELockAlarmData)cmd.cmdData;
                     ELockAlarmDataEx addAlarmData = (ELockAlarmDataEx)cmd.cmdDataEx;
@@ -1461,10 +1467,12 @@ namespace DevCtrller
 
                         s1 = string.Format(s1, alarmData.AlarmTime, alarmData.AlarmType.ToString("X"), alarmData.AlarmTypeEx,
                                         alarmData.ExDataLength, alarmData.Direction, alarmData.IsValided, alarmData.lat, alarmData.lng);
+                        // The additional block is filled only when AlarmTypeEx is 1.
+                        _ucELock.AddStateMsg(alarmData.AlarmTypeEx == 1 ? s1 + s2 : s1);
 
                     }
                 }
-                else if (cmd.cmdType == CmdType.ELockOperateLockFailtResult)
+                else if (cmd.cmdType == CmdType.ELockDataFailded)
                 {
                     int reasons = (int)cmd.cmdData;
                     if (_ucELock != null)
@@ -1472,7 +1480,7 @@ namespace DevCtrller
                         _ucELock.OnOperateLockFailded(reasons);
                     }
                 }
-                else if (cmd.cmdType == CmdType.ELockOnDevSelected)
+                else if (cmd.cmdType == CmdType.SYNC_CMD_DEV_CHECKED_CHANGED)
                 {
                     if (_ucELock != null)
                     {

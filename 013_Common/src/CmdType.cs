@@ -101,5 +101,10 @@ namespace Common
         PLAYCONTORLREFRESH,
         CMD_LIVE_SOUND_STOP,
         CMD_TreeNode_BtnPlay,
+        // Replay (017): player speed and config requests, and the device-location follow, which no part sends yet.
+        CmdInfastForward,
+        CmdSlowDown,
+        CmdPlayConfiged,
+        OnDevLocationChanged,
     }
 }

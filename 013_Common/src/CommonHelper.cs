@@ -1028,7 +1028,7 @@ namespace Common
                 {
                     // Each item is a boxed copy read from unmanaged memory, so the buffer may be
                     // freed after this returns.
-                    listRet.Add(Marshal.PtrToStructure(new IntPtr((int)bts + nOffset), dataType));
+                    listRet.Add(Marshal.PtrToStructure(IntPtr.Add(bts, nOffset), dataType));
                     nOffset += nStructSize;
                 }
             }

@@ -141,6 +141,13 @@ namespace DevComponents.DotNetBar.Controls
 
     public class DataGridViewX : DataGridView
     {
+        // A row's own menu opens on a right click on that row.
+        protected override void OnCellMouseUp(DataGridViewCellMouseEventArgs e)
+        {
+            base.OnCellMouseUp(e);
+            if (e.Button == MouseButtons.Right && e.RowIndex >= 0 && Rows[e.RowIndex].ContextMenuStrip != null)
+                Rows[e.RowIndex].ContextMenuStrip.Show(this, PointToClient(Cursor.Position));
+        }
     }
 
     public class ListViewEx : ListView

@@ -43,6 +43,8 @@ INSERT INTO stub_files VALUES
   ('record', '10001', 1, NULL, '10001_CH1_20240506_080000.asf', '2024-05-06 08:00:00', '2024-05-06 08:00:40', 1, NULL,
    'files/10001_CH1_20240506_080000.asf'),
   ('image', '', 0, 'server', 'capture\train1.jpg', '2024-05-06 10:00:00', '2024-05-06 10:00:00', 0, NULL, 'files/train1.jpg'),
+  ('image', '10001', 1, 'device', '10001_CH1_20240506_080005.jpg', '2024-05-06 08:00:05', '2024-05-06 08:00:05', 0, NULL,
+   'files/10001_CH1_20240506_080005.jpg'),
   ('gpstrack', '10001', 0, NULL, '10001_20240506_080000.gpx', '2024-05-06 08:00:00', '2024-05-06 08:00:40', 0, NULL, '');
 
 -- Last position of a device that is offline.

@@ -132,7 +132,7 @@ namespace DevCtrller.View
         {
             OpenFileDialog fileDlg = new OpenFileDialog();
             fileDlg.RestoreDirectory = true;
-            fileDlg.Filter = "(*.png,*.gif)|*.png;*gif";
+            fileDlg.Filter = "(*.png,*.gif)|*.png;*.gif";
 
             if (fileDlg.ShowDialog() == DialogResult.OK)
             {

@@ -11,7 +11,6 @@ using Common.Data;
 using Common.View;
 using Common.Localizable;
 using Common.SysConfig;
-using Common.Security;
 
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
@@ -35,7 +34,7 @@ namespace DevCtrller.View
             public string Name;
             public SGEComboItem()
             {
-                SGE = s_MVS_LEDProtocol_LEDSGE.LEDSGE_LEFT_COVER;
+                SGE = s_MVS_LEDProtocol_LEDSGE.Cover_Left;
                 Name = "";
             }
         }       
@@ -114,56 +113,56 @@ namespace DevCtrller.View
             cbSGE.Items.Clear();
             this._cbiSGEDownCover = new SGEComboItem();
             this._cbiSGEDownCover.Name = "_cbiSGEDownCover";
-            this._cbiSGEDownCover.SGE = s_MVS_LEDProtocol_LEDSGE.LEDSGE_DOWN_COVER;
+            this._cbiSGEDownCover.SGE = s_MVS_LEDProtocol_LEDSGE.Cover_Down;
             this._cbiSGELeftCover = new SGEComboItem();
             this._cbiSGELeftCover.Name = "_cbiSGELeftCover";
-            this._cbiSGELeftCover.SGE = s_MVS_LEDProtocol_LEDSGE.LEDSGE_LEFT_COVER;
+            this._cbiSGELeftCover.SGE = s_MVS_LEDProtocol_LEDSGE.Cover_Left;
             this._cbiSGEMoveDown = new SGEComboItem();
             this._cbiSGEMoveDown.Name = "_cbiSGEMoveDown";
-            this._cbiSGEMoveDown.SGE = s_MVS_LEDProtocol_LEDSGE.LEDSGE_MOVE_DOWN;
+            this._cbiSGEMoveDown.SGE = s_MVS_LEDProtocol_LEDSGE.Move_Down;
             this._cbiSGEMoveLeft = new SGEComboItem();
             this._cbiSGEMoveLeft.Name = "_cbiSGEMoveLeft";
-            this._cbiSGEMoveLeft.SGE = s_MVS_LEDProtocol_LEDSGE.LEDSGE_MOVE_LEFT;
+            this._cbiSGEMoveLeft.SGE = s_MVS_LEDProtocol_LEDSGE.Move_Left;
             this._cbiSGEMoveRight = new SGEComboItem();
             this._cbiSGEMoveRight.Name = "_cbiSGEMoveRight";
-            this._cbiSGEMoveRight.SGE = s_MVS_LEDProtocol_LEDSGE.LEDSGE_MOVE_RIGHT;
+            this._cbiSGEMoveRight.SGE = s_MVS_LEDProtocol_LEDSGE.Move_Right;
             this._cbiSGEMoveUp = new SGEComboItem();
             this._cbiSGEMoveUp.Name = "_cbiSGEMoveUp";
-            this._cbiSGEMoveUp.SGE = s_MVS_LEDProtocol_LEDSGE.LEDSGE_MOVE_UP;
+            this._cbiSGEMoveUp.SGE = s_MVS_LEDProtocol_LEDSGE.Move_Up;
             this._cbiSGERightCover = new SGEComboItem();
             this._cbiSGERightCover.Name = "_cbiSGERightCover";
-            this._cbiSGERightCover.SGE = s_MVS_LEDProtocol_LEDSGE.LEDSGE_RIGHT_COVER;
+            this._cbiSGERightCover.SGE = s_MVS_LEDProtocol_LEDSGE.Cover_Right;
             this._cbiSGEUpCover = new SGEComboItem();
             this._cbiSGEUpCover.Name = "_cbiSGEUpCover";
-            this._cbiSGEUpCover.SGE = s_MVS_LEDProtocol_LEDSGE.LEDSGE_UP_COVER;
+            this._cbiSGEUpCover.SGE = s_MVS_LEDProtocol_LEDSGE.Cover_Up;
             this._cbiSGEFlipPage = new SGEComboItem();
             this._cbiSGEFlipPage.Name = "_cbiSGEFlipPage";
-            this._cbiSGEFlipPage.SGE = s_MVS_LEDProtocol_LEDSGE.LEDSGE_FLIP_PAGE;
+            this._cbiSGEFlipPage.SGE = s_MVS_LEDProtocol_LEDSGE.FlipPage;
             this._cbiSGEWinShadeV = new SGEComboItem();
             this._cbiSGEWinShadeV.Name = "_cbiSGEWinShadeV";
-            this._cbiSGEWinShadeV.SGE = s_MVS_LEDProtocol_LEDSGE.LEDSGE_WINSHADE_V;
+            this._cbiSGEWinShadeV.SGE = s_MVS_LEDProtocol_LEDSGE.WinShade_V;
             this._cbiSGEStatic = new SGEComboItem();
             this._cbiSGEStatic.Name = "_cbiSGEStatic";
-            this._cbiSGEStatic.SGE = s_MVS_LEDProtocol_LEDSGE.LEDSGE_STATIC;
+            this._cbiSGEStatic.SGE = s_MVS_LEDProtocol_LEDSGE.SinglePage_Static;
             this._cbiSGEFlash = new SGEComboItem();
             this._cbiSGEFlash.Name = "_cbiSGEFlash";
-            this._cbiSGEFlash.SGE = s_MVS_LEDProtocol_LEDSGE.LEDSGE_FLASH;
+            this._cbiSGEFlash.SGE = s_MVS_LEDProtocol_LEDSGE.Flash;
             this._cbiSGERollLeft = new SGEComboItem();
             this._cbiSGERollLeft.Name = "_cbiSGERollLeft";
-            this._cbiSGERollLeft.SGE = s_MVS_LEDProtocol_LEDSGE.LEDSGE_ROLL_LEFT;
+            this._cbiSGERollLeft.SGE = s_MVS_LEDProtocol_LEDSGE.Roll_Left;
             this._cbiSGERollRight = new SGEComboItem();
             this._cbiSGERollRight.Name = "_cbiSGERollRight";
-            this._cbiSGERollRight.SGE = s_MVS_LEDProtocol_LEDSGE.LEDSGE_ROLL_RIGHT;
+            this._cbiSGERollRight.SGE = s_MVS_LEDProtocol_LEDSGE.Roll_Right;
             this._cbiSGERollUp = new SGEComboItem();
             this._cbiSGERollUp.Name = "_cbiSGERollUp";
-            this._cbiSGERollUp.SGE = s_MVS_LEDProtocol_LEDSGE.LEDSGE_ROLL_UP;
+            this._cbiSGERollUp.SGE = s_MVS_LEDProtocol_LEDSGE.Roll_Up;
             this._cbiSGERollDown = new SGEComboItem();
             this._cbiSGERollDown.Name = "_cbiSGERollDown";
-            this._cbiSGERollDown.SGE = s_MVS_LEDProtocol_LEDSGE.LEDSGE_ROLL_DOWN;
+            this._cbiSGERollDown.SGE = s_MVS_LEDProtocol_LEDSGE.Roll_Down;
             this._cbiSGEWordByWord = new SGEComboItem();
             this._cbiSGEWordByWord.Name = "_cbiSGEWordByWord";
-            this._cbiSGEWordByWord.SGE = s_MVS_LEDProtocol_LEDSGE.LEDSGE_WORD_BY_WORD;
-            if (SysConfig.ConfigMng.FunConfig.LEDConfig.LEDProtocol == MVS_LEDProtocol_ProtocolType.LED_UDP)
+            this._cbiSGEWordByWord.SGE = s_MVS_LEDProtocol_LEDSGE.WordByWord;
+            if (ConfigMng.FunConfig.LEDConfig.LEDProtocol == MVS_LEDProtocol_ProtocolType.LED_UDP)
             {
                 cbSGE.Items.AddRange(new object[] { this._cbiSGEMoveUp,
                 this._cbiSGEMoveLeft,
@@ -262,7 +261,7 @@ namespace DevCtrller.View
                 ci.Text = LangMng.DictStrTableMsg.ContainsKey(item1.ToString()) ? LangMng.DictStrTableMsg[item1.ToString()] : item1.ToString();
                 ci.Tag = item1;
                 cbProtocalType.Items.Add(ci);
-                if (SysConfig.ConfigMng.FunConfig.LEDConfig.LEDProtocol == item1)
+                if (ConfigMng.FunConfig.LEDConfig.LEDProtocol == item1)
                 {
                     sIndex = index;
                 }
@@ -639,23 +638,23 @@ namespace DevCtrller.View
             // These lookups use the indexer, so each key must exist in DictStrForLang or a
             // KeyNotFoundException is raised. AddPlaybillItem, EditRow and EditPlaybillItem in
             // turn need every effect and type present in these maps.
-            _dictSGEStr.Add (s_MVS_LEDProtocol_LEDSGE.LEDSGE_DOWN_COVER , DictStrForLang[_cbiSGEDownCover.Name]);
-            _dictSGEStr.Add(s_MVS_LEDProtocol_LEDSGE.LEDSGE_LEFT_COVER, DictStrForLang[_cbiSGELeftCover.Name]);
-            _dictSGEStr.Add(s_MVS_LEDProtocol_LEDSGE.LEDSGE_RIGHT_COVER, DictStrForLang[_cbiSGERightCover.Name] );
-            _dictSGEStr.Add(s_MVS_LEDProtocol_LEDSGE.LEDSGE_UP_COVER, DictStrForLang[_cbiSGEUpCover.Name]);
-            _dictSGEStr.Add(s_MVS_LEDProtocol_LEDSGE.LEDSGE_MOVE_DOWN, DictStrForLang[_cbiSGEMoveDown.Name]);
-            _dictSGEStr.Add(s_MVS_LEDProtocol_LEDSGE.LEDSGE_MOVE_LEFT, DictStrForLang[_cbiSGEMoveLeft.Name] );
-            _dictSGEStr.Add(s_MVS_LEDProtocol_LEDSGE.LEDSGE_MOVE_RIGHT, DictStrForLang[_cbiSGEMoveRight.Name]);
-            _dictSGEStr.Add(s_MVS_LEDProtocol_LEDSGE.LEDSGE_MOVE_UP, DictStrForLang[_cbiSGEMoveUp.Name] );
-            _dictSGEStr.Add(s_MVS_LEDProtocol_LEDSGE.LEDSGE_WINSHADE_V, DictStrForLang[_cbiSGEWinShadeV.Name] );
-            _dictSGEStr.Add(s_MVS_LEDProtocol_LEDSGE.LEDSGE_FLIP_PAGE, DictStrForLang[_cbiSGEFlipPage.Name] );
-            _dictSGEStr.Add(s_MVS_LEDProtocol_LEDSGE.LEDSGE_FLASH, DictStrForLang[_cbiSGEFlash.Name] );
-            _dictSGEStr.Add(s_MVS_LEDProtocol_LEDSGE.LEDSGE_STATIC, DictStrForLang[_cbiSGEStatic.Name] );
-            _dictSGEStr.Add(s_MVS_LEDProtocol_LEDSGE.LEDSGE_ROLL_DOWN, DictStrForLang[_cbiSGERollDown.Name]);
-            _dictSGEStr.Add(s_MVS_LEDProtocol_LEDSGE.LEDSGE_ROLL_LEFT, DictStrForLang[_cbiSGERollLeft.Name] );
-            _dictSGEStr.Add(s_MVS_LEDProtocol_LEDSGE.LEDSGE_ROLL_RIGHT, DictStrForLang[_cbiSGERollRight.Name] );
-            _dictSGEStr.Add(s_MVS_LEDProtocol_LEDSGE.LEDSGE_ROLL_UP, DictStrForLang[_cbiSGERollUp.Name]);
-            _dictSGEStr.Add(s_MVS_LEDProtocol_LEDSGE.LEDSGE_WORD_BY_WORD, DictStrForLang[_cbiSGEWordByWord.Name]);
+            _dictSGEStr.Add (s_MVS_LEDProtocol_LEDSGE.Cover_Down , DictStrForLang[_cbiSGEDownCover.Name]);
+            _dictSGEStr.Add(s_MVS_LEDProtocol_LEDSGE.Cover_Left, DictStrForLang[_cbiSGELeftCover.Name]);
+            _dictSGEStr.Add(s_MVS_LEDProtocol_LEDSGE.Cover_Right, DictStrForLang[_cbiSGERightCover.Name] );
+            _dictSGEStr.Add(s_MVS_LEDProtocol_LEDSGE.Cover_Up, DictStrForLang[_cbiSGEUpCover.Name]);
+            _dictSGEStr.Add(s_MVS_LEDProtocol_LEDSGE.Move_Down, DictStrForLang[_cbiSGEMoveDown.Name]);
+            _dictSGEStr.Add(s_MVS_LEDProtocol_LEDSGE.Move_Left, DictStrForLang[_cbiSGEMoveLeft.Name] );
+            _dictSGEStr.Add(s_MVS_LEDProtocol_LEDSGE.Move_Right, DictStrForLang[_cbiSGEMoveRight.Name]);
+            _dictSGEStr.Add(s_MVS_LEDProtocol_LEDSGE.Move_Up, DictStrForLang[_cbiSGEMoveUp.Name] );
+            _dictSGEStr.Add(s_MVS_LEDProtocol_LEDSGE.WinShade_V, DictStrForLang[_cbiSGEWinShadeV.Name] );
+            _dictSGEStr.Add(s_MVS_LEDProtocol_LEDSGE.FlipPage, DictStrForLang[_cbiSGEFlipPage.Name] );
+            _dictSGEStr.Add(s_MVS_LEDProtocol_LEDSGE.Flash, DictStrForLang[_cbiSGEFlash.Name] );
+            _dictSGEStr.Add(s_MVS_LEDProtocol_LEDSGE.SinglePage_Static, DictStrForLang[_cbiSGEStatic.Name] );
+            _dictSGEStr.Add(s_MVS_LEDProtocol_LEDSGE.Roll_Down, DictStrForLang[_cbiSGERollDown.Name]);
+            _dictSGEStr.Add(s_MVS_LEDProtocol_LEDSGE.Roll_Left, DictStrForLang[_cbiSGERollLeft.Name] );
+            _dictSGEStr.Add(s_MVS_LEDProtocol_LEDSGE.Roll_Right, DictStrForLang[_cbiSGERollRight.Name] );
+            _dictSGEStr.Add(s_MVS_LEDProtocol_LEDSGE.Roll_Up, DictStrForLang[_cbiSGERollUp.Name]);
+            _dictSGEStr.Add(s_MVS_LEDProtocol_LEDSGE.WordByWord, DictStrForLang[_cbiSGEWordByWord.Name]);
             _dictPlaybillTypeStr.Add(LEDPlaybillType.Normal, DictStrForLang[chkbNormalPlaybillItem.Name]);
             _dictPlaybillTypeStr.Add(LEDPlaybillType.Time, DictStrForLang[chkbTimePlaybillItem.Name]);
 
@@ -1010,11 +1009,11 @@ namespace DevCtrller.View
                 s_MVS_LEDProtocol_Data _Data = new s_MVS_LEDProtocol_Data();
                 if (items[i].Type == LEDPlaybillType.Normal)
                 {
-                    _Data.nActionType = (int)cmd_type.LEDACT_SHOW_INFO;
+                    _Data.nActionType = (int)MVS_LEDProtocol_ActionType.MVS_LEDProtocol_ActionType_Program_Make_Text;
                 }
                 else if (items[i].Type == LEDPlaybillType.Time)
                 {
-                    _Data.nActionType = (int)cmd_type.LEDACT_DIAL;
+                    _Data.nActionType = (int)MVS_LEDProtocol_ActionType.MVS_LEDProtocol_ActionType_Program_Make_Time;
                 }
                 // nReserved2 carries the font size.
                 _Data.nReserved2 = iInputFontSize.Value;
@@ -1042,7 +1041,7 @@ namespace DevCtrller.View
             GetSetting(ref data);
             data.DataPackage = new List<s_MVS_LEDProtocol_Data>();
             s_MVS_LEDProtocol_Data _Data = new s_MVS_LEDProtocol_Data();
-            _Data.nActionType = (int)cmd_type.LEDACT_SET_BRIGHT;
+            _Data.nActionType = (int)MVS_LEDProtocol_ActionType.MVS_LEDProtocol_ActionType_Display_Light;
             // Brightness travels in nProgramID. The slider range is 1..64, so 32 is sent as 32.
             _Data.nProgramID = data.Lum;
             _Data.nAddress = intInputAddress.Value;
@@ -1061,7 +1060,7 @@ namespace DevCtrller.View
             GetSetting(ref data);
             data.DataPackage = new List<s_MVS_LEDProtocol_Data>();
             s_MVS_LEDProtocol_Data _Data = new s_MVS_LEDProtocol_Data();
-            _Data.nActionType = (int)cmd_type.LEDACT_DEL_SCR_SIN;
+            _Data.nActionType = (int)MVS_LEDProtocol_ActionType.MVS_LEDProtocol_ActionType_Program_Delete;
             _Data.nProgramID = 0;
             // The whole-device clear uses the same action type as single-item delete. It differs
             // only in program number 0 and this nReserved1 value.
@@ -1082,7 +1081,7 @@ namespace DevCtrller.View
             GetSetting(ref data);
             data.DataPackage = new List<s_MVS_LEDProtocol_Data>();
             s_MVS_LEDProtocol_Data _Data = new s_MVS_LEDProtocol_Data();
-            _Data.nActionType = (int)cmd_type.LEDACT_DEL_SCR_SIN;
+            _Data.nActionType = (int)MVS_LEDProtocol_ActionType.MVS_LEDProtocol_ActionType_Program_Delete;
             // Uses the same row-to-number mapping as CreateLedPlaybillData, so deleting by the
             // shown index targets the number a full download assigned. The number goes into both
             // nProgramID and nReserved1.
@@ -1139,11 +1138,11 @@ namespace DevCtrller.View
 
         private void cbProtocalType_SelectedIndexChanged(object sender, EventArgs e)
         {
-            SysConfig.ConfigMng.FunConfig.LEDConfig.LEDProtocol = (MVS_LEDProtocol_ProtocolType)((ComboItem)cbProtocalType.SelectedItem).Tag;
-            Consts.DataTransceiver.SetLEDProtocal(SysConfig.ConfigMng.FunConfig.LEDConfig.LEDProtocol);
+            ConfigMng.FunConfig.LEDConfig.LEDProtocol = (MVS_LEDProtocol_ProtocolType)((ComboItem)cbProtocalType.SelectedItem).Tag;
+            Consts.DataTransceiver.SetLEDProtocal(ConfigMng.FunConfig.LEDConfig.LEDProtocol);
             // The font size field is shown only for the UDP protocol. Its value is still sent as
             // nReserved2 for every protocol.
-            if (SysConfig.ConfigMng.FunConfig.LEDConfig.LEDProtocol == MVS_LEDProtocol_ProtocolType.LED_UDP)
+            if (ConfigMng.FunConfig.LEDConfig.LEDProtocol == MVS_LEDProtocol_ProtocolType.LED_UDP)
             {
                 lblFontSize.Visible = true;
                 iInputFontSize.Visible = true;

@@ -109,7 +109,7 @@ namespace DevCtrller.View
         #region 线路编辑
         private void teltaTroCtrl_OnSidelineSave(object sender, EventArgs e)
         {
-            List<Common.Data.MapXTrackPoint> lstTrk = (List<Common.Data.MapXTrackPoint>)sender;
+            List<MapXTrackPoint> lstTrk = (List<MapXTrackPoint>)sender;
             // A sideline needs at least 3 points. A null list or fewer points is rejected.
             if (lstTrk == null || lstTrk.Count < 3)
             {
@@ -158,7 +158,7 @@ namespace DevCtrller.View
 
         private void teltaTroCtrl_OnLineSave(object sender, EventArgs e)
         {
-            List<Common.Data.MapXTrackPoint> lstTrk = (List<Common.Data.MapXTrackPoint>)sender;
+            List<MapXTrackPoint> lstTrk = (List<MapXTrackPoint>)sender;
             // A line needs at least 2 points.
             if (lstTrk == null || lstTrk.Count < 2)
             {
@@ -203,7 +203,7 @@ namespace DevCtrller.View
 
         private void ucEMap_MarkerDragEnd(string markerID, string markerType, string lng, string lat)
         {
-            if (markerType == MapMarkerType.MarkerTypeNormal.ToString())
+            if (markerType == MapMarkerType.UserMarker.ToString())
             {
                 // A marker may be tracked in either dictionary, so both are checked.
                 if (_dictMarkersCreate.ContainsKey(markerID))
@@ -239,7 +239,7 @@ namespace DevCtrller.View
                     // The time-based ID is shared by the map marker and the MapMarker object
                     // below.
                     string markerId = CommonHelper.GetNumFromStr(DateTime.Now.ToString());
-                    ucEMap.NormalMarkerAdd(markerId, MapMarkerType.MarkerTypeNormal, lng, lat,
+                    ucEMap.NormalMarkerAdd(markerId, MapMarkerType.UserMarker, lng, lat,
                         frmMarker.Marker.SizeX, frmMarker.Marker.SizeY, frmMarker.IconFile != string.Empty, frmMarker.IconFile, true, frmMarker.Marker.Text, frmMarker.Marker.Description, true, true, true);
                     //创建
                     MapMarker marker = new MapMarker();
@@ -314,11 +314,11 @@ namespace DevCtrller.View
         {
             // Clicking a line marker removes that line. A label marker removes the sideline with
             // that ID.
-            if (markerType == MapMarkerType.MarkerTypeLine.ToString())
+            if (markerType == MapMarkerType.LineStartMarker.ToString())
             {
                 ucEMap.LineRemove(markerID);
             }
-            else if (markerType == MapMarkerType.MarkerTypeLabel.ToString())
+            else if (markerType == MapMarkerType.SidelineStartMarker.ToString())
             {
                 ucEMap.SidelineRemove(markerID);
             }
@@ -327,7 +327,7 @@ namespace DevCtrller.View
 
         private void ucEMap_MarkerRemove(string markerID, string markerType, string lng, string lat)
         {
-            if (markerType == MapMarkerType.MarkerTypeNormal.ToString())
+            if (markerType == MapMarkerType.UserMarker.ToString())
             {
                 if (_dictMarkersCreate.ContainsKey(markerID))
                 {
@@ -358,13 +358,14 @@ namespace DevCtrller.View
             int zoom = 1;
             switch (type)
             {
-                case EMap.MapType.MapTypeGMap:
+                case EMap.MapType.Google:
                     zoom = (int)ConfigMng.FunConfig.ModuleDevCtrl.ZoomGMap;
                     break;
-                case EMap.MapType.MapTypeBMap:
+                case EMap.MapType.BaiDu:
                     zoom = (int)ConfigMng.FunConfig.ModuleDevCtrl.ZoomBDMap;
                     break;
-                case EMap.MapType.MapTypeTeltaTro:
+                case EMap.MapType.TeltaTro:
+                case EMap.MapType.ESRI:
                     zoom = (int)ConfigMng.FunConfig.ModuleDevCtrl.ZoomTeltaTro;
                     break;
             }
@@ -404,8 +405,9 @@ namespace DevCtrller.View
 
         private void ucEMap_MapTypeChanged(EMap.MapType curMapType)
         {
-            // The left panel is usable only on the GMap map type.
-            if (curMapType != EMap.MapType.MapTypeGMap)
+            // The left panel is usable only on the GMap map type and on the MapX engine, which
+            // hands a drawn line or fence to the save handlers when drawing stops.
+            if (curMapType != EMap.MapType.Google && curMapType != EMap.MapType.TeltaTro)
             {
                 pnlLeft.Enabled = false;
             }
@@ -413,6 +415,25 @@ namespace DevCtrller.View
             {
                 pnlLeft.Enabled = true;
             }
+            EMap.UCTeltaTro teltaTroCtrl = FindTeltaTro(ucEMap);
+            if (teltaTroCtrl != null)
+            {
+                teltaTroCtrl.OnLineSave += new EventHandler(teltaTroCtrl_OnLineSave);
+                teltaTroCtrl.OnSidelineSave += new EventHandler(teltaTroCtrl_OnSidelineSave);
+            }
+        }
+
+        private static EMap.UCTeltaTro FindTeltaTro(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                EMap.UCTeltaTro found = c as EMap.UCTeltaTro ?? FindTeltaTro(c);
+                if (found != null)
+                {
+                    return found;
+                }
+            }
+            return null;
         }
 
         private List<LatLng> ProcessLatlngData(string latlngs)
@@ -728,13 +749,14 @@ namespace DevCtrller.View
             int zoom = 1;
             switch (type)
             {
-                case EMap.MapType.MapTypeGMap:
+                case EMap.MapType.Google:
                     zoom = (int)ConfigMng.FunConfig.ModuleDevCtrl.ZoomGMap;
                     break;
-                case EMap.MapType.MapTypeBMap:
+                case EMap.MapType.BaiDu:
                     zoom = (int)ConfigMng.FunConfig.ModuleDevCtrl.ZoomBDMap;
                     break;
-                case EMap.MapType.MapTypeTeltaTro:
+                case EMap.MapType.TeltaTro:
+                case EMap.MapType.ESRI:
                     zoom = (int)ConfigMng.FunConfig.ModuleDevCtrl.ZoomTeltaTro;
                     break;
             }
@@ -743,7 +765,7 @@ namespace DevCtrller.View
             // The zoom comes from the configured type's setting, while the map is loaded as GMap.
             // ucEMap_OnMapLoaded sets zoom and center from the configuration again once loading
             // finishes.
-            ucEMap.LoadMap(EMap.MapType.MapTypeGMap, Lng, Lat, zoom);
+            ucEMap.LoadMap(type, Lng, Lat, zoom);
         }
 
         private void ShowLineOnMap(Line line)
@@ -870,6 +892,12 @@ namespace DevCtrller.View
         #region 保存线路
         private void SaveNewLine()
         {
+            // The MapX engine keeps the points itself and saves through teltaTroCtrl_OnLineSave
+            // or teltaTroCtrl_OnSidelineSave when drawing stops.
+            if (ucEMap.MapType == EMap.MapType.TeltaTro)
+            {
+                return;
+            }
             curLine.FileName = _fileName;
             curLine.Length = 0;
             curLine.Enable = true;
@@ -1123,7 +1151,7 @@ namespace DevCtrller.View
                 epnlSetting.TitleText = DictStrForLang[this.epnlSetting.Name];
             }
 
-            LineType lt = LineType.MarkerList;
+            LineType lt = LineType.None;
             for (int i = 0; i < dgvLocalLineList.Rows.Count; i++)
             {
                 // Type and trigger text are rebuilt from each row's Line in Tag.
@@ -1440,7 +1468,7 @@ namespace DevCtrller.View
             for (int i = 0; i < markerList.Items.Count; i++)
             {
                 MapMarker marker = markerList.Items[i];
-                ucEMap.NormalMarkerAdd(marker.ID, MapMarkerType.MarkerTypeNormal, marker.Lng.ToString(), marker.Lat.ToString(),
+                ucEMap.NormalMarkerAdd(marker.ID, MapMarkerType.UserMarker, marker.Lng.ToString(), marker.Lat.ToString(),
                     marker.SizeX, marker.SizeY, true, marker.IconFile, true, marker.Text, marker.Description, false, false, true);
             }
             if (markerList.Items.Count > 0)
@@ -1469,7 +1497,7 @@ namespace DevCtrller.View
                 {
                     _dictMarkersEdit.Add(marker.ID, marker);
                 }
-                ucEMap.NormalMarkerAdd(marker.ID, MapMarkerType.MarkerTypeNormal, marker.Lng.ToString(), marker.Lat.ToString(),
+                ucEMap.NormalMarkerAdd(marker.ID, MapMarkerType.UserMarker, marker.Lng.ToString(), marker.Lat.ToString(),
                     marker.SizeX, marker.SizeY, true, marker.IconFile, true, marker.Text, marker.Description, true, true, true);
             }
             if (_markerListEditing.Items.Count > 0)
@@ -1958,14 +1986,14 @@ namespace DevCtrller.View
                 ConfigMng.FunConfig.ModuleDevCtrl.MapType = ucEMap.MapType.ToString();
                 switch (ucEMap.MapType)
                 {
-                    case EMap.MapType.MapTypeGMap:
+                    case EMap.MapType.Google:
                         // Zoom is stored as a byte, so it must lie within 0 to 255.
                         ConfigMng.FunConfig.ModuleDevCtrl.ZoomGMap = (byte)ucEMap.MapGetZoom();
                         break;
-                    case EMap.MapType.MapTypeBMap:
+                    case EMap.MapType.BaiDu:
                         ConfigMng.FunConfig.ModuleDevCtrl.ZoomBDMap = (byte)ucEMap.MapGetZoom();
                         break;
-                    case EMap.MapType.MapTypeTeltaTro:
+                    case EMap.MapType.TeltaTro:
                         ConfigMng.FunConfig.ModuleDevCtrl.ZoomTeltaTro = (byte)ucEMap.MapGetZoom();
                         break;
                 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using Common.Data.ConstDefine;
 using Common.Localizable;
 using DevComponents.DotNetBar;
 
@@ -91,7 +90,7 @@ namespace DevCtrller.View
             // Unlike the field checks, this shows a message box.
             if (Common.DeviceManage.DictAllDev.ContainsKey(txbDevID.Text.Trim()) &&
                 Common.DeviceManage.DictAllDev[txbDevID.Text.Trim()].DeviceState ==
-                    Common.DeviceState.DASDS_OFFLINE)
+                    Common.DeviceState.offline)
             {
                 Common.MsgBox.Warning(Common.Localizable.LangMng.DictStrTableMsg[Common.Localizable.LangKey.Msg.FAILED_DEVOFFLINE.ToString()]);
                 b = false;

@@ -4,7 +4,7 @@ namespace Common.Data
     // makes the node through the parameterless constructor and copies Tag) find it.
 
     /// <summary>
-    /// Tree node of one device.
+    /// Tree node of one device; it can be played (all its channels).
     /// </summary>
     public class DeviceTreeNode : BaseTreeNode
     {
@@ -15,6 +15,11 @@ namespace Common.Data
         public DeviceTreeNode(string sText) : base(sText)
         {
             NodeType = NodeType.Device;
+        }
+
+        public override bool bCanPlay
+        {
+            get { return true; }
         }
 
         public Device RelevantObj

@@ -16,7 +16,7 @@ namespace Common.Localizable
             errorVedioTime, info73, infoDownCancelled, infoDownloadFinished, infoDownloadWaiting,
             infoDownloading, mbsg35, msgDeviceOffline, msgLoadDevListFailed, msgNoRecordFound,
             msgQuitBroAudio, msgStartTimeMustBeforeEndTime, tt_begintime_error, tt_no_device_warning,
-            wrnDeviceSelectInDeviceTree, wrnFileNotExist
+            wrnDeviceSelectInDeviceTree, wrnFileNotExist, 已完成, 用户取消下载, 文件不存在
         }
 
         /// <summary>

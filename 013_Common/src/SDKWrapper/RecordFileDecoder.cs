@@ -147,7 +147,7 @@ namespace Common.SDKWrapper
         /// </summary>
         static PLAYCALLBACK glbPlayFileCallbackProcess;
 
-        public delegate void BFRAMEPROC(int dwUserData, int pInfo, int lenth, int ch_id);
+        public delegate void BFRAMEPROC(int dwUserData, IntPtr pInfo, int lenth, int ch_id);
         static BFRAMEPROC glbGpsFrameCallbackProcess;
         /// <summary>
         /// Creates both native-facing delegates once, before any static member runs, so every
@@ -207,7 +207,7 @@ namespace Common.SDKWrapper
         /// <param name="pInfo"></param>
         /// <param name="lenth"></param>
         /// <param name="ch_id"></param>
-        public static void OnGpsFrameCallback(int dwUserData, int pInfo, int lenth, int ch_id)
+        public static void OnGpsFrameCallback(int dwUserData, IntPtr pInfo, int lenth, int ch_id)
         {
             // Forwards native GPS frames to subscribers. The arguments are passed through
             // unchanged, so their meaning is whatever the native library supplies.
