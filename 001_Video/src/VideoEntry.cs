@@ -34,7 +34,7 @@ namespace Video
             : base(dataTCver)
         {
             _sModuleName   = "ModuleVideo";
-            _moduleType    = ModuleType.Video;
+            _moduleType    = ModuleType.mtVideo;
             _bShowPTZ      = true;
             HaveInterface = true;
             _nSelctedBottomTabIndex = 0;
@@ -180,7 +180,7 @@ namespace Video
                 _clientCtrl.ToolBar.AfterLogout(); //로그아웃 비디오 도구줄 재설정
             }
                 //20120719 표시차량번호현재 지도 위치
-            else if (cmd.cmdType == CmdType.MapLocCurDevInCmdData)
+            else if (cmd.cmdType == CmdType.CmdDev2VideoWall)
             {
                 try
                 {
@@ -205,7 +205,7 @@ namespace Video
                 Request(esnps);
             }
                 //20120723报警时地图목시각화报警차량
-            else if (cmd.cmdType == CmdType.AlarmInWhenCmdData)
+            else if (cmd.cmdType == CmdType.AlarmWink)
             {  
                 Device dev = null;
                 AlarmInfo alarmInfo = null;
@@ -228,12 +228,12 @@ namespace Video
                     _clientCtrl.Flash(dev.ID, true);//报警时地图에서闪烁
                 }
             }
-            else if (cmd.cmdType == CmdType.ClearAlarmInfoCmdData)
+            else if (cmd.cmdType == CmdType.StopMapWink)
             {
                 _clientCtrl.ClearVehicleFromMap();//清空地图中的报警차량,也就是清除工间定位中的闪烁车辆
             }
             //20120802报警加油위치变화
-            else if (cmd.cmdType == CmdType.AlarmInWhenCmdDataOldPos)
+            else if (cmd.cmdType == CmdType.StopDevMapWink)
             {            
                 Device dev = cmd.cmdData as Device;
                 //取消原位闪烁
@@ -267,7 +267,7 @@ namespace Video
             {
                 _clientCtrl.plrContainer.OnDeviceOffline(cmd.cmdData.ToString());
             }
-            else if (cmd.cmdType == CmdType.LocateCurentDev)
+            else if (cmd.cmdType == CmdType.MapCenterDevPos)
             {
                 Device dev = cmd.cmdData as Device;
                 if (dev != null)
@@ -343,6 +343,11 @@ namespace Video
             else if (cmd.cmdType == CmdType.CMD_LIVE_SOUND_STOP)
             {
                 _clientCtrl.SetSoundBtnState(false);
+            }
+            else if (cmd.cmdType == CmdType.WORKSPACE_MAXIMIZE || cmd.cmdType == CmdType.WORKSPACE_RESTORE
+                  || cmd.cmdType == CmdType.APPLICATION_ADD_RUNTIME_INFO)
+            {       // full screen and back, status text: the main window does them
+                base.Request(cmd);
             }
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Common;
 using EMap;
+using MapType = EMap.MapType;
 using DevComponents.DotNetBar;
 using System.Windows.Forms;
 using Common.SysConfig;
@@ -11,7 +12,6 @@ using Common.View;
 using Common.Localizable;
 using System.IO;
 using Common.Data;
-using Common.PgCpMgr;
 using System.Threading;
 using GpsTrackAnalyser;
 
@@ -110,6 +110,10 @@ namespace Map.View
                 pnlVideo.Visible = false;
                 this.splitContainerMap.Panel2Collapsed = true;
             }
+
+            // The map is built here, not on Load, so the entry's commands find it before the page
+            // is first shown.
+            LoadMap();
         }
 
         protected override void Dispose(bool disposing)
@@ -136,15 +140,17 @@ namespace Map.View
             pnlMap.Controls.Add(ucMap);
             int iZoom = 1;
             // Enum.Parse throws if the stored map type is not a MapType name. Each map type keeps
-            // its own saved zoom, and a type not listed here starts at zoom 1.
+            // its own saved zoom, and a type not listed here starts at zoom 1. ESRI, the default,
+            // is the MapX map (UCEMap.LoadMap).
             switch ((MapType)Enum.Parse(typeof(MapType), ConfigMng.FunConfig.ModuleMap.MapType))
             {
                 case MapType.Google:
                     iZoom = ConfigMng.FunConfig.ModuleMap.ZoomGMap;
                     break;
-                case MapType.Baidu:
+                case MapType.BaiDu:
                     iZoom = ConfigMng.FunConfig.ModuleMap.ZoomBDMap;
                     break;
+                case MapType.ESRI:
                 case MapType.TeltaTro:
                     iZoom = ConfigMng.FunConfig.ModuleMap.ZoomTeltaTro;
                     break;
@@ -155,6 +161,14 @@ namespace Map.View
         #region 地图标记事件
         void ucMap_MarkerClick(string markerID, string markerType, string lng, string lat)
         {
+            // A vehicle's marker asks the main window for its tip, whose channel links play.
+            if (markerType == MapMarkerType.Device.ToString())
+            {
+                MarkerClickEventArg arg = new MarkerClickEventArg();
+                arg.sTrackID = markerID;
+                arg.InfoStr = ucMap.GetPositionInfo(markerID, lng, lat);
+                RealGPSTrackController_OnMarkerClicked(ucMap, arg);
+            }
         }
         #endregion
 
@@ -183,9 +197,10 @@ namespace Map.View
                 case MapType.Google:
                     iZoom = ConfigMng.FunConfig.ModuleMap.ZoomGMap;
                     break;
-                case MapType.Baidu:
+                case MapType.BaiDu:
                     iZoom = ConfigMng.FunConfig.ModuleMap.ZoomBDMap;
                     break;
+                case MapType.ESRI:
                 case MapType.TeltaTro:
                     iZoom = ConfigMng.FunConfig.ModuleMap.ZoomTeltaTro;
                     break;
@@ -214,7 +229,7 @@ namespace Map.View
             {
                 CmdEventArgs arg = new CmdEventArgs();
                 arg.cmdData = e;
-                arg.cmdType = CmdType.TrackRealTime;
+                arg.cmdType = CmdType.MAP_SHOW_REPLAY_TOOLTIP;
 
                 Control ctrl = sender as Control;
                 
@@ -247,13 +262,13 @@ namespace Map.View
                     pnlVideo.Dock = DockStyle.Right;
                     pnlVideo.Width = this.Width / 3;
                     exSplitter.Dock = DockStyle.Right;
-                    playerContainer1.PlayerLayoutMode = PlayerLayoutStyle.DIVMODEOTHER;
+                    playerContainer1.PlayerLayoutMode = PlayerLayoutStyle.Mode_OneLineVert;
                     break;
                 case "B":
                      pnlVideo.Dock = DockStyle.Bottom;
                      pnlVideo.Height = this.Height / 3;
                      exSplitter.Dock = DockStyle.Bottom;
-                     playerContainer1.PlayerLayoutMode = PlayerLayoutStyle.DIVMODEHOR;
+                     playerContainer1.PlayerLayoutMode = PlayerLayoutStyle.Mode_OneLineHor;
                      break;
                 default:
                     break;
@@ -311,7 +326,7 @@ namespace Map.View
                 pnlMap.Width = 1;
                 exSplitter.Expanded = true;
                 _PlayerContainerLastMode = playerContainer1.PlayerLayoutMode;
-                playerContainer1.PlayerLayoutMode = PlayerLayoutStyle.OFF;
+                playerContainer1.PlayerLayoutMode = PlayerLayoutStyle.Mode_MultileLine;
                 playerContainer1.DivWindow(false);
                 _FormFloat.Show(this);
                 // Baseline for the offsets sent by _FormFloat_LocationChanged. It is taken after
@@ -319,7 +334,7 @@ namespace Map.View
                 lcnold = _FormFloat.Location;
                 {
                     ArgCmdInternal arg = new ArgCmdInternal(); arg.eCmd = cmdInternal.cmdMapFloat; arg.cmdData = ucMap;
-                    _cmdFire(this, arg);
+                    if (_cmdFire != null) _cmdFire(this, arg);
                 }
             }
             catch (Exception ec)
@@ -336,7 +351,7 @@ namespace Map.View
             // Reports the move as an offset from the last known position, not as an absolute
             // location. A move from (100,50) to (130,40) sends (30,-10).
             ArgCmdInternal arg = new ArgCmdInternal(); arg.eCmd = cmdInternal.cmdMapFloatMove; arg.cmdData = new Point(_FormFloat.Location.X - lcnold.X, _FormFloat.Location.Y - lcnold.Y);
-            _cmdFire(this, arg);
+            if (_cmdFire != null) _cmdFire(this, arg);
             // The baseline is updated after firing, so each event carries only the step since the
             // previous one.
             lcnold = _FormFloat.Location;
@@ -350,7 +365,7 @@ namespace Map.View
             _FormFloat = null;
             {
                 ArgCmdInternal arg = new ArgCmdInternal(); arg.eCmd = cmdInternal.cmdMapFloatEnd; arg.cmdData = ucMap;
-                _cmdFire(this, arg);
+                if (_cmdFire != null) _cmdFire(this, arg);
             }
         }
         public bool bMapFloat
@@ -477,7 +492,7 @@ namespace Map.View
 
             // Only nodes with valid coordinates are kept. Each point's ID is its index in the
             // track, so skipped nodes leave gaps in the numbering. Speed is truncated to an
-            // integer in metres per second.
+            // integer in km/h.
             List<GPSInfo> lineGPSData = null;
             lineGPSData = new List<GPSInfo>();
             Common.GPSInfo info = null;
@@ -497,7 +512,7 @@ namespace Map.View
                         info.Lng = track.Nodes[i].Node.BaseInfo.Lng.ToString();
                         info.SatelliteNum = (int)track.Nodes[i].Node.ExternInfo.PlanetNum;
                         info.Speed = (int)track.Nodes[i].Node.BaseInfo.Speed;
-                        info.SpeedUnit = VelUnit.SPEED_UNIT_MS;
+                        info.SpeedUnit = VelUnit.KMH;
                         info.Temperature = (double)track.Nodes[i].Node.ExternInfo.Temperature;
                         info.Time = track.Nodes[i].Node.Time;
                         info.ID = i.ToString();
@@ -530,7 +545,7 @@ namespace Map.View
                 case MapType.Google:
                     ConfigMng.FunConfig.ModuleMap.ZoomGMap = ucMap.MapGetZoom();
                     break;
-                case MapType.Baidu:
+                case MapType.BaiDu:
                     ConfigMng.FunConfig.ModuleMap.ZoomBDMap = ucMap.MapGetZoom();
                     break;
                 case MapType.TeltaTro:
@@ -541,15 +556,6 @@ namespace Map.View
             ucMap.MapGetCenter(ref lng, ref lat);
             ConfigMng.FunConfig.ModuleMap.Lng = lng;
             ConfigMng.FunConfig.ModuleMap.Lat = lat;
-        }
-
-        /// <summary>
-        /// The map is built on Load rather than in the constructor, so ucMap is null until this
-        /// event has run.
-        /// </summary>
-        private void ClientCtrl_Load(object sender, EventArgs e)
-        {
-            LoadMap();
         }
 
         private void InitializeComponent()
@@ -651,7 +657,7 @@ namespace Map.View
             this.playerContainer1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.playerContainer1.Location = new System.Drawing.Point(0, 0);
             this.playerContainer1.Name = "playerContainer1";
-            this.playerContainer1.PlayerLayoutMode = Video.View.PlayerLayoutStyle.DIVMODEOTHER;
+            this.playerContainer1.PlayerLayoutMode = Video.View.PlayerLayoutStyle.Mode_OneLineVert;
             this.playerContainer1.PlayerMaxSize = false;
             this.playerContainer1.Size = new System.Drawing.Size(282, 418);
             this.playerContainer1.TabIndex = 0;
@@ -677,7 +683,6 @@ namespace Map.View
             this.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.Name = "ClientCtrl";
             this.Size = new System.Drawing.Size(661, 450);
-            this.Load += new System.EventHandler(this.ClientCtrl_Load);
             this.SizeChanged += new System.EventHandler(this.ClientCtrl_SizeChanged);
             this.splitContainerMap.Panel1.ResumeLayout(false);
             this.splitContainerMap.Panel2.ResumeLayout(false);

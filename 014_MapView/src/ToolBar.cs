@@ -8,7 +8,6 @@ using Common.Localizable;
 using Common.SysConfig;
 using Common;
 using Map.Controller;
-using Video.Controller;
 using System.ComponentModel;
 using System.Threading;
 
@@ -19,6 +18,7 @@ namespace Map.View
         #region  声明
         private System.ComponentModel.IContainer components;
         private ButtonX btnVideoWinPosition;
+        private ButtonX btnMapFloat;
         ClientCtrl _clientCtrl;
         CmdExecute _cmdFire;
         protected override void Dispose(bool disposing)
@@ -32,6 +32,7 @@ namespace Map.View
         private void InitializeComponent()
         {
             this.btnVideoWinPosition = new DevComponents.DotNetBar.ButtonX();
+            this.btnMapFloat = new DevComponents.DotNetBar.ButtonX();
             this.SuspendLayout();
             // 
             // btnVideoWinPosition
@@ -49,12 +50,26 @@ namespace Map.View
             this.btnVideoWinPosition.Text = "横";
             this.btnVideoWinPosition.Click += new System.EventHandler(this.buttonXHor_Click);
             // 
+            // btnMapFloat
+            // 
+            this.btnMapFloat.ColorTable = DevComponents.DotNetBar.eButtonColor.Office2007WithBackground;
+            this.btnMapFloat.FocusCuesEnabled = false;
+            this.btnMapFloat.Font = new System.Drawing.Font("Arial", 9);
+            this.btnMapFloat.ForeColor = System.Drawing.Color.White;
+            this.btnMapFloat.Location = new System.Drawing.Point(81, 1);
+            this.btnMapFloat.Name = "btnMapFloat";
+            this.btnMapFloat.Size = new System.Drawing.Size(69, 25);
+            this.btnMapFloat.TabIndex = 11;
+            this.btnMapFloat.Text = "浮动";
+            this.btnMapFloat.Click += new System.EventHandler(this.btnMapFloat_Click);
+            // 
             // ToolBar
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.FromArgb(79, 87, 109);
             this.Controls.Add(this.btnVideoWinPosition);
+            this.Controls.Add(this.btnMapFloat);
             this.Margin = new System.Windows.Forms.Padding(0);
             this.Name = "ToolBar";
             this.Size = new System.Drawing.Size(286, 28);

@@ -14,6 +14,7 @@ using DevComponents.DotNetBar;
 using EMap;
 using GpsTrackAnalyser;
 using ConfigMng = Common.SysConfig.ConfigMng;
+using MapType = EMap.MapType;
 
 #endregion
 
@@ -56,10 +57,10 @@ namespace Video.View
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
             this.splitContainer = new System.Windows.Forms.SplitContainer();
             this.pnlVideo = new System.Windows.Forms.Panel();
-            this.playerContainer1 = new Video.PlayerContainer();
+            this.playerContainer1 = new Video.View.PlayerContainer();
             this.exSplitter = new DevComponents.DotNetBar.ExpandableSplitter();
             this.pnlMap = new System.Windows.Forms.Panel();
-            this.toolBar = new Video.ToolBar();
+            this.toolBar = new Video.View.ToolBar();
             this.splitContainer.Panel1.SuspendLayout();
             this.splitContainer.Panel2.SuspendLayout();
             this.splitContainer.SuspendLayout();
@@ -125,7 +126,7 @@ namespace Video.View
             this.playerContainer1.Location = new System.Drawing.Point(0, 0);
             this.playerContainer1.Margin = new System.Windows.Forms.Padding(0);
             this.playerContainer1.Name = "playerContainer1";
-            this.playerContainer1.PlayerLayoutMode = Video.PlayerLayoutStyle.Mode_MultileLine;
+            this.playerContainer1.PlayerLayoutMode = Video.View.PlayerLayoutStyle.Mode_MultileLine;
             this.playerContainer1.PlayerMaxSize = false;
             this.playerContainer1.Size = new System.Drawing.Size(577, 458);
             this.playerContainer1.TabIndex = 1;
@@ -227,6 +228,7 @@ namespace Video.View
             toolBar.MaximizePlayerContainer += toolBar1_MaximizePlayerContainer;
             toolBar.AfterStartRecord += toolBar1_AfterStartRecord;
             toolBar.AfterCapturePic += toolBar1_AfterCapturePic;
+            toolBar.OnGpsMapHideBtnClick += (s, e) => exSplitter.Expanded = exSplitter.Visible && !exSplitter.Expanded;
 
             // The map control is still created by LoadMap; with the map feature off it is only
             // hidden along with its splitter.
@@ -259,16 +261,17 @@ namespace Video.View
             int zoom = 1;
             switch (mapType)
             {
-                case MapType.GoogleMap:
+                case MapType.Google:
                     zoom = ConfigMng.FunConfig.ModuleVideo.ZoomGMap;
                     break;
-                case MapType.BaiduMap:
+                case MapType.BaiDu:
                     zoom = ConfigMng.FunConfig.ModuleVideo.ZoomBDMap;
                     break;
-                case MapType.ElectronicMap:
+                case MapType.TeltaTro:
+                case MapType.ESRI:
                     zoom = ConfigMng.FunConfig.ModuleVideo.ZoomTeltaTro;
                     break;
-                case MapType.None:
+                case MapType.Current:
                 default:
                     break;
             }
@@ -304,16 +307,17 @@ namespace Video.View
             int zoom = 1;
             switch (mapType)
             {
-                case MapType.GoogleMap:
+                case MapType.Google:
                     zoom = ConfigMng.FunConfig.ModuleVideo.ZoomGMap;
                     break;
-                case MapType.BaiduMap:
+                case MapType.BaiDu:
                     zoom = ConfigMng.FunConfig.ModuleVideo.ZoomBDMap;
                     break;
-                case MapType.ElectronicMap:
+                case MapType.TeltaTro:
+                case MapType.ESRI:
                     zoom = ConfigMng.FunConfig.ModuleVideo.ZoomTeltaTro;
                     break;
-                case MapType.None:
+                case MapType.Current:
                 default:
                     break;
             }
@@ -332,7 +336,7 @@ namespace Video.View
             if (!string.IsNullOrEmpty(picName))
             {
                 CmdEventArgs cmd = new CmdEventArgs();
-                cmd.cmdType = CmdType.CrtLogMsg_PlayerTip;
+                cmd.cmdType = CmdType.APPLICATION_ADD_RUNTIME_INFO;
                 // Without the localized prefix the tip is the bare file name.
                 if (LangMng.DictStrTableMsg.ContainsKey("infoCaptureSuccessTip"))
                 {
@@ -354,7 +358,7 @@ namespace Video.View
             if (!string.IsNullOrEmpty(recName))
             {
                 CmdEventArgs cmd = new CmdEventArgs();
-                cmd.cmdType = CmdType.CrtLogMsg_PlayerTip;
+                cmd.cmdType = CmdType.APPLICATION_ADD_RUNTIME_INFO;
                 if (LangMng.DictStrTableMsg.ContainsKey("infoRecordSuccessTip"))
                 {
                     cmd.cmdData = LangMng.DictStrTableMsg["infoRecordSuccessTip"] + recName;
@@ -411,7 +415,7 @@ namespace Video.View
 
         public void RemoveDevFromMap(string devID)
         {
-            ucMap.DevTrackRemove(devID);
+            ucMap.DevRemove(devID);
         }
 
         public void AddDevToMap(Device dev)
@@ -435,7 +439,7 @@ namespace Video.View
             {
                 CmdEventArgs ea = new CmdEventArgs();
                 ea.cmdData = e;
-                ea.cmdType = CmdType.GpsMapMarkerClicked;
+                ea.cmdType = CmdType.MAP_SHOW_REPLAY_TOOLTIP;
                 Control c = sender as Control;
                 ea.cmdDataEx = Control.MousePosition;
                 ea.cmdDataReserve = c;
@@ -492,7 +496,7 @@ namespace Video.View
                         g.Lng = gpsTrack.Nodes[i].Node.BaseInfo.Lng.ToString();
                         g.SatelliteNum = (int)gpsTrack.Nodes[i].Node.ExternInfo.PlanetNum;
                         g.Speed = (int)gpsTrack.Nodes[i].Node.BaseInfo.Speed;
-                        g.SpeedUnit = VelUnit.kmh;
+                        g.SpeedUnit = VelUnit.KMH;
                         g.Temperature = gpsTrack.Nodes[i].Node.ExternInfo.Temperature;
                         g.Time = gpsTrack.Nodes[i].Node.Time;
                         g.ID = i.ToString();
@@ -528,16 +532,17 @@ namespace Video.View
             // keep their earlier values.
             switch (ucMap.MapType)
             {
-                case MapType.GoogleMap:
+                case MapType.Google:
                     ConfigMng.FunConfig.ModuleVideo.ZoomGMap = ucMap.MapGetZoom();
                     break;
-                case MapType.BaiduMap:
+                case MapType.BaiDu:
                     ConfigMng.FunConfig.ModuleVideo.ZoomBDMap = ucMap.MapGetZoom();
                     break;
-                case MapType.ElectronicMap:
+                case MapType.TeltaTro:
+                case MapType.ESRI:
                     ConfigMng.FunConfig.ModuleVideo.ZoomTeltaTro = ucMap.MapGetZoom();
                     break;
-                case MapType.None:
+                case MapType.Current:
                 default:
                     break;
             }

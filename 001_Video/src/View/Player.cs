@@ -16,6 +16,7 @@ using DevComponents.DotNetBar;
 using System.Diagnostics;
 using System.IO;
 using System.Collections.Generic;
+using SysConfig = Common.SysConfig;
 namespace Video.View
 {
     public class Player : Common.View.VMS_Ctrl, IVideoPlayer
@@ -61,9 +62,6 @@ namespace Video.View
         public Player()
         {
             InitializeComponent();
-
-            MouseDown += new MouseEventHandler(Player_MouseDown);
-            SizeChanged += new EventHandler(Player_SizeChanged);
 
             // The loop play menu item is enabled or disabled with the login state.
             CommonEvent.UserLogout += new EventHandler(CommonEvent_UserLogout);
@@ -287,7 +285,7 @@ namespace Video.View
                 btnShowPlayLog.Tooltip = DictStrForLang["ShowPlayLog"];
             }
 
-            _curFlowInfo = _curFlow == string.Empty ? string.Empty : string.Format("[ {0}kbps ]", _curFlow);
+            _curFlowInfo = _curFlow == string.Empty ? string.Empty : string.Format("[ {0}kbps ] ", _curFlow);
             UpdateFlowInfoOnTitle();
         }
 
@@ -297,6 +295,7 @@ namespace Video.View
             {
                 EventInspector.Unregister(this);
             }
+            base.Dispose(disposing);
         }
         #endregion
 
@@ -305,7 +304,7 @@ namespace Video.View
         private void SetStatusBarTip(string sTip)
         {
             CmdEventArgs arg = new CmdEventArgs();
-            arg.cmdType = CmdType.SetStatusBarText;
+            arg.cmdType = CmdType.APPLICATION_ADD_RUNTIME_INFO;
             arg.cmdData = sTip;
             MenuItemClick(arg);
         }
@@ -770,6 +769,16 @@ namespace Video.View
 
         private void Player_SizeChanged(object sender, EventArgs e)
         {
+            // The parts are placed from the client size, with the designer's margins: anchoring
+            // loses them under Mono once the pane was smaller than they are (the grid starts at
+            // 1x1 before the window lays it out).
+            int w = Math.Max(0, ClientSize.Width - 4), titleTop = Math.Max(2, ClientSize.Height - lblTitle.Height - 2);
+            int h = Math.Max(0, (_bIsTitleBarHide ? titleTop + lblTitle.Height : titleTop) - 2);
+            lblTitle.SetBounds(2, titleTop, w, lblTitle.Height);
+            lblPlayerA.SetBounds(2, 2, w, h);
+            lblPlayerB.SetBounds(2, 2, w, h);
+            rtxbPlayLog.SetBounds(4, 3, Math.Max(0, w - 2), Math.Max(0, titleTop - 3));
+            btnShowPlayLog.Location = new Point(Math.Max(0, w - 19), titleTop + 1);
         }
 
         //其他视频窗口是否正在工作
@@ -891,7 +900,7 @@ namespace Video.View
             // The loop item appears only in the realtime monitor module with CyclePlay on. During
             // loop play it stops the loop, and closing is disabled. When idle, it lists every play
             // list as "1.Name" with the list in Tag. While a single video plays, it is disabled.
-            if (ConstDefine.CurModule == ModuleType.RealtimeMonitor && AppConfig.ConfigMng.FunConfig.CyclePlay)
+            if (ConstDefine.CurModule == ModuleType.mtVideo && AppConfig.ConfigMng.FunConfig.CyclePlay)
             {
                 menuiLoopPlay.Visible = true;
                 if (_CurMode == PlayMode.RealLoopPlay)
@@ -1125,7 +1134,7 @@ namespace Video.View
                 {
                     CmdEventArgs arg = new CmdEventArgs();
                     arg.cmdData = ctrl;
-                    arg.cmdType = CmdType.NormalContainer;
+                    arg.cmdType = CmdType.WORKSPACE_RESTORE;
                     OnContextMenuItemClick(this, arg);
                 }
             }
@@ -1491,7 +1500,7 @@ namespace Video.View
                 if (OnContextMenuItemClick != null)
                 {
                     CmdEventArgs arg = new CmdEventArgs();
-                    arg.cmdType = CmdType.PlayStop;
+                    arg.cmdType = CmdType.CMD_Play_Stop;
                     arg.cmdData = this;
                     arg.cmdDataEx = manual;
                     OnContextMenuItemClick(this, arg);
@@ -1822,7 +1831,7 @@ namespace Video.View
                     }
 
                     CmdEventArgs arg = new CmdEventArgs();
-                    arg.cmdType = CmdType.StartRecord;
+                    arg.cmdType = CmdType.CMD_Record_Start;
                     MenuItemClick(arg);
 
                     SetStatusBarTip(sFileName);
@@ -1852,7 +1861,7 @@ namespace Video.View
                 }
 
                 CmdEventArgs arg = new CmdEventArgs();
-                arg.cmdType = CmdType.StopRecord;
+                arg.cmdType = CmdType.CMD_Record_Stop;
                 MenuItemClick(arg);
                 return true;
             }
@@ -1867,7 +1876,7 @@ namespace Video.View
                 if (OnContextMenuItemClick != null)
                 {
                     CmdEventArgs arg = new CmdEventArgs();
-                    arg.cmdType = CmdType.RealVideoClosed;
+                    arg.cmdType = CmdType.CMD_Play_Stop;
                     arg.cmdData = _playingNode.RelevantObj.Device;
                     MenuItemClick(arg);
                 }
@@ -1881,7 +1890,7 @@ namespace Video.View
             {
                 CmdEventArgs arg = new CmdEventArgs();
                 arg.cmdData = ctrl;
-                arg.cmdType = CmdType.MaximizeContainer;
+                arg.cmdType = CmdType.WORKSPACE_MAXIMIZE;
                 OnContextMenuItemClick(this, arg);
             }
             _playerContainer.OnPlayerMaximize(this);
@@ -2108,6 +2117,7 @@ namespace Video.View
             if (loopPlayList == null || loopPlayList.Items.Count < 1)
                 return;
             StopLoopPlay();
+            prevViewTime = loopPlayList.PrevViewTime;
             // Writes the field, not CurMode, so the title-clear countdown is neither started nor
             // stopped; StopLoopPlay does the same.
             _CurMode = PlayMode.RealLoopPlay;
@@ -2229,11 +2239,10 @@ namespace Video.View
                         loopPlayList.CurItemIndex = -1;
                     }
 
-                    // Skips items whose device is unknown to DeviceManage.DictAllDev or in
-                    // CONNECT_FAILURE. CurItemIndex moves forward with the same reset to -1 at the
-                    // last item.
+                    // Skips items whose device is unknown to DeviceManage.DictAllDev or offline.
+                    // CurItemIndex moves forward with the same reset to -1 at the last item.
                     while (!DeviceManage.DictAllDev.ContainsKey(loopPlayList.Items[loopPlayList.NextItemIndex].DevID)
-                            || DeviceManage.DictAllDev[loopPlayList.Items[loopPlayList.NextItemIndex].DevID].DeviceState == DeviceState.CONNECT_FAILURE)//链接失败
+                            || DeviceManage.DictAllDev[loopPlayList.Items[loopPlayList.NextItemIndex].DevID].DeviceState == DeviceState.offline)//链接失败
                     {
                         MsgBox.PrintMsg(loopPlayList.NextItemIndex.ToString() + " 号曲目无效");
                         loopPlayList.CurItemIndex++;
@@ -2249,7 +2258,7 @@ namespace Video.View
                         {
                             MsgBox.PrintMsg("找了一圈回到当前播放的曲目上");
                             if (!DeviceManage.DictAllDev.ContainsKey(loopPlayList.Items[currentIndex].DevID)
-                                    || DeviceManage.DictAllDev[loopPlayList.Items[currentIndex].DevID].DeviceState == DeviceState.CONNECT_FAILURE)//链接失败
+                                    || DeviceManage.DictAllDev[loopPlayList.Items[currentIndex].DevID].DeviceState == DeviceState.offline)//链接失败
                             {
                                 MsgBox.PrintMsg("当前播放的曲目变为无效  停止轮巡");
                                 StopLoopPlay();
@@ -2342,7 +2351,7 @@ namespace Video.View
                         for (int i = 0; i < loopPlayList.Items.Count; i++)
                         {
                             if (DeviceManage.DictAllDev.ContainsKey(loopPlayList.Items[i].DevID)
-                              && DeviceManage.DictAllDev[loopPlayList.Items[i].DevID].DeviceState != DeviceState.CONNECT_FAILURE)//链接失败
+                              && DeviceManage.DictAllDev[loopPlayList.Items[i].DevID].DeviceState != DeviceState.offline)//链接失败
                             {
                                 int ret = ConstDefine.DataTransceiver.StartRealPlay(loopPlayList.Items[i].DevID,
                                                                                     loopPlayList.Items[i].CHIndex + 1,

@@ -11,7 +11,6 @@ using Common.SysConfig;
 using System.Drawing.Drawing2D;
 namespace Video.View
 {
-    public delegate void SelectPlayerChangedEventHandler(object sender, Player player);
     public class PlayerContainer : UserControl
     {
         /// <summary>
@@ -32,6 +31,7 @@ namespace Video.View
         private Control _playContainerParent;
         public PlayerContainer()
         {
+            InitializeComponent();
             SetStyle(ControlStyles.ResizeRedraw, true);
             SetStyle(ControlStyles.AllPaintingInWmPaint, true);
             SetStyle(ControlStyles.UserPaint, true);
@@ -84,7 +84,7 @@ namespace Video.View
             this.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
             this.BackColor = System.Drawing.Color.FromArgb(79, 87, 109);
             this.DoubleBuffered = true;
-            this.Enabled = false;
+            this.Enabled = true;
             this.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.Margin = new System.Windows.Forms.Padding(0);
@@ -537,7 +537,7 @@ namespace Video.View
             // Grid of thirds: one 2x2-unit pane at top left, positions 1 and 2 down the right
             // column, and positions 3 to 5 along the bottom. Example: at 600x300 the unit is
             // 200x100 and the large pane is 400x200.
-            if (_PlayerLayoutStyle == PlayerLayoutStyle.Mode_1And5)
+            if (_PlayerLayoutStyle == PlayerLayoutStyle.Mode_MultileLine)
             {
                 int nUnitWidth = this.Width / 3;
                 int nUnitHeight = this.Height / 3;
@@ -593,7 +593,7 @@ namespace Video.View
             int nRows = 1;
             // Grid of quarters: one 3x3-unit pane, positions 1 to 3 down the right column, and
             // positions 4 to 7 along the bottom. Example: at 800x400 the large pane is 600x300.
-            if (_PlayerLayoutStyle == PlayerLayoutStyle.Mode_1And5)
+            if (_PlayerLayoutStyle == PlayerLayoutStyle.Mode_MultileLine)
             {
                 int nUnitWidth = this.Width / 4;
                 int nUnitHeight = this.Height / 4;

@@ -1,10 +1,6 @@
 using Common.Data;
 using Common;
 using Communicate;
-using Communicate.Data;
-using Communicate.Args;
-using Communicate.Video;
-using Communicate.Network;
 using AppConfig;
 
 namespace Video.View

@@ -37,6 +37,8 @@ namespace Video.View
             this.cbVideoWindowNum = new DevComponents.DotNetBar.Controls.ComboBoxEx();
             this.lblVideoWindowNum = new System.Windows.Forms.Label();
             this.btnLoopPlay = new DevComponents.DotNetBar.ButtonX();
+            this.btnLoadLine = new DevComponents.DotNetBar.ButtonX();
+            this.btnHideGpsMap = new DevComponents.DotNetBar.ButtonX();
             this.SuspendLayout();
             // 
             // btnFullScreen
@@ -179,10 +181,38 @@ namespace Video.View
             this.btnLoopPlay.Text = "轮巡...";
             this.btnLoopPlay.Click += new System.EventHandler(this.btnLoopPlay_Click);
             // 
+            // btnLoadLine
+            // 
+            this.btnLoadLine.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.btnLoadLine.ColorTable = DevComponents.DotNetBar.eButtonColor.Office2007WithBackground;
+            this.btnLoadLine.FocusCuesEnabled = false;
+            this.btnLoadLine.ForeColor = System.Drawing.Color.White;
+            this.btnLoadLine.Location = new System.Drawing.Point(588, 2);
+            this.btnLoadLine.Name = "btnLoadLine";
+            this.btnLoadLine.Size = new System.Drawing.Size(70, 25);
+            this.btnLoadLine.TabIndex = 13;
+            this.btnLoadLine.Text = "加载线路";
+            this.btnLoadLine.Click += new System.EventHandler(this.btnLoadLine_Click);
+            // 
+            // btnHideGpsMap
+            // 
+            this.btnHideGpsMap.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.btnHideGpsMap.ColorTable = DevComponents.DotNetBar.eButtonColor.Office2007WithBackground;
+            this.btnHideGpsMap.FocusCuesEnabled = false;
+            this.btnHideGpsMap.ForeColor = System.Drawing.Color.White;
+            this.btnHideGpsMap.Location = new System.Drawing.Point(664, 2);
+            this.btnHideGpsMap.Name = "btnHideGpsMap";
+            this.btnHideGpsMap.Size = new System.Drawing.Size(70, 25);
+            this.btnHideGpsMap.TabIndex = 14;
+            this.btnHideGpsMap.Text = "地图";
+            this.btnHideGpsMap.Click += new System.EventHandler(this.buttonXHideGpsMap_Click);
+            // 
             // ToolBar
             // 
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(79)))), ((int)(((byte)(87)))), ((int)(((byte)(109)))));
             this.Controls.Add(this.btnLoopPlay);
+            this.Controls.Add(this.btnLoadLine);
+            this.Controls.Add(this.btnHideGpsMap);
             this.Controls.Add(this.cbVideoWindowNum);
             this.Controls.Add(this.btnSnap);
             this.Controls.Add(this.btnFullScreen);
@@ -214,5 +244,7 @@ namespace Video.View
         private DevComponents.DotNetBar.ButtonItem btniBrowse;
         private DevComponents.DotNetBar.ButtonItem btniRecordDir;
         public DevComponents.DotNetBar.ButtonX btnLoopPlay;
+        private DevComponents.DotNetBar.ButtonX btnLoadLine;
+        private DevComponents.DotNetBar.ButtonX btnHideGpsMap;
     }
 }

@@ -8,7 +8,6 @@ using DevComponents.DotNetBar;
 
 using Common;
 using Common.SysConfig;
-using Common.Utils;
 
 namespace Video.View
 {
@@ -143,12 +142,15 @@ namespace Video.View
             {
                 if (_playerContainer.SelectedPlayer.bIsRecording)
                 {
-                    _playerContainer.SelectedPlayer.StopRecord();
+                    if (_playerContainer.SelectedPlayer.StopRecord() && StopRecord != null)
+                        StopRecord(_LastRecordFileName, e);
                 }
                 else
                 {
                     // The returned file name is kept so the record folder item can highlight it.
                     _LastRecordFileName = _playerContainer.SelectedPlayer.StartRecord();
+                    if (AfterStartRecord != null)
+                        AfterStartRecord(_LastRecordFileName, e);
                 }
                 // The caption is read back from the player after the call rather than toggled, so
                 // it shows the player's real state. If the call throws, the caption is left
@@ -375,6 +377,8 @@ namespace Video.View
             try
             {
                 this._LastPictureFileName = this._playerContainer.SelectedPlayer.SnapLocal();
+                if (AfterCapturePic != null)
+                    AfterCapturePic(this._LastPictureFileName, e);
             }
             catch (Exception ex)
             {
@@ -489,9 +493,9 @@ namespace Video.View
                                 gpsItems.Add(gpsItem);
                             }
                             ArgCmdInternal argCmdEvent = new ArgCmdInternal();
-                            // Only LineType.Normal is drawn as a line. Every other type is drawn
+                            // Only LineType.Line is drawn as a line. Every other type is drawn
                             // as a sideline.
-                            argCmdEvent.eCmd = line.Type == LineType.Normal ? cmdInternal.cmdShowLineOnMap : cmdInternal.cmdShowSidelineOnMap;
+                            argCmdEvent.eCmd = line.Type == LineType.Line ? cmdInternal.cmdShowLineOnMap : cmdInternal.cmdShowSidelineOnMap;
                             argCmdEvent.cmdData = gpsItems;
                             // Extra data is the full path, the bare name and OriginalGPSData as
                             // text. For example, C:\r\a.xml gives "C:\r\a.xml", "a.xml", then the

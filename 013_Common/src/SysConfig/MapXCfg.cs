@@ -95,18 +95,24 @@ namespace Common.SysConfig
         /// <summary>
         /// 默认地图文件名称（全路径名称）
         /// </summary>
-        public string MapDataFile = "";
+        public string MapDataFile = DefaultMapDataFile;
+
+        /// <summary>
+        /// The map file that ships with the program (Resources/map/mapx), until one is chosen.
+        /// </summary>
+        private static readonly string DefaultMapDataFile = System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath,
+            System.IO.Path.Combine("Resources", System.IO.Path.Combine("map", System.IO.Path.Combine("mapx", "map.gst"))));
 
 
         /// <summary>
         /// 地图中心坐标
         /// </summary>
-        public double CenterLng = 22;
+        public double CenterLng = 113;
 
         /// <summary>
         /// 地图中心坐标
         /// </summary>
-        public double CenterLat = 113;
+        public double CenterLat = 22;
 
         /// <summary>
         /// 地图缩放
@@ -140,7 +146,7 @@ namespace Common.SysConfig
             DevSymbolFontNum = 72;
             DevSymbolFontSize = 50;
             LabelFontName = "Arial";
-            MapDataFile = "";
+            MapDataFile = DefaultMapDataFile;
             MaxLinePoints = 50;
             LineWidth = 6;
             LineColor = Color.Blue.Name;
@@ -151,9 +157,9 @@ namespace Common.SysConfig
             LabelColor = Color.Black.Name;
             LabelOffset = 10;
             LabelFontSize = 12;
-            MapDataFile = "";
-            CenterLng = 22;
-            CenterLat = 113;
+            MapDataFile = DefaultMapDataFile;
+            CenterLng = 113;
+            CenterLat = 22;
             _LinePointMaxNum = 1000;
             PlacesConfig = new MapxPlacesCfg();
         }
