@@ -62,8 +62,35 @@ namespace EMap
         {
             DrawLine = 0x00,
             DrawLange = 0x01,
-            None = 0x02
+            None = 0x02,
+            DrawMarker = 0x03
         }
+
+        /// <summary>
+        /// The type of each marker added through MarkerAdd and what the mouse may do with it. A
+        /// vehicle (type Device) is never dragged: its click is raised on the press.
+        /// </summary>
+        private class MarkerInfo
+        {
+            public string Type;
+            public bool CanDrag;
+            public bool CanEdit;
+            public bool WithTrack;
+        }
+        private Dictionary<string, MarkerInfo> _markerInfo = new Dictionary<string, MarkerInfo>();
+        /// <summary>
+        /// The marker being dragged with the left button (null when none) and whether it has
+        /// moved yet; the pixel of the left press; and whether its release is still a map click.
+        /// </summary>
+        private string _dragID;
+        private bool _dragMoved;
+        private ToolConstants _toolBeforeDrag;
+        private float _pressX;
+        private float _pressY;
+        private bool _pressIsClick;
+        /// <summary>The menu of an editable marker, and the marker it was opened on.</summary>
+        private ContextMenuStrip _markerMenu;
+        private string _markerMenuID;
 
         /// <summary>
         /// 构造
@@ -71,6 +98,9 @@ namespace EMap
         public UCTeltaTro()
         {
             InitializeComponent();
+            _markerMenu = new ContextMenuStrip(components);
+            _markerMenu.Items.Add("编辑文字", null, menuiMarkerText_Click);
+            _markerMenu.Items.Add("删除", null, menuiMarkerDelete_Click);
 
             _language = Language.CN;
 
@@ -294,7 +324,23 @@ namespace EMap
 
         private void axMap1_MouseMoveEvent(object sender, AxMapXLib.CMapXEvents_MouseMoveEvent e)
         {
-            if (_curOperation == Operations.DrawLange)
+            if (_dragID != null)
+            {
+                // The dragged marker follows the cursor once it has left the pressed pixel by 3.
+                _dragMoved = _dragMoved || Math.Abs(e.x - _pressX) + Math.Abs(e.y - _pressY) >= 3;
+                if (_dragMoved)
+                {
+                    double dragLng = 0d;
+                    double dragLat = 0d;
+                    axMap1.ConvertCoord(ref e.x, ref e.y, ref dragLng, ref dragLat, (short)ConversionConstants.miScreenToMap);
+                    MapXLib.Point pt = new PointClass();
+                    pt.Set(dragLng, dragLat);
+                    Feature f = MarkerFeature(_dragID);
+                    f.Point = pt;
+                    f.Update(f, new RowValuesClass());
+                }
+            }
+            else if (_curOperation == Operations.DrawLange)
             {
                 if (!_lineLange.ContainsKey(_curLangeID))
                 {
@@ -363,6 +409,10 @@ namespace EMap
 
                 if (e.button == 1)
                 {
+                    // Without a marker under it, the press becomes a map click on its release.
+                    _pressX = e.x;
+                    _pressY = e.y;
+                    _pressIsClick = true;
                     if (_curOperation == Operations.DrawLange)
                     {
                         double lat2 = 0d;
@@ -431,6 +481,18 @@ namespace EMap
                                 devID = this.GetDevIDByFeatureID(fs.Item(i).FeatureID);
                                 if (devID != string.Empty)
                                 {
+                                    _pressIsClick = false;
+                                    // A draggable marker follows the mouse until the release,
+                                    // which raises its click or its drag end; the map does not pan
+                                    // meanwhile.
+                                    if (Info(devID).CanDrag)
+                                    {
+                                        _dragID = devID;
+                                        _dragMoved = false;
+                                        _toolBeforeDrag = axMap1.CurrentTool;
+                                        axMap1.CurrentTool = ToolConstants.miSelectTool;
+                                        return;
+                                    }
                                     // With no MarkerClick subscriber the click is dropped before
                                     // _devIDClicked is set.
                                     if (MarkerClick == null)
@@ -441,7 +503,7 @@ namespace EMap
                                     arg.sTrackID = devID;
                                     _devIDClicked = devID;
                                     arg.InfoStr = GetPlacesInfo(lng2, lat2, fs.Item(i).FeatureKey);
-                                    MarkerClick(devID, "Device", lng2.ToString(), lat2.ToString());
+                                    MarkerClick(devID, Info(devID).Type, lng2.ToString(), lat2.ToString());
                                     return;
                                 }
                                 else
@@ -547,6 +609,22 @@ namespace EMap
                                 devID = this.GetDevIDByFeatureID(fs.Item(i).FeatureID);
                                 if (devID != string.Empty)
                                 {
+                                    string type = Info(devID).Type;
+                                    if (MarkerRightClick != null)
+                                    {
+                                        MarkerRightClick(devID, type, lng2.ToString(), lat2.ToString());
+                                    }
+                                    // An editable marker has its own menu: edit text, delete.
+                                    if (Info(devID).CanEdit)
+                                    {
+                                        _markerMenuID = devID;
+                                        this._markerMenu.Show(this, (int)e.x, (int)e.y);
+                                        return;
+                                    }
+                                    if (type != MapMarkerType.Device.ToString())
+                                    {
+                                        continue;
+                                    }
                                     _devIDClicked = devID;
                                     // The menu is shown only over a vehicle marker. Its items then
                                     // use _devIDClicked and the pixel saved above.
@@ -556,6 +634,8 @@ namespace EMap
                             }
                         }
                     }
+                    // A right click on no marker goes to the host, with the drawing mode as kind.
+                    RaiseMapEvent(MapRightClick, DrawKind("rightclick"), e.x, e.y);
                 }
             }
             catch (Exception ex)
@@ -566,6 +646,95 @@ namespace EMap
 
         private void axMap1_ToolUsed(object sender, AxMapXLib.CMapXEvents_ToolUsedEvent e)
         {
+        }
+
+        private void axMap1_MouseUpEvent(object sender, AxMapXLib.CMapXEvents_MouseUpEvent e)
+        {
+            if (e.button != 1)
+            {
+                return;
+            }
+            if (_dragID != null)
+            {
+                // Ends a marker drag: a marker that did not move was clicked.
+                string id = _dragID;
+                _dragID = null;
+                axMap1.CurrentTool = _toolBeforeDrag;
+                Feature f = MarkerFeature(id);
+                MarkerClickEventHandle handler = _dragMoved ? MarkerDragEnd : MarkerClick;
+                if (handler != null)
+                {
+                    handler(id, Info(id).Type, f.CenterX.ToString(), f.CenterY.ToString());
+                }
+            }
+            else if (_pressIsClick && Math.Abs(e.x - _pressX) + Math.Abs(e.y - _pressY) < 3)
+            {
+                // A press and release in place is a map click; the click of the marker drawing
+                // mode ends that mode, as in the web maps.
+                string kind = DrawKind("click");
+                if (_curOperation == Operations.DrawMarker)
+                {
+                    _curOperation = Operations.None;
+                    axMap1.MousePointer = CursorConstants.miPanCursor;
+                }
+                RaiseMapEvent(MapClick, kind, e.x, e.y);
+            }
+            _pressIsClick = false;
+        }
+
+        private void menuiMarkerText_Click(object sender, EventArgs e)
+        {
+            // The host edits the text (the marker's label is sent along).
+            Feature f = MarkerFeature(_markerMenuID);
+            if (f != null && MapUserDefineEvent != null)
+            {
+                MapUserDefineEvent("markerEditText", _markerMenuID, f.KeyValue);
+            }
+        }
+
+        private void menuiMarkerDelete_Click(object sender, EventArgs e)
+        {
+            Feature f = MarkerFeature(_markerMenuID);
+            if (f != null)
+            {
+                string type = Info(_markerMenuID).Type;
+                ((IMap)this).MarkerRemove(_markerMenuID);
+                if (MarkerRemoved != null)
+                {
+                    MarkerRemoved(_markerMenuID, type, f.CenterX.ToString(), f.CenterY.ToString());
+                }
+            }
+        }
+
+        /// <summary>The kind of a map click: the drawing mode, or idle outside drawing.</summary>
+        private string DrawKind(string idle)
+        {
+            return _curOperation == Operations.DrawLine ? "drawLine" : _curOperation == Operations.DrawLange ? "drawSideline"
+                : _curOperation == Operations.DrawMarker ? "drawMarker" : idle;
+        }
+
+        private void RaiseMapEvent(MapClickEventHandle handler, string kind, float x, float y)
+        {
+            double lng = 0d;
+            double lat = 0d;
+            axMap1.ConvertCoord(ref x, ref y, ref lng, ref lat, (short)ConversionConstants.miScreenToMap);
+            if (handler != null)
+            {
+                handler(kind, lng.ToString(), lat.ToString());
+            }
+        }
+
+        private MarkerInfo Info(string markerID)
+        {
+            MarkerInfo info;
+            return _markerInfo.TryGetValue(markerID, out info) ? info : new MarkerInfo { Type = MapMarkerType.Device.ToString(), WithTrack = true };
+        }
+
+        /// <summary>The symbol of a marker, or null.</summary>
+        private Feature MarkerFeature(string markerID)
+        {
+            MapXVehicle vehicle = FindVehicleByTrackID(markerID);
+            return vehicle == null || _gpsLayer == null ? null : _gpsLayer.GetFeatureByID(vehicle.nFeatureID);
         }
 
         /// <summary>
@@ -1529,6 +1698,7 @@ namespace EMap
                 return;
             }
             veh = new MapXVehicle();
+            _markerInfo[markerID] = new MarkerInfo { Type = markerType, CanDrag = canDrag && markerType != MapMarkerType.Device.ToString(), WithTrack = withTrackline };
 
             veh.bFlash = false;
             veh.sDeviceID = markerID;
@@ -1566,6 +1736,7 @@ namespace EMap
                 return;
             }
             veh = new MapXVehicle();
+            _markerInfo[markerID] = new MarkerInfo { Type = markerType, CanDrag = canDrag && markerType != MapMarkerType.Device.ToString(), CanEdit = canEdit, WithTrack = withTrackline };
 
             veh.bFlash = false;
             veh.sDeviceID = markerID;
@@ -1610,6 +1781,7 @@ namespace EMap
                 }
 
                 _dictDevsOnMap.Remove(markerID);
+                _markerInfo.Remove(markerID);
             }
         }
 
@@ -1680,8 +1852,8 @@ namespace EMap
             bool bResult = false;
 
             // The segment is drawn from the previous position before the symbol moves, so the
-            // track stays continuous.
-            bResult = AddTrackPoint(pVeh, lng, lat);
+            // track stays continuous. Markers added without a track only move.
+            bResult = !Info(sVehicleID).WithTrack || AddTrackPoint(pVeh, lng, lat);
 
             if (bResult)
             {
@@ -1744,10 +1916,25 @@ namespace EMap
 
         void IMap.MarkerSetImg(string markerID, string imgFile)
         {
+            Feature f = MarkerFeature(markerID);
+            if (f != null)
+            {
+                Style style = f.Style;
+                style.SymbolBitmapName = imgFile;
+                f.Style = style;
+                f.Update(f, new RowValuesClass());
+            }
         }
 
         void IMap.MarkerSetText(string markerID, string text)
         {
+            // The label is the feature's key value.
+            Feature f = MarkerFeature(markerID);
+            if (f != null)
+            {
+                f.KeyValue = text;
+                f.Update(f, new RowValuesClass());
+            }
         }
 
         void IMap.MarkerSetToolTip(string markerID, string toolTip)
@@ -1788,6 +1975,7 @@ namespace EMap
                 this.axMap1.DblClick += new EventHandler(axMap1_DblClick);
                 this.axMap1.MouseMoveEvent += new AxMapXLib.CMapXEvents_MouseMoveEventHandler(axMap1_MouseMoveEvent);
                 this.axMap1.MouseDownEvent += new AxMapXLib.CMapXEvents_MouseDownEventHandler(axMap1_MouseDownEvent);
+                this.axMap1.MouseUpEvent += new AxMapXLib.CMapXEvents_MouseUpEventHandler(axMap1_MouseUpEvent);
                 this.axMap1.ToolUsed += new AxMapXLib.CMapXEvents_ToolUsedEventHandler(axMap1_ToolUsed);
                 if (File.Exists(file))
                 {
@@ -1890,6 +2078,9 @@ namespace EMap
 
         void IMap.MarkerStartDraw()
         {
+            // The next map click is reported as drawMarker; the host then adds the marker.
+            _curOperation = Operations.DrawMarker;
+            this.axMap1.MousePointer = CursorConstants.miCrossCursor;
         }
         void IMap.LineDrawEnd()
         {

@@ -1027,15 +1027,12 @@ namespace Common
         }
 
         /// <summary>
-        /// Ignored on TeltaTro and for an ID already added. Labels are always black text, black
-        /// border and white background, and no track is drawn. Note that the flags go to the map in
-        /// the order canClick, canMove, canEdit.
+        /// Ignored for an ID already added. Labels are always black text, black border and white
+        /// background, and no track is drawn. Note that the flags go to the map in the order
+        /// canClick, canMove, canEdit.
         /// </summary>
         public void NormalMarkerAdd(string markerID, MapMarkerType marType, string lng, string lat, int sizeX, int sizeY, bool withImg, string img, bool withLabel, string lblText, string toolTip, bool canMove, bool canEdit, bool canClick)
         {
-            if (mapType == EMap.MapType.TeltaTro)
-                return;
-
             if (normalMarkersOnMap.Contains(markerID))
                 return;
             if (!LnglatValided(lng.ToString(), lat.ToString()))

@@ -15,6 +15,7 @@ namespace AxMapXLib
 {
     public delegate void CMapXEvents_MouseDownEventHandler(object sender, CMapXEvents_MouseDownEvent e);
     public delegate void CMapXEvents_MouseMoveEventHandler(object sender, CMapXEvents_MouseMoveEvent e);
+    public delegate void CMapXEvents_MouseUpEventHandler(object sender, CMapXEvents_MouseUpEvent e);
     public delegate void CMapXEvents_ToolUsedEventHandler(object sender, CMapXEvents_ToolUsedEvent e);
 
     /// <summary>A press on the map: button 1 left, 2 right, 4 middle; x and y in pixels.</summary>
@@ -29,6 +30,14 @@ namespace AxMapXLib
             this.button = button;
             this.x = x;
             this.y = y;
+        }
+    }
+
+    /// <summary>A release on the map, with the same fields as a press.</summary>
+    public class CMapXEvents_MouseUpEvent : CMapXEvents_MouseDownEvent
+    {
+        public CMapXEvents_MouseUpEvent(short button, float x, float y) : base(button, x, y)
+        {
         }
     }
 
@@ -84,6 +93,7 @@ namespace AxMapXLib
         public event EventHandler DblClick;
         public event CMapXEvents_MouseDownEventHandler MouseDownEvent;
         public event CMapXEvents_MouseMoveEventHandler MouseMoveEvent;
+        public event CMapXEvents_MouseUpEventHandler MouseUpEvent;
         public event CMapXEvents_ToolUsedEventHandler ToolUsed;
 
         /// <summary>The saved state of the real control; nothing is kept in it here.</summary>
@@ -300,10 +310,15 @@ namespace AxMapXLib
             }
         }
 
+        private static short Button(MouseButtons button)
+        {
+            return (short)(button == MouseButtons.Left ? 1 : button == MouseButtons.Right ? 2 : 4);
+        }
+
         protected override void OnMouseDown(MouseEventArgs e)
         {
             base.OnMouseDown(e);
-            short button = (short)(e.Button == MouseButtons.Left ? 1 : e.Button == MouseButtons.Right ? 2 : 4);
+            short button = Button(e.Button);
             if (MouseDownEvent != null)
                 MouseDownEvent(this, new CMapXEvents_MouseDownEvent(button, e.X, e.Y));
             if (button == 2 && tool == ToolConstants.miRulerTool)
@@ -363,6 +378,8 @@ namespace AxMapXLib
         protected override void OnMouseUp(MouseEventArgs e)
         {
             base.OnMouseUp(e);
+            if (MouseUpEvent != null)
+                MouseUpEvent(this, new CMapXEvents_MouseUpEvent(Button(e.Button), e.X, e.Y));
             if (dragging)
             {
                 dragging = false;

@@ -252,6 +252,29 @@ namespace AxMapXLib
                 Layer.Map.Invalidate();
         }
 
+        private static readonly Dictionary<string, Image> icons = new Dictionary<string, Image>();
+
+        // The image of a symbol bitmap given as a file (loaded once), or null.
+        private static Image Icon(string file)
+        {
+            Image icon;
+            if (string.IsNullOrEmpty(file) || !System.IO.File.Exists(file))
+                return null;
+            if (!icons.TryGetValue(file, out icon))
+            {
+                try
+                {
+                    icon = Image.FromFile(file);
+                }
+                catch (Exception)
+                {
+                    icon = null;
+                }
+                icons[file] = icon;
+            }
+            return icon;
+        }
+
         internal void Draw(Graphics g, AxMap map)
         {
             if (Kind == FeatureTypeConstants.miFeatureTypeLine)
@@ -271,7 +294,14 @@ namespace AxMapXLib
                     g.DrawEllipse(pen, c.X - Math.Abs(r), c.Y - Math.Abs(r), 2 * Math.Abs(r), 2 * Math.Abs(r));
                 return;
             }
-            // A symbol: a disc in the symbol colour, a pin for the route and fence start markers.
+            // A symbol: its bitmap when the name is an image file, else a disc in the symbol
+            // colour, a pin for the route and fence start markers.
+            Image icon = Icon(Style.SymbolBitmapName);
+            if (icon != null)
+            {
+                g.DrawImage(icon, c.X - Style.SymbolBitmapSize / 2f, c.Y - Style.SymbolBitmapSize / 2f, Style.SymbolBitmapSize, Style.SymbolBitmapSize);
+                return;
+            }
             float half = Math.Max(4, Style.SymbolBitmapSize / 3f);
             using (Brush brush = new SolidBrush(ColorTranslator.FromOle((int)Style.SymbolFontColor)))
             {

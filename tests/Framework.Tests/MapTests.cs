@@ -109,10 +109,33 @@ namespace Framework.Tests
 
         static void LeftClick(AxMap map, double lng, double lat)
         {
+            Mouse(map, "OnMouseDown", MouseButtons.Left, lng, lat);
+        }
+
+        // What is OnMouseDown, OnMouseMove or OnMouseUp.
+        static void Mouse(AxMap map, string what, MouseButtons button, double lng, double lat)
+        {
             float x = 0, y = 0;
             map.ConvertCoord(ref x, ref y, ref lng, ref lat, (short)ConversionConstants.miMapToScreen);
-            typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(map, new object[] { new MouseEventArgs(MouseButtons.Left, 1, (int)x, (int)y, 0) });
+            typeof(Control).GetMethod(what, BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(map, new object[] { new MouseEventArgs(button, 1, (int)x, (int)y, 0) });
+        }
+
+        static void Click(AxMap map, MouseButtons button, double lng, double lat)
+        {
+            Mouse(map, "OnMouseDown", button, lng, lat);
+            Mouse(map, "OnMouseUp", button, lng, lat);
+        }
+
+        // A user marker as the device-control module adds it: labelled, draggable and editable.
+        static void UserMarker(UCEMap map, string id, string lng, string lat, string text)
+        {
+            map.NormalMarkerAdd(id, MapMarkerType.UserMarker, lng, lat, 24, 24, false, "", true, text, "", true, true, true);
+        }
+
+        static void Near(double expected, string actual)
+        {
+            Assert.InRange(double.Parse(actual), expected - 0.0005, expected + 0.0005);
         }
 
         [Fact]
@@ -245,6 +268,125 @@ namespace Framework.Tests
                 }
                 Assert.Equal(EMap.MapType.Google, map.MapType);
                 Assert.NotNull(Find<EMap.UCGMap>(map));
+            }
+        }
+
+        [Fact]
+        public void UserMarkerIsAddedWhereTheMapIsClickedInMarkerDrawing()
+        {
+            using (Form form = new Form())
+            {
+                UCEMap map = Host(form);
+                AxMap ax = Find<AxMap>(map);
+                List<string> kinds = new List<string>();
+                map.MapClick += (kind, lng, lat) =>
+                {
+                    kinds.Add(kind);
+                    if (kind == "drawMarker")
+                        UserMarker(map, "U1", lng, lat, "shop");
+                };
+                map.NormalMarkerStartDraw();
+                Click(ax, MouseButtons.Left, 113.91, 22.51);
+                Feature shop = Marker(map, "shop");
+                Near(113.91, shop.CenterX.ToString());
+                Near(22.51, shop.CenterY.ToString());
+                // The drawing click ends the mode; a press that pans is no click.
+                Click(ax, MouseButtons.Left, 113.89, 22.49);
+                Mouse(ax, "OnMouseDown", MouseButtons.Left, 113.89, 22.49);
+                Mouse(ax, "OnMouseMove", MouseButtons.Left, 113.88, 22.49);
+                Mouse(ax, "OnMouseUp", MouseButtons.Left, 113.88, 22.49);
+                Assert.Equal(new[] { "drawMarker", "click" }, kinds);
+            }
+        }
+
+        [Fact]
+        public void UserMarkerIsDraggedAndClickedForItsDescription()
+        {
+            using (Form form = new Form())
+            {
+                UCEMap map = Host(form);
+                AxMap ax = Find<AxMap>(map);
+                MapMarkerList list = new MapMarkerList { ID = "maptests", FileName = "maptests.xml" };
+                list.Items.Add(new MapMarker { ID = "U2", Text = "gate", Description = "north gate" });
+                LineManager.MarkerListItems.Add(list);
+                try
+                {
+                    string[] end = null;
+                    map.MarkerDragEnd += (id, type, lng, lat) => end = new[] { id, type, lng, lat };
+                    UserMarker(map, "U2", "113.91", "22.51", "gate");
+                    double centre = ax.CenterX;
+                    Mouse(ax, "OnMouseDown", MouseButtons.Left, 113.91, 22.51);
+                    Mouse(ax, "OnMouseMove", MouseButtons.Left, 113.915, 22.505);
+                    Mouse(ax, "OnMouseMove", MouseButtons.Left, 113.92, 22.50);
+                    Mouse(ax, "OnMouseUp", MouseButtons.Left, 113.92, 22.50);
+                    Assert.Equal("U2", end[0]);
+                    Assert.Equal("UserMarker", end[1]);
+                    Near(113.92, end[2]);
+                    Near(22.50, end[3]);
+                    Near(113.92, Marker(map, "gate").CenterX.ToString());
+                    // The map stayed while the marker moved.
+                    Assert.Equal(centre, ax.CenterX);
+                    Assert.Equal(ToolConstants.miPanTool, ax.CurrentTool);
+
+                    Click(ax, MouseButtons.Left, 113.92, 22.50);
+                    EMap.FrmInfoWin info = null;
+                    foreach (Form f in Application.OpenForms)
+                        info = f as EMap.FrmInfoWin ?? info;
+                    Assert.Equal("U2", info.ID);
+                    info.Close();
+                }
+                finally
+                {
+                    LineManager.MarkerListItems.Remove(list);
+                }
+            }
+        }
+
+        [Fact]
+        public void EditableMarkerMenuAsksForItsTextAndDeletesIt()
+        {
+            using (Form form = new Form())
+            {
+                UCEMap map = Host(form);
+                AxMap ax = Find<AxMap>(map);
+                List<string> events = new List<string>();
+                map.MarkerEditTextRequest += (id, text) => events.Add("edit " + id + " " + text);
+                map.MarkerRemove += (id, type, lng, lat) => events.Add("removed " + id + " " + type);
+                map.MapRightClick += (kind, lng, lat) => events.Add(kind);
+                UserMarker(map, "U3", "113.91", "22.51", "depot");
+                ContextMenuStrip menu = (ContextMenuStrip)typeof(EMap.UCTeltaTro).GetField("_markerMenu", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .GetValue(Find<EMap.UCTeltaTro>(map));
+
+                Click(ax, MouseButtons.Right, 113.91, 22.51);
+                Assert.True(menu.Visible);
+                menu.Items[0].PerformClick();
+                menu.Items[1].PerformClick();
+                menu.Close();
+                Assert.Null(Marker(map, "depot"));
+                Click(ax, MouseButtons.Right, 113.91, 22.51);
+                Assert.Equal(new[] { "edit U3 depot", "removed U3 UserMarker", "rightclick" }, events);
+            }
+        }
+
+        [Fact]
+        public void MarkersMoveWithoutTrackTakeNewImagesAndVehicleLabelsFollow()
+        {
+            using (Form form = new Form())
+            {
+                UCEMap map = Host(form);
+                map.NormalMarkerAdd("T1", MapMarkerType.GPSTrackCar, "113.90", "22.50", 40, 40, true, "car.gif", false, "", "", true, false, true);
+                map.NormalMarkerMove("T1", "113.91", "22.51", 90, true);
+                map.NormalMarkerSetImage("T1", "car6.gif");
+                Feature car = Features(map, FeatureTypeConstants.miFeatureTypeSymbol).Find(f => f.Style.SymbolBitmapName == "car6.gif");
+                Assert.Equal(113.91, car.CenterX, 6);
+                Assert.Empty(Features(map, FeatureTypeConstants.miFeatureTypeLine));
+
+                map.DevAdd(Dev("M5", 113.90, 22.50));
+                map.DevMove("M5", "113.905", "22.505", 90, "car M5 moving", false);
+                Assert.NotNull(Marker(map, "car M5 moving"));
+
+                map.NormalMarkerClear();
+                Assert.Single(Features(map, FeatureTypeConstants.miFeatureTypeSymbol));
             }
         }
     }
