@@ -67,7 +67,13 @@ namespace Common
         public OfflineInfo OfflineInfo;
         public string VehicleTypeDB { get; set; }
         public List<AlarmType> ListAlarmType { get; set; }
-        public bool Online { get; set; }
+        /// <summary>
+        /// Whether the device is online, from its state.
+        /// </summary>
+        public bool Online
+        {
+            get { return DeviceState != DeviceState.offline && DeviceState != DeviceState.none; }
+        }
         public bool Talking { get; set; }
         public bool Playing { get; set; }
         public bool RecordingNormal { get; set; }

@@ -48,9 +48,9 @@ namespace Framework.View
         /// </summary>
         public FormAlarmVideo()
         {
-            InitializeComponent();
             _wins = new List<Panel>();
             _lbls = new List<Label>();
+            InitializeComponent();
         }
         protected override void Dispose(bool disposing)
         {

@@ -1,0 +1,659 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using System.Threading;
+using System.Windows.Forms;
+using Alarm;
+using Common;
+using Common.Data;
+using Common.Localizable;
+using Common.ModuleInterface;
+using Common.SysConfig;
+using Communicate;
+using Framework.View;
+using TreeViewEx;
+using Xunit;
+using AlarmType = Common.Data.AlarmType;
+using DNB = DevComponents.DotNetBar;
+
+namespace Framework.Tests
+{
+    // Issue 7's jobs through the program's classes, joined as Startup.Main does, against the
+    // server stand-in (stubs/native, data in $MVS_STUB_DATA); what the program sends to the server
+    // is read from the stand-in's call log ($MVS_STUB_LOG). Private handlers are called by name.
+    [Collection("Map tests")]
+    public class StartTests : IDisposable
+    {
+        const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+        static readonly string Bin = Path.GetDirectoryName(typeof(StartTests).Assembly.Location);
+        readonly string _tmp = Path.Combine(Path.GetTempPath(), "starttests"), _log;
+        readonly string _oldLog = Environment.GetEnvironmentVariable("MVS_STUB_LOG");
+        readonly string[] _oldCfg = { ConfigMng.FunConfigFile, ConfigMng.FacConfigFile };
+        readonly DataTransceiver _oldDt = ConstDefine.DataTransceiver;
+        readonly UserType _oldUser = ConstDefine.CurUserType;
+        readonly ModuleType _oldModule = ConstDefine.CurModule;
+        static readonly FieldInfo UserCfg = typeof(UserConfig).GetField("_config", Any), AlarmCfg = typeof(AlarmConfig).GetField("_config", Any);
+        readonly object _oldUserCfg = UserCfg.GetValue(null);
+        readonly string _oldUserFile = UserConfig.ConfigFile;
+        readonly List<string> _modals = new List<string>();
+        readonly List<Form> _forms = new List<Form>();
+        readonly System.Windows.Forms.Timer _guard = new System.Windows.Forms.Timer { Interval = 100 };
+        DataTransceiver _dt;
+        MainForm _main;
+        ApplicatioController _app;
+
+        public StartTests()
+        {
+            if (Environment.GetEnvironmentVariable("MVS_STUB_DATA") == null)
+                Environment.SetEnvironmentVariable("MVS_STUB_DATA", Path.GetFullPath(Path.Combine(Bin, "../../../../../stubs/data")));
+            ConstDefine.AppPath = Bin;
+            if (LangMng.DictStrTableMsg.Count == 0)
+            {
+                LangMng.LoadLangXml(LangMng.LangInfo.CurLang);
+                LangMng.LoadDictStrTableMsg(LangMng.LangInfo.CurLang);
+            }
+            if (Directory.Exists(_tmp))
+                Directory.Delete(_tmp, true);
+            Directory.CreateDirectory(_tmp);
+            ConfigMng.FunConfigFile = Path.Combine(_tmp, "SystemConfig.xml");
+            ConfigMng.FacConfigFile = Path.Combine(_tmp, "FactoryConfig.xml");
+            ConfigMng.Reload();
+            ConfigMng.FunConfig.Paths.Files = Directory.CreateDirectory(Path.Combine(_tmp, "Files")).FullName;
+            // The map module's map: the shipped MapX map (its default path is below the runner's
+            // folder here).
+            ConfigMng.FunConfig.TeltaTro.MapDataFile = Path.Combine(Bin, "Resources", "map", "mapx", "map.gst");
+            ConfigMng.FunConfig.ModuleMap.MapType = EMap.MapType.ESRI.ToString();
+            // A user without settings of his own yet (they are static).
+            UserCfg.SetValue(null, null);
+            UserConfig.ConfigFile = Path.Combine(_tmp, "normal.xml");
+            _log = Path.Combine(_tmp, "server.log");
+            Environment.SetEnvironmentVariable("MVS_STUB_LOG", _log);
+            // A modal box would hang the run: it is closed at once, and the test fails.
+            _guard.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    _modals.Add(f.GetType().Name + ": " + string.Join(" ", Texts(f)));
+                    f.DialogResult = DialogResult.Cancel;
+                }
+            };
+            _guard.Start();
+        }
+
+        public void Dispose()
+        {
+            if (_main != null)
+            {
+                Call(_main, "Logout");
+                foreach (object o in F<ModuleMng>(_main, "_moduleMng")?.DictModule.Values.Concat(new object[] { _main, _app.DeviceMng, _app.DeviceTreeMng }) ?? new object[0])
+                    Core.EventInspector.Unregister(o);
+            }
+            foreach (Type t in new[] { typeof(CommonEvent), typeof(LangMng), typeof(ToolBarMng), typeof(MainForm).Assembly.GetType("Framework.PTZController"), typeof(Common.View.GoogleMap) })
+                Unhook(t);
+            _forms.ForEach(f => f.Dispose());
+            if (_dt != null)
+                _dt.Disconnect();
+            // Stops the stand-in's callback thread, which would keep the process alive.
+            DataTransceiver.Release();
+            Environment.SetEnvironmentVariable("MVS_STUB_LOG", _oldLog);
+            ConfigMng.FunConfigFile = _oldCfg[0];
+            ConfigMng.FacConfigFile = _oldCfg[1];
+            ConfigMng.Reload();
+            ConstDefine.DataTransceiver = _oldDt;
+            ConstDefine.CurUserType = _oldUser;
+            ConstDefine.CurModule = _oldModule;
+            UserCfg.SetValue(null, _oldUserCfg);
+            UserConfig.ConfigFile = _oldUserFile;
+            Directory.Delete(_tmp, true);
+            _guard.Stop();
+            Assert.Empty(_modals);
+        }
+
+        static object Call(object o, string name, params object[] args)
+        {
+            try { return o.GetType().GetMethod(name, Any).Invoke(o, args); }
+            catch (TargetInvocationException e) { ExceptionDispatchInfo.Capture(e.InnerException).Throw(); throw; }
+        }
+
+        static T F<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
+        static Control C(object o, string name) => F<Control>(o, name);
+        static IEnumerable<string> Texts(Control c) => new[] { c.Text }.Concat(c.Controls.Cast<Control>().SelectMany(Texts));
+
+        // Removes the static event handlers of this test's forms and device lists.
+        void Unhook(Type t)
+        {
+            foreach (FieldInfo fi in t.GetFields(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public))
+            {
+                foreach (Delegate h in (fi.GetValue(null) as Delegate)?.GetInvocationList() ?? new Delegate[0])
+                {
+                    Control c = h.Target as Control;
+                    if (c != null ? _forms.Contains(c.FindForm() ?? c as Form) : _app != null && (h.Target == _app.DeviceMng || h.Target == _app.DeviceTreeMng))
+                        fi.SetValue(null, Delegate.Remove((Delegate)fi.GetValue(null), h));
+                }
+            }
+        }
+
+        static void Until(Func<bool> done, string what, int ms = 15000)
+        {
+            Stopwatch sw = Stopwatch.StartNew();
+            while (!done())
+            {
+                Assert.True(sw.ElapsedMilliseconds < ms, "timed out waiting for " + what);
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        string Log => File.Exists(_log) ? File.ReadAllText(_log) : "";
+        string LastSent => Log.TrimEnd('\n').Split('\n').Last();
+        // Waits until the program has sent this call to the server.
+        void Sent(string line) => Until(() => Log.Contains(line), line);
+
+        T Show<T>(T form) where T : Form
+        {
+            _forms.Add(form);
+            form.Show();
+            return form;
+        }
+
+        TreeViewExtent Tree => F<TreeViewExtent>(_main, "deviceTree");
+        TreeNodeEx Node(string text) => All(Tree.Nodes[0]).First(n => n.Text.StartsWith(text));
+        static IEnumerable<TreeNodeEx> All(TreeNode n) => new[] { (TreeNodeEx)n }.Concat(n.Nodes.Cast<TreeNode>().SelectMany(All));
+
+        // The program as Startup.Main and the main window's Shown handler put it together: the
+        // transceiver, the main window, the controller, the modules with their ribbon tabs.
+        void Start()
+        {
+            DataTransceiver.SetProtocal(ConfigMng.FunConfig.ProtocalType);
+            CommunicationConfig c = ConfigMng.FunConfig.CommuniConfig;
+            _dt = new DataTransceiver(ConfigMng.FunConfig.RequestTimeout, c.bReceivedTimeoutControl, c.dwReceivedTimeOutMilliSecond, c.bSendHeartBeat, c.dwHeartBeatInterval, c.nRecvBufLen, c.nSendBufLen);
+            ConstDefine.DataTransceiver = _dt;
+            _main = new MainForm();
+            Call(_main, "ApplyLayout", ConstDefine.StartModule);
+            _app = new ApplicatioController(_main, _dt);
+            // The device lists are static: empty, as in a program that has just started.
+            _app.DeviceMng.ClearDevices();
+            ConstDefine.CheckedDevices.Clear();
+            typeof(MainForm).GetProperty("AppManage", Any).SetValue(_main, _app);
+            typeof(MainForm).GetProperty("DataTranscever", Any).SetValue(_main, _dt);
+            // The window is shown (Load runs) without its Shown handler, whose worker ends in the
+            // modal login dialog; the worker's steps run here instead, but for that dialog.
+            _main.Shown -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), _main, "MainForm_Shown");
+            Show(_main);
+            Call(_main, "bgWorker_DoWork", _main, new DoWorkEventArgs(_main));
+            ModuleMng modules = F<ModuleMng>(_main, "_moduleMng");
+            foreach (ModuleType mt in modules.DictModule.Keys)
+                modules.CreateModuleTabPage(mt);
+            modules.ShowModuleSubCtrls(modules.DictModule.Keys.First());
+            Call(_main, "ChangeLanguage", LangMng.LangInfo.CurLang);
+        }
+
+        // FormLogin's worker: the login on the server.
+        static Exception LoginWorker(FormLogin login, string user, string password)
+        {
+            C(login, "cbAddress").Text = "127.0.0.1";
+            C(login, "textBoxServerPort").Text = "6000";
+            C(login, "textBoxUserName").Text = user;
+            C(login, "textBoxPassword").Text = password;
+            DoWorkEventArgs e = new DoWorkEventArgs(null);
+            Call(login, "bgWorker_OnLogin", login, e);
+            return e.Result as Exception;
+        }
+
+        // Login accepted, then the main window's worker asks for the device list.
+        void LoginAndLoadTree()
+        {
+            Start();
+            Assert.Null(LoginWorker(new FormLogin(), "admin", "admin"));
+            _app.bLogin = true;
+            // The tree's icons are read below Application.StartupPath, the test runner's folder
+            // here: the image list is filled from the test folder instead.
+            ImageList images = F<ImageList>(_main, "imageListDevTree");
+            foreach (string file in Directory.GetFiles(Path.Combine(Bin, "Resources", "Images"), "*.png"))
+                images.Images.Add(Path.GetFileName(file), Image.FromFile(file));
+            // What FormLogin's completion tells the device list (CommonEvent.UserLogin).
+            Call(_app.DeviceMng, "CommonEvent_UserLogin", null, EventArgs.Empty);
+            Call(_main, "bgWorker_DoWork", _main, new DoWorkEventArgs(null));
+            Until(() => DeviceManage.DictAllDev.Count == 3 && Tree.Nodes.Count > 0, "the device tree");
+            // The controller then subscribes every device to GPS and alarms.
+            Sent("NV_Client_SubscribeBFrame 10003 1");
+            Sent("NV_Client_SubscribeAFrame 10003 1");
+        }
+
+        // What the server sends, through the controller's callback.
+        void Server(string device, EConstant op, int reserved1, object data)
+        {
+            int size = data == null ? 0 : Marshal.SizeOf(data);
+            IntPtr buffer = Marshal.AllocHGlobal(Math.Max(size, 1));
+            if (data != null)
+                Marshal.StructureToPtr(data, buffer, false);
+            Call(_app, "DataTransceiver_OnRequestDataReceive", 0, device, 1, (int)op, buffer, size, reserved1, 0, 0, 0);
+            Marshal.FreeHGlobal(buffer);
+        }
+
+        [Fact]
+        public void J1_TheProgramStartsWithItsArgumentsAndSettingsAndLogsIn()
+        {
+            // The program itself (Startup.Main), run from a copy of the test folder, since it
+            // writes its settings beside itself. The feature file turns GPS off.
+            string app = Path.Combine(_tmp, "app"), log = Path.Combine(_tmp, "app.log");
+            foreach (string file in Directory.GetFiles(Bin, "*", SearchOption.AllDirectories))
+            {
+                string copy = Path.Combine(app, file.Substring(Bin.Length + 1));
+                Directory.CreateDirectory(Path.GetDirectoryName(copy));
+                File.Copy(file, copy);
+            }
+            ObjectXMLSerializer<AppConfig.Function>.Save(new AppConfig.Function { GPS = false }, Path.Combine(app, "Function.dll"));
+            ProcessStartInfo start = new ProcessStartInfo("mono", "Framework.exe UserName=operator Password=op123 Server=127.0.0.1 Port=6000 RealVideoTimeUp=30 RealVideoAutoClose=true")
+                { WorkingDirectory = app, UseShellExecute = false };
+            start.EnvironmentVariables["MVS_STUB_LOG"] = log;
+            using (Process program = Process.Start(start))
+            {
+                try
+                {
+                    // The window opens and logs in with the arguments; the device list comes;
+                    // every device is subscribed to alarms, none to GPS.
+                    Func<string> sent = () => File.Exists(log) ? File.ReadAllText(log) : "";
+                    Until(() => sent().Contains("NV_Client_SubscribeAFrame 10003 1"), "the program's login", 60000);
+                    Assert.Contains("NV_Client_Login 127.0.0.1:6000 operator\n", sent());
+                    Assert.Contains("select * from UserInfo where UserName='operator'", sent());
+                    Assert.DoesNotContain("NV_Client_SubscribeBFrame", sent());
+                    // A user (not an administrator) gets the real-video time-out of the arguments.
+                    FunConfig saved = ObjectXMLSerializer<FunConfig>.Load(Path.Combine(app, "SystemConfig.xml"));
+                    Assert.Equal(30, saved.RealVideoTimeUp);
+                    Assert.True(saved.RealVideoAutoClose);
+                }
+                finally
+                {
+                    if (!program.HasExited)
+                        program.Kill();
+                    program.WaitForExit(10000);
+                }
+            }
+        }
+
+        [Fact]
+        public void J2_LoginRefusedAcceptedHistoryLogoutRelogin()
+        {
+            // Server history: one entry per server; choosing one fills its user, port, password.
+            ConfigMng.FacConfig.loginInfo.Users.Add(new LoginInfoItem { IP = "10.0.0.9", Port = "7000", UserName = "operator", Password = "op123", KeepPassword = true });
+            ConfigMng.FacConfig.loginInfo.Users.Add(new LoginInfoItem { IP = "10.0.0.9", Port = "7001", UserName = "other" });
+            FormLogin login = new FormLogin();
+            _forms.Add(login);
+            Call(login, "LoadLoginInfo");
+            ComboBox server = F<ComboBox>(login, "cbAddress");
+            Assert.Equal("10.0.0.9", Assert.Single(server.Items.Cast<object>()).ToString());
+            server.SelectedIndex = 0;
+            Assert.Equal(new[] { "operator", "7000", "op123" }, new[] { "textBoxUserName", "textBoxServerPort", "textBoxPassword" }.Select(n => C(login, n).Text));
+            // A wrong password is refused with the server's message; the right one logs in.
+            Start();
+            Exception refused = LoginWorker(login, "admin", "wrong");
+            Assert.Equal(LangMng.DictStrTableMsg["errorLoginFailed"] + ":" + CommonHelper.ParseErrcode(2), refused.Message);
+            Assert.Equal(UserType.Null, ConstDefine.CurUserType);
+            Assert.Null(LoginWorker(login, "admin", "admin"));
+            Assert.Equal(UserType.Admin, ConstDefine.CurUserType);
+            Assert.True(ConstDefine.Online);
+            // Log out.
+            _app.bLogin = true;
+            Call(_main, "Logout");
+            Sent("NV_Client_LogOut ");
+            Assert.False(_app.bLogin || ConstDefine.Online);
+            Assert.Equal(UserType.Null, ConstDefine.CurUserType);
+            // After a lost connection the login dialog counts 5 s down before it logs in again.
+            FormLogin relogin = new FormLogin { bDisconnectedRelogin = true };
+            _forms.Add(relogin);
+            Control button = C(relogin, "buttonLogin");
+            string text = button.Text;
+            Call(relogin, "FormLogin_Shown", null, EventArgs.Empty);
+            Assert.Equal(text + "(5)", button.Text);
+            for (int i = 0; i < 4; i++)
+                Call(relogin, "WaitTimer_Tick", null, EventArgs.Empty);
+            Assert.Equal(text + "(1)", button.Text);
+            Assert.False(button.Enabled);
+            Call(relogin, "WaitTimer_Tick", null, EventArgs.Empty);
+            Assert.True(button.Enabled);
+            Assert.Equal(text, button.Text);
+        }
+
+        [Fact]
+        public void J3_DeviceTreeFromTheServerSelectSearchSortCheck()
+        {
+            LoginAndLoadTree();
+            TreeNodeEx group = Node("Fleet A");
+            Assert.Equal(new[] { "10001", "10002", "10003" }, group.Nodes.Cast<DeviceTreeNode>().Select(n => n.RelevantObj.ID));
+            Assert.Equal(4, Node("Bus 1").Nodes.Count);
+            // Selecting a device: the current device, its last offline position from the server,
+            // the GPS panel.
+            Tree.SelectedNode = Node("Truck 3");
+            Until(() => DeviceManage.DictAllDev["10003"].OfflineInfo.szOffLineTime == "2024-05-05 19:30:00", "the offline position");
+            Assert.Equal("10003", ConstDefine.CurSelectedDevice.ID);
+            ListView gps = F<ListView>(F<GPSDisplayCtrl>(_main, "_gpsDisplayCtrl"), "listViewInfo");
+            Assert.Equal(new[] { "10003", "113.9350", "22.5320" }, new[] { 0, 2, 3 }.Select(i => gps.Items[i].SubItems[1].Text));
+            // Search steps through the hits with a counter, then says it is done.
+            string found = LangMng.GetStringResurce("MainForm")["labelXFindResult"];
+            Action<string, string, string> query = (key, counter, selected) =>
+            {
+                C(_main, "txtKeyWord").Text = key;
+                Call(_main, "buttonQuery_Click", null, EventArgs.Empty);
+                Assert.StartsWith(counter, C(_main, "labelXFindResult").Text);
+                Assert.StartsWith(selected, Tree.SelectedNode.Text);
+            };
+            query("Bus", found + "1/", "Bus 1");
+            query("Bus", found + "2/", "Bus 2");
+            query("Truck", found + "1/1", "Truck 3");
+            query("Truck", LangMng.DictStrTableMsg["infoFindFinished"], "Truck 3");
+            // Group sort by name, each click the other way round.
+            Tree.SelectedNode = group;
+            Func<string> order = () => string.Join(",", group.Nodes.Cast<DeviceTreeNode>().Select(n => n.RelevantObj.ID));
+            Call(_main, "devGrpMenuiCharSort_Click", null, EventArgs.Empty);
+            Assert.Equal("10001,10002,10003", order());
+            Call(_main, "devGrpMenuiCharSort_Click", null, EventArgs.Empty);
+            Assert.Equal("10003,10002,10001", order());
+            // A checked device is one of the main window's checked devices.
+            Node("Bus 2").Checked = true;
+            Assert.Equal("10002", Assert.Single(_main.AllCheckedDevs).ID);
+        }
+
+        [Fact]
+        public void J4_RibbonTabsSwitchModulesAndKeepEachLayout()
+        {
+            Start();
+            // One ribbon tab per module, named from the string table; the first module is shown.
+            ModuleMng modules = F<ModuleMng>(_main, "_moduleMng");
+            DNB.RibbonControl ribbon = _main.ToolBarContainer;
+            Dictionary<string, DNB.BaseItem> tabs = ribbon.Items.Cast<DNB.BaseItem>().ToDictionary(t => t.Name);
+            Assert.Equal(modules.DictModule.Values.Select(m => m.sModuleName), tabs.Keys);
+            Assert.Equal(LangMng.GetStringResurce("MainForm")["ModuleParamSet"], tabs["ModuleParamSet"].Text);
+            ModuleEntry home = modules.DictModule.Values.First(), settings = modules.DictModule[ModuleType.mtParaSet];
+            Assert.Same(home, modules.ActiveModule);
+            // Each module has its own layout (here: the GPS panel), saved when the user leaves the
+            // module and applied when the user comes back; the tree's width is shared.
+            Panel left = F<Panel>(_main, "pnlLeft");
+            DNB.ExpandableSplitter gpsPanel = F<DNB.ExpandableSplitter>(_main, "exSplitterGPSPnl");
+            Action<ModuleEntry, bool> click = (module, gps) =>
+            {
+                DNB.BaseItem tab = tabs[module.sModuleName];
+                Call(modules.TabControl, "tabItem_MouseDown", tab, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                Assert.Same(module, modules.ActiveModule);
+                Assert.Equal(module.ModuleType, ConstDefine.CurModule);
+                Assert.Same(tab, ribbon.SelectedRibbonTabItem);
+                Assert.Same(module.WorkControl, Assert.Single(F<Panel>(_main, "pnlRightUp").Controls.Cast<Control>()));
+                Assert.Equal(gps, gpsPanel.Expanded);
+            };
+            gpsPanel.Expanded = true;
+            left.Width = 250;
+            click(settings, false);
+            Assert.Equal(250, left.Width);
+            gpsPanel.Expanded = true;
+            click(home, true);
+            gpsPanel.Expanded = false;
+            click(settings, true);
+            click(home, false);
+            ConfigMng.Reload();
+            Assert.True(ConfigMng.FacConfig.FormLayoutCfg.Setting.ShowGpsPnl);
+            Assert.Equal(250, ConfigMng.FacConfig.FormLayoutCfg.PnlLeftWith);
+        }
+
+        [Fact]
+        public void J5_DeviceAndChannelMenuSendTheCommands()
+        {
+            LoginAndLoadTree();
+            Device bus = DeviceManage.DictAllDev["10001"];
+            ContextMenuStrip items = F<ContextMenuStrip>(_main, "contextMenuResourceTree");
+            Func<TreeNodeEx, IEnumerable<string>> offered = node =>
+            {
+                Tree.SelectedNode = node;
+                CancelEventArgs opening = new CancelEventArgs();
+                Call(_main, "contextMenuResourceTree_Opening", items, opening);
+                Assert.False(opening.Cancel);
+                return items.Items.Cast<ToolStripItem>().Where(i => i.Available && i.Enabled).Select(i => i.Name).ToList();
+            };
+            Assert.Equal(new[] { "menuItemRealVideo", "menuItemSubscribeGPS", "menuItemSubscribeAlarm", "menuItemAudioTalk", "menuItemListen", "MenuItemVehicleInfo", "menuItemDevSnap",
+                "menuItemStartDevNormalRecord", "menuItemStartDevAlarmRecord", "menuItemModifyDevInfo", "menuItemModifyDevNet", "menuItemRestartDev", "menuItemDevOffline", "menuItemCutGas" }, offered(Node("Bus 1")));
+            // The device's commands to the server; real video through the video module.
+            Action<string, string> menu = (handler, sent) =>
+            {
+                Call(_main, handler, null, EventArgs.Empty);
+                Sent(sent);
+            };
+            menu("menuItemRealVideo_Click", "NV_Client_OpenVideo 10001 4");
+            menu("menuItemSubscribeGPS_Click", "NV_Client_SubscribeBFrame 10001 0");
+            menu("menuItemSubscribeAlarm_Click", "NV_Client_SubscribeAFrame 10001 0");
+            Assert.False(bus.IsSubScribeGPS || bus.IsSubScribeAlarm);
+            menu("menuItemAudioTalk_Click", "NV_Client_AudioTalk 10001 1 1");
+            Assert.Contains("Bus 1", F<DNB.LabelItem>(_main, "labeAudioTalknfo").Text);
+            menu("menuItemAudioTalk_Click", "NV_Client_AudioTalk 10001 1 0");
+            menu("menuItemListen2_Click", "NV_Client_AudioListen 10001 2 1");
+            Assert.Equal(new[] { 2 }, bus.ListenCH);
+            menu("menuItemStartDevNormalRecord_Click", "NV_Client_StartDeviceRecord 10001 15 1");
+            menu("menuItemStartDevAlarmRecord_Click", "NV_Client_StartDeviceRecord 10001 15 2");
+            Assert.True(bus.ListCH.All(ch => ch.RecordingNormal && ch.RecordingAlarm));
+            menu("menuItemRestartDev_Click", "NV_Client_RestartDevice 10001");
+            menu("menuItemDevOffline_Click", "NV_Client_SetOffline 10001 2");
+            menu("menuItemDevSnap_Click", "NV_Client_RemoteCaptureImage 10001 4 " + ConfigMng.FunConfig.Paths.Files);
+            // A playing channel: its menu, its PTZ lock, the end of its video.
+            Assert.Equal(new[] { "menuItemStopPreview", "menuItemDevSnap", "tsMenuiLockPTZ", "menuItemFlowSetting" }, offered((TreeNodeEx)Node("Bus 1").Nodes[1]));
+            menu("tsMenuiLockPTZ_Click", "NV_Client_PTZManualLock 10001 2 1");
+            Assert.True(ConstDefine.CurSelectedCH.PanheadLocked);
+            menu("menuItemStopPreview_Click", "NV_Client_CloseVideo ");
+            Assert.Equal(new[] { "menuItemRealVideo", "menuItemDevSnap", "tsMenuiLockPTZ", "menuItemFlowSetting" }, offered((TreeNodeEx)Node("Bus 1").Nodes[1]));
+        }
+
+        [Fact]
+        public void J6_PTZPanelMovesZoomsScansPresetsAndLocks()
+        {
+            LoginAndLoadTree();
+            Tree.SelectedNode = (TreeNodeEx)Node("Bus 1").Nodes[1];
+            PTZCtrl ptz = F<PTZCtrl>(_main, "_ptzCtrl");
+            Action<string, ANV_CLIENT_PTZ_COMMAND> press = (button, command) =>
+            {
+                Call(ptz, button, null, null);
+                Assert.Equal("NV_Client_PTZControl 10001 2 " + (int)command, LastSent);
+            };
+            press("btnUp_MouseDown", ANV_CLIENT_PTZ_COMMAND.PTZ_COMMAND_TILT_UP);
+            press("btn_MouseUp", ANV_CLIENT_PTZ_COMMAND.PTZ_COMMAND_STOP);
+            press("btnLeftDown_MouseDown", ANV_CLIENT_PTZ_COMMAND.PTZ_COMMAND_LEFT_DOWN);
+            press("btnZoomIn_MouseDown", ANV_CLIENT_PTZ_COMMAND.PTZ_COMMAND_ZOOM_IN);
+            press("btnFocusOut_MouseDown", ANV_CLIENT_PTZ_COMMAND.PTZ_COMMAND_FOCUS_NEAR);
+            press("btnIRISIn_MouseDown", ANV_CLIENT_PTZ_COMMAND.PTZ_COMMAND_IRIS_OPEN);
+            press("btn_MouseUp", ANV_CLIENT_PTZ_COMMAND.PTZ_COMMAND_STOP);
+            // Auto scan on and off; the button's tip follows. Presets.
+            DNB.ButtonX auto = F<DNB.ButtonX>(ptz, "btnAuto");
+            Dictionary<string, string> text = LangMng.GetStringResurce("ptzCtrl");
+            press("btnAuto_Click", ANV_CLIENT_PTZ_COMMAND.PTZ_COMMAND_RUN_CRUISE);
+            Assert.Equal(text["toolTipbtnAutoStop"], auto.Tooltip);
+            press("btnAuto_Click", ANV_CLIENT_PTZ_COMMAND.PTZ_COMMAND_STOP);
+            Assert.Equal(text["toolTipbtnAutoStart"], auto.Tooltip);
+            press("btnSetViewPos_Click", ANV_CLIENT_PTZ_COMMAND.SetPreset);
+            press("btnMoveToViewPos_Click", ANV_CLIENT_PTZ_COMMAND.GoPreset);
+            press("btnClearViewPos_Click", ANV_CLIENT_PTZ_COMMAND.ClearPreset);
+            // A lock of 1 minute, counted down by the panel's timer, then released.
+            F<IntInputCtrl>(ptz, "iInputHour").Value = 0;
+            F<IntInputCtrl>(ptz, "iInputMinute").Value = 1;
+            Call(ptz, "btnLock_Click", null, EventArgs.Empty);
+            Assert.Equal("NV_Client_PTZManualLock 10001 2 1", LastSent);
+            ChannelInfo ch = ConstDefine.CurSelectedCH;
+            Assert.True(ch.PanheadLocked);
+            Assert.Equal(60, ch.PanheadLockSecond);
+            Assert.Equal(text["MsgLockTime"] + "0" + text["lblHour"] + "1" + text["lblMinute"], C(ptz, "lblMsg").Text);
+            Assert.False(C(ptz, "iInputMinute").Enabled);
+            ch.PanheadLockSecond = 2;
+            Call(ptz, "_timerForLock_Tick", null, EventArgs.Empty);
+            Assert.True(ch.PanheadLocked);
+            Call(ptz, "_timerForLock_Tick", null, EventArgs.Empty);
+            Assert.Equal("NV_Client_PTZManualLock 10001 2 0", LastSent);
+            Assert.False(ch.PanheadLocked);
+        }
+
+        [Fact]
+        public void J7_DeviceTalkRequestAcceptedStoppedRejected()
+        {
+            LoginAndLoadTree();
+            // Not in listen mode, the controller refuses the request itself.
+            Assert.False(ConfigMng.FunConfig.DevListen.IsListenMode);
+            Server("10001", EConstant.OT_DEVSTARTTALK, 7, null);
+            Assert.Equal("NV_Client_AnswerDeviceReuireTalk 7 0", LastSent);
+            // In listen mode the request window asks: accept, the device stops asking, stop.
+            Dictionary<string, string> text = LangMng.GetStringResurce("FrmDevTalkRequest");
+            FrmDevTalkRequest request = Show(new FrmDevTalkRequest { DevID = "10001", RequestID = 8 });
+            Control message = C(request, "lblMsg");
+            Assert.Equal(string.Format(text["msgRequesting"], "10001"), message.Text);
+            Assert.True(ConfigMng.FunConfig.DevListen.IsWorking);
+            Call(request, "btnStartTalk_Click", null, EventArgs.Empty);
+            Assert.EndsWith("NV_Client_AnswerDeviceReuireTalk 8 1\nNV_Client_AudioTalk 10001 1 1", Log.TrimEnd('\n'));
+            Assert.True(request.Talking);
+            Assert.Equal(string.Format(text["msgTalking"], "10001"), message.Text);
+            Call(request, "ReceiveStopRequest");
+            Assert.Equal(string.Format(text["msgRequestingStop"], "10001"), message.Text);
+            Call(request, "btnStopTalk_Click", null, EventArgs.Empty);
+            Assert.Equal("NV_Client_AudioTalk 10001 1 0", LastSent);
+            Assert.True(request.IsDisposed);
+            Assert.False(ConfigMng.FunConfig.DevListen.IsWorking);
+            // A second request, rejected.
+            FrmDevTalkRequest second = Show(new FrmDevTalkRequest { DevID = "10002", RequestID = 9 });
+            Call(second, "btnReject_Click", null, EventArgs.Empty);
+            Assert.Equal("NV_Client_AnswerDeviceReuireTalk 9 0", LastSent);
+            Assert.True(second.IsDisposed);
+        }
+
+        [Fact]
+        public void J8_GpsPanelExportStateMessagesStatusBar()
+        {
+            // GPS reports are exported to a file of the day, in batches every 10 s at least.
+            GPSExport export = ConfigMng.FunConfig.GPSInfoExport;
+            export.ExportEnable = true;
+            export.Mode = GPSExportMode.Time;
+            export.StorePathTime = Directory.CreateDirectory(Path.Combine(_tmp, "gps")).FullName;
+            LoginAndLoadTree();
+            Tree.SelectedNode = Node("Bus 1");
+            WriteTxtTimeAuto writer = F<WriteTxtTimeAuto>(_main, "_writeDevInfo");
+            writer.GetType().GetField("_lastTime", Any).SetValue(writer, DateTime.Now.AddMinutes(-1));
+            // The stand-in reports Bus 1's positions (the first is skipped, being too close to
+            // the subscription): the selected device's GPS panel follows; the export is written.
+            ListView panel = F<ListView>(F<GPSDisplayCtrl>(_main, "_gpsDisplayCtrl"), "listViewInfo");
+            Until(() => panel.Items[8].SubItems[1].Text == "2024-05-06 08:00:10", "the GPS panel");
+            Assert.Equal(new[] { "10001", "113.953", "22.5432" }, new[] { 0, 2, 3 }.Select(i => panel.Items[i].SubItems[1].Text));
+            Func<string> exported = () => string.Concat(Directory.GetFiles(export.StorePathTime, "GPS*.txt", SearchOption.AllDirectories).Select(File.ReadAllText));
+            Until(() => exported().Length > 0, "the GPS export");
+            Assert.StartsWith("10001,2024-05-06 08:00:10,113.953,22.5432,36,", exported());
+            // State messages, newest first.
+            CommonEvent.ShowStateMsgTrigger("first");
+            CommonEvent.ShowStateMsgTrigger("second");
+            string[] lines = F<RichTextBox>(F<UCStateMsg>(_main, "_ucStateMsg"), "rtxbMsg").Lines;
+            Assert.EndsWith("  second", lines[0]);
+            Assert.EndsWith("  first", lines[1]);
+            // Status bar: the stream flow counted by the server, the user and the listen mode.
+            string title = LangMng.GetStringResurce("MainForm")["labelStreamSysInfo"];
+            ulong before = 0, after = 0;
+            _dt.GetFlowRate(ref before);
+            Call(_main, "timerGetFlowRate_Tick", null, EventArgs.Empty);
+            _dt.GetFlowRate(ref after);
+            string flow = F<DNB.LabelItem>(_main, "labelStreamSysInfo").Text;
+            Assert.True(flow == title + before / 1024 + " KB" || flow == title + after / 1024 + " KB", flow);
+            DNB.LabelItem user = F<DNB.LabelItem>(_main, "lblUserInfo");
+            _main.ShowUserInfo("admin");
+            Assert.Equal("admin ", user.Text);
+            Call(_main, "btniDevTalkListen_Click", null, EventArgs.Empty);
+            Assert.Equal("NV_Client_ListenDeviceTalk 1", LastSent);
+            Assert.True(ConfigMng.FunConfig.DevListen.IsListenMode);
+            _main.ShowUserInfo("admin");
+            Assert.Equal("admin " + LangMng.GetStringResurce("MainForm")["infoListenMode"], user.Text);
+        }
+
+        [Fact]
+        public void J9_AlarmListMessageFilterOnOfflineRecordFilterDeviceTable()
+        {
+            LoginAndLoadTree();
+            ListView rows = F<ListView>(F<AlarmList>(_main, "_alarmList"), "lvAlarm");
+            // The alarm message filter: overspeed alarms are kept in the device's alarm log.
+            FrmAlarmMsgFilter filter = Show(new FrmAlarmMsgFilter());
+            C(filter, "pnl").Controls.OfType<DNB.Controls.CheckBoxX>().First(c => (AlarmType)c.Tag == AlarmType.AlarmType_SpeedOut).Checked = true;
+            Call(filter, "btnOK_Click", null, EventArgs.Empty);
+            Assert.Contains("1", ConfigMng.FunConfig.AlarmTypeShow.Split('|'));
+            // An alarm, a device coming online, one going offline, as the server reports them:
+            // the alarm list, newest first; the tree's online devices. The overspeed alarm's
+            // linkage (map flash) holds the tree until all alarms are processed.
+            object saved = AlarmCfg.GetValue(null);
+            AlarmCfgItem speed = new AlarmCfgItem { AlarmType = AlarmType.AlarmType_SpeedOut, bEnable = true, bMapWink = true };
+            AlarmCfg.SetValue(null, new AlarmCfgRoot { Enable = true, Items = new List<AlarmCfgItem> { speed } });
+            try
+            {
+                Server("10001", EConstant.OT_ALARM, 0, new AlarmDataSer { szDeviceID = "10001", nChannel = 1, nAlarmType = (int)AlarmType.AlarmType_SpeedOut, szTime = "" });
+            }
+            finally
+            {
+                AlarmCfg.SetValue(null, saved);
+            }
+            DNB.ButtonItem processAll = F<DNB.ButtonItem>(_main, "btniProcessAllAlarm");
+            Assert.False(Tree.Enabled);
+            Assert.True(processAll.Enabled);
+            Call(_main, "btniCancelAlarm_Click", null, EventArgs.Empty);
+            Assert.True(Tree.Enabled);
+            Assert.False(processAll.Enabled);
+            Server("10003", EConstant.OT_DEVICE_CONNECT_ON, 1, null);
+            Server("10002", EConstant.OT_DEVICE_CONNECT_OFF, 0, null);
+            Until(() => rows.Items.Count == 3, "the offline alarm");
+            Assert.Equal(new[] { "10002", "10003", "10001" }, rows.Items.Cast<ListViewItem>().Select(r => r.SubItems[1].Text));
+            Assert.Equal(new[] { (int)AlarmType.AlarmType_Device_offLink, (int)AlarmType.AlarmType_Device_Link, (int)AlarmType.AlarmType_SpeedOut },
+                rows.Items.Cast<ListViewItem>().Select(r => (int)((AlarmInfo)r.Tag).eAlarmType));
+            Assert.Equal("Bus 1", rows.Items[2].SubItems[2].Text);
+
+            Assert.Equal(AlarmType.AlarmType_SpeedOut, Assert.Single(DeviceManage.DictAllDev["10001"].GetAlarmLog(10)).eAlarmType);
+            Assert.Equal(new[] { "10001", "10003" }, Tree.Nodes[1].Nodes.Cast<DeviceTreeNode>().Select(n => n.RelevantObj.ID));
+            // The alarm record filter, opened from the list's menu: one device's alarms, then all.
+            Call(F<AlarmList>(_main, "_alarmList"), "menuiQuery_Click", null, EventArgs.Empty);
+            FormQuery query = F<FormQuery>(F<AlarmList>(_main, "_alarmList"), "_frmQuery");
+            _forms.Add(query);
+            F<DNB.Controls.CheckBoxX>(query, "chkbDevID").Checked = true;
+            C(query, "txbDevID").Text = "10003";
+            Call(query, "btnQuery_Click", null, EventArgs.Empty);
+            Assert.Equal("10003", Assert.Single(rows.Items.Cast<ListViewItem>()).SubItems[1].Text);
+            query.Close();
+            Assert.Equal(3, rows.Items.Count);
+            // The device detail table lists the server's devices.
+            DataTable table = F<DataTable>(F<UCDevDetail>(_main, "_ucDevPosMsg"), "dtAllRecord");
+            Assert.Equal(new object[] { "10001", "10002", "10003" }, table.Rows.Cast<DataRow>().Select(r => r[1]));
+        }
+
+        [Fact]
+        public void J10_PartnerProgramSettingsRunAndAbout()
+        {
+            Start();
+            // The partner program's settings, saved.
+            string ran = Path.Combine(_tmp, "partner.txt");
+            FormPartnerExeSetting setting = Show(new FormPartnerExeSetting());
+            C(setting, "txbFileName").Text = "/bin/sh";
+            C(setting, "txbArgs").Text = "-c \"echo ran > " + ran + "\"";
+            F<CheckBox>(setting, "chkbHidePartnerExe").Checked = false;
+            Call(setting, "btnOK_Click", null, EventArgs.Empty);
+            Assert.Equal(DialogResult.OK, setting.DialogResult);
+            ConfigMng.Reload();
+            Assert.Equal("/bin/sh", ConfigMng.FacConfig.exeConfig.FileName);
+            // The start menu offers it; choosing it runs the program.
+            Call(_main, "office2007StartButton1_PopupShowing", null, EventArgs.Empty);
+            Assert.True(F<DNB.ButtonItem>(_main, "btniExe").Visible);
+            Assert.Equal(LangMng.GetStringResurce("MainForm")["login"], F<DNB.ButtonItem>(_main, "buttonLogin").Text);
+            Call(_main, "btniExeute_Click", null, EventArgs.Empty);
+            Until(() => File.Exists(ran) && File.ReadAllText(ran) == "ran\n", "the partner program");
+            // The settings show the saved program; hiding it removes it from the start menu.
+            FormPartnerExeSetting again = Show(new FormPartnerExeSetting());
+            Assert.Equal("/bin/sh", C(again, "txbFileName").Text);
+            F<CheckBox>(again, "chkbHidePartnerExe").Checked = true;
+            Call(again, "btnOK_Click", null, EventArgs.Empty);
+            Call(_main, "office2007StartButton1_PopupShowing", null, EventArgs.Empty);
+            Assert.False(F<DNB.ButtonItem>(_main, "btniExe").Visible);
+            // About: the program's name and version.
+            FormAbout about = Show(new FormAbout());
+            Assert.Equal(typeof(MainForm).Assembly.GetName().Version.ToString(), C(about, "lblVersionNum").Text);
+            Assert.NotEmpty(C(about, "lblProductName").Text);
+        }
+    }
+}
