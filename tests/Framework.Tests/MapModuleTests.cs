@@ -137,7 +137,7 @@ namespace Framework.Tests
         /// </summary>
         Device Car(string id, double lng, double lat, int channels)
         {
-            Device d = new Device { ID = id, Name = "car " + id, Online = true };
+            Device d = new Device { ID = id, Name = "car " + id };
             d.DeviceState = DeviceState.online_normal;
             d.GrpPath.Add("group");
             d.GPSInfo.Lng = lng.ToString();

@@ -152,7 +152,7 @@ namespace Framework.Tests
 
         static Device Dev(string id, string name, int channels)
         {
-            Device dev = new Device { ID = id, Name = name, Online = true, DeviceState = DeviceState.online_normal };
+            Device dev = new Device { ID = id, Name = name, DeviceState = DeviceState.online_normal };
             dev.GrpPath.Add("Fleet A");
             dev.GPSInfo.Lng = "113.95";
             dev.GPSInfo.Lat = "22.54";
