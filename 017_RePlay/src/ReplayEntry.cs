@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Common.Interface;
 using System.Windows.Forms;
 using System.IO.Ports;
 using Communicate;
@@ -12,8 +11,6 @@ using Common.Data;
 using System.Windows;
 using Common.SysConfig;
 using System.Drawing.Text;
-using Common.Log;
-using Common.Util;
 using Video.View;
 using Common.SDKWrapper;
 using Common.Localizable;
@@ -117,7 +114,7 @@ namespace Replay
             : base(dataTCver)
         {
             this._sModuleName = "ModuleReplay";
-            this._moduleType = ModuleType.Replay;
+            this._moduleType = ModuleType.mtReplay;
             this._bShowPTZ = false;
             this.HaveInterface = true;
             this._nSelctedBottomTabIndex = 0;
@@ -319,9 +316,10 @@ namespace Replay
                     {
                         return;
                     }
-                    // Only the selected player is updated. This callback matches on
-                    // VideoWindowHandle, while the GPS callback matches on nPlayHandle.
-                    if ((int)_clientCtrl.PlayerContainer.SelectedPlayer.VideoWindowHandle != dwUserData)
+                    // Only the selected player's progress is shown, but every window's end of
+                    // file is handled. This callback matches on VideoWindowHandle, while the GPS
+                    // callback matches on nPlayHandle.
+                    if ((int)_clientCtrl.PlayerContainer.SelectedPlayer.VideoWindowHandle != dwUserData && (lFileLen >= 0 || lCurPos >= 0))
                     {
                         return;
                     }
@@ -336,11 +334,14 @@ namespace Replay
                     // In one-by-one mode, the next file in the sequence is started.
                     if (lFileLen < 0 && lCurPos <0)
                     {
+                        // The marker was added under the decoder handle (GPS callback), which
+                        // StopPlayFile clears.
+                        int nPlayHandle = pl.nPlayHandle;
                         pl.StopPlayFile(false);
-                        _clientCtrl.Map.DevRemove(CreateGPSVirtualDevID(dwUserData));
-                        if (DeviceManage.DictVirtualDevs.ContainsKey(CreateGPSVirtualDevID(dwUserData)))
+                        _clientCtrl.Map.DevRemove(CreateGPSVirtualDevID(nPlayHandle));
+                        if (DeviceManage.DictVirtualDevs.ContainsKey(CreateGPSVirtualDevID(nPlayHandle)))
                         {
-                            DeviceManage.DictVirtualDevs.Remove(CreateGPSVirtualDevID(dwUserData));
+                            DeviceManage.DictVirtualDevs.Remove(CreateGPSVirtualDevID(nPlayHandle));
                         }
                         ClearGpsPanelInfo();
                         if (_bPlayRecordFileOneByOne)
@@ -372,10 +373,10 @@ namespace Replay
             }
         }
         /// <summary>
-        /// Decoder GPS callback. pInfo is a native pointer passed as an int, with lenth bytes of
-        /// GPS data, and dwUserData is the play handle of the player that produced it.
+        /// Decoder GPS callback. pInfo is a native pointer to lenth bytes of GPS data, and
+        /// dwUserData is the play handle of the player that produced it.
         /// </summary>
-        void RecordFileDecoder_GPSFrameCallbackEventHandler(int dwUserData, int pInfo, int lenth, int ch_id)
+        void RecordFileDecoder_GPSFrameCallbackEventHandler(int dwUserData, IntPtr pInfo, int lenth, int ch_id)
         {
             try
             {
@@ -401,7 +402,7 @@ namespace Replay
                     // The native buffer is parsed here on the decoder thread, before the
                     // BeginInvoke. The UI-thread pass never reads pInfo; it uses the value stored
                     // in gpsInfo.
-                    gpsInfo = CommonHelper.ParseGPSInfo((IntPtr)pInfo, lenth);
+                    gpsInfo = CommonHelper.ParseGPSInfo(pInfo, lenth);
                 }
                 
                 if (_clientCtrl.InvokeRequired)
@@ -432,8 +433,8 @@ namespace Replay
                             dev.Name = gps.DevID;
                             dev.GPSInfo = gpsInfo;
                             dev.VehicleTypeDB = "car";
-                            dev.DeviceState = Common.DeviceState.Online;
-                            dev.GPSInfo.VehicleType = Common.Data.MapVehicleType.VehicleTypeCar;
+                            dev.DeviceState = Common.DeviceState.online_normal;
+                            dev.GPSInfo.VehicleType = Common.Data.MapVehicleType.SmallCar;
                             DeviceManage.DictVirtualDevs.Add(dev.ID, dev);
                             _clientCtrl.Map.DevAdd(dev);
                         }
@@ -452,7 +453,7 @@ namespace Replay
                     {
                         Common.CmdEventArgs cmd = new Common.CmdEventArgs();
                         cmd.cmdData = gpsInfo;
-                        cmd.cmdType = Common.CmdType.CmdGPSFortimeVedioRTMapDisplay;
+                        cmd.cmdType = Common.CmdType.APPLICATION_UPDATE_DEV_LISTINFO;
                         Request(cmd);
                     } 
                     #endregion 设置GPSInfoPanel
@@ -536,7 +537,7 @@ namespace Replay
                         GPSInfo myGpsInfo = gpsInfo;
                         Common.CmdEventArgs cmd = new Common.CmdEventArgs();
                         cmd.cmdData = myGpsInfo;
-                        cmd.cmdType = Common.CmdType.CmdGPSFortimeVedioRTMapDisplay;
+                        cmd.cmdType = Common.CmdType.APPLICATION_UPDATE_DEV_LISTINFO;
                         Request(cmd);
                     }
                 }
@@ -590,7 +591,7 @@ namespace Replay
                 // The retry restarts remote replay at the last reported position. Seconds are
                 // turned into milliseconds, so 31500 becomes 31500000, and the channel is passed
                 // 1-based.
-                if (_dataTCver.TimeRecordReplay(_TelReplayDevID, _TelReplayCHID + 1, _TelReplayCfg.sStartTime, _TelReplayCfg.sEndTime, _TelReplayCurPos * 1000, (int)_TelReplayCfg.RecordType, _TelReplayCfg.bIFrame, _TelReplayCfg.bIsServerVideo, ref _TelReplayTaskID, 1000, _clientCtrl.LastSelectedPlayer.VideoWindowHandle))
+                if (_dataTCver.TimeRecordReplay(_TelReplayDevID, _TelReplayCHID + 1, _TelReplayCfg.sStartTime, _TelReplayCfg.sEndTime, _TelReplayCurPos * 1000, (int)_TelReplayCfg.RecordType, _TelReplayCfg.bIFrame, _TelReplayCfg.bIsServerVideo, ref _TelReplayTaskID, 1000, _TelReplayPlayer.VideoWindowHandle))
                 {
                     // Decoder cache and last-frame settings come from configuration. A failure to
                     // set them does not stop the replay that already started.
@@ -614,7 +615,7 @@ namespace Replay
                     {
                         // The cast throws when the current tree node is not a ChannelTreeNode;
                         // PlayingNode then keeps its old value.
-                        this._clientCtrl.LastSelectedPlayer.PlayingNode = (ChannelTreeNode)Common.Data.ConstDefine.CurSelectTreeNode;
+                        this._TelReplayPlayer.PlayingNode = (ChannelTreeNode)Common.Data.ConstDefine.CurSelectTreeNode;
                     }
                     catch (System.Exception ex)
                     {
@@ -724,7 +725,7 @@ namespace Replay
                 {
                     Request(cmd);
                 }
-                else if (cmd.cmdType == CmdType.CmdStopLocalVideoFileFinished)
+                else if (cmd.cmdType == CmdType.CMD_Play_Stop)
                 {
                     Player player = cmd.cmdData as Player;
                     if (player != null)
@@ -770,10 +771,10 @@ namespace Replay
                         }
                         catch (System.Exception ex)
                         {
-                            _clientCtrl.Map.DevRemove(CreateGPSVirtualDevID(player.Handle));
-                            if (DeviceManage.DictVirtualDevs.ContainsKey(CreateGPSVirtualDevID(player.Handle)))
+                            _clientCtrl.Map.DevRemove(CreateGPSVirtualDevID(player.nPlayHandle));
+                            if (DeviceManage.DictVirtualDevs.ContainsKey(CreateGPSVirtualDevID(player.nPlayHandle)))
                             {
-                                DeviceManage.DictVirtualDevs.Remove(CreateGPSVirtualDevID(player.Handle));
+                                DeviceManage.DictVirtualDevs.Remove(CreateGPSVirtualDevID(player.nPlayHandle));
                             }
                         }
                         
@@ -797,7 +798,7 @@ namespace Replay
         private void ClearGpsPanelInfo()
         {
             Common.CmdEventArgs cmd = new Common.CmdEventArgs();
-            cmd.cmdType = CmdType.DevGPSInfoDisply;            
+            cmd.cmdType = CmdType.APPLICATION_CLEAR_GPS_DEV_LISTINFO;            
             Request(cmd);
         }
         #endregion
@@ -849,9 +850,9 @@ namespace Replay
                        
 
                         SearchConfig sc = (SearchConfig)arg.cmdData;
-                        // An offline or sleeping device blocks only device-source queries; server
-                        // and WiFi sources still run.
-                        if (_SelectedDevice.DeviceState == Common.DeviceState.Offline || _SelectedDevice.DeviceState == Common.DeviceState.Sleep)
+                        // An offline device blocks only device-source queries; server and WiFi
+                        // sources still run.
+                        if (_SelectedDevice.DeviceState == Common.DeviceState.offline)
                         {
                             if (sc.RecordSourceType == RecordSourceType.Device)
                             {
@@ -1075,7 +1076,7 @@ namespace Replay
                 else if (arg.eCmd == cmdInternal.cmdStartTelReplay)
                 {
                     // Remote time replay is refused while local record files are playing.
-                    if (this._clientCtrl.PlayerContainer.CurPlayMode == PlayMode.LocalRecord)
+                    if (this._clientCtrl.PlayerContainer.CurPlayMode == PlayMode.LoclaVideo)
                     {                       
                         MsgBox.Warning(LangMng.DictStrTableMsg.ContainsKey("wrnStopLocalVedioFirstly")? LangMng.DictStrTableMsg["wrnStopLocalVedioFirstly"] : "请先停止录像的播放。");
                         return;
@@ -1085,7 +1086,7 @@ namespace Replay
                     this._TelReplayCfg = sc;
                     // Request fills cmd.cmdData with the selected channel before it returns; null
                     // means no channel is selected.
-                    cmd.cmdType = Common.CmdType.CmdGetSelectedChannel;
+                    cmd.cmdType = Common.CmdType.APPLICATION_GET_SELECTED_CHANNEL;
                     Request(cmd);
                     if (cmd.cmdData == null)
                     {
@@ -1094,9 +1095,8 @@ namespace Replay
                     }
                     Common.ChannelInfo selChannel = cmd.cmdData as Common.ChannelInfo;
                     Common.Device selDevice = selChannel.Device;
-                    // A sleeping device may still replay server-side video; an offline device is
-                    // always refused.
-                    if (selDevice.DeviceState == Common.DeviceState.Offline || (selDevice.DeviceState == Common.DeviceState.Sleep && !sc.bIsServerVideo))
+                    // An offline device is always refused.
+                    if (selDevice.DeviceState == Common.DeviceState.offline)
                     {
                         MsgBox.Warning(LangMng.DictStrTableMsg[LangKey.Msg.msgDeviceOffline.ToString()]);
                         return;
@@ -1152,7 +1152,7 @@ namespace Replay
                         {
                         }
 
-                        this._clientCtrl.LastSelectedPlayer.CurMode = PlayMode.DeviceTimeRecord;
+                        this._clientCtrl.LastSelectedPlayer.CurMode = PlayMode.TelTimeVideo;
                         this._clientCtrl.ToolBarRecord.EnableSoundCtrl(true);
                         // The window is remembered so that the stop, finish and retry paths reset
                         // the same window even if the selection moves.
@@ -1176,7 +1176,7 @@ namespace Replay
                     // unlock only when it succeeds.
                     if (this._TelReplayPlayer != null)
                     {
-                        this._TelReplayPlayer.CurMode = PlayMode.Non;
+                        this._TelReplayPlayer.CurMode = PlayMode.None;
                         this._TelReplayPlayer.SetTitle("", Color.White);
                     }
                     if (this._dataTCver.TimeRecordStopReplay(_TelReplayTaskID))
@@ -1185,17 +1185,17 @@ namespace Replay
                         this._clientCtrl.ToolBarRecord.EnableSoundCtrl(false);
                     }
 
-                    // The remote-replay marker is keyed by the task ID as text, matching
-                    // CreateTelReplayVirtualDevID elsewhere.
-                    _clientCtrl.Map.DevRemove(CreateTelReplayVirtualDevID(_TelReplayTaskID));
-                    if (DeviceManage.DictVirtualDevs.ContainsKey(CreateTelReplayVirtualDevID(_TelReplayTaskID)))
+                    // The remote-replay marker is keyed by the replayed device, as the main window
+                    // reports a replay by device (CreateTelReplayVirtualDevID).
+                    _clientCtrl.Map.DevRemove(CreateTelReplayVirtualDevID(_TelReplayDevID));
+                    if (DeviceManage.DictVirtualDevs.ContainsKey(CreateTelReplayVirtualDevID(_TelReplayDevID)))
                     {
-                        DeviceManage.DictVirtualDevs.Remove(CreateTelReplayVirtualDevID(_TelReplayTaskID));
+                        DeviceManage.DictVirtualDevs.Remove(CreateTelReplayVirtualDevID(_TelReplayDevID));
                     }
                 }
                 else if (arg.eCmd == cmdInternal.cmdStartTimeVedioDownload)
                 {
-                    cmd.cmdType = Common.CmdType.CmdGetSelectedChannel;
+                    cmd.cmdType = Common.CmdType.APPLICATION_GET_SELECTED_CHANNEL;
                     Request(cmd);
                     if (cmd.cmdData == null)
                     {
@@ -1205,7 +1205,7 @@ namespace Replay
                     Common.ChannelInfo channel = cmd.cmdData as Common.ChannelInfo;
                     Common.Device dev = channel.Device;
                     SearchConfig cfg = (SearchConfig)arg.cmdData;
-                    if (dev.DeviceState == Common.DeviceState.Offline || (dev.DeviceState == Common.DeviceState.Sleep && !cfg.bIsServerVideo))
+                    if (dev.DeviceState == Common.DeviceState.offline)
                     {
                         MsgBox.Warning(LangMng.DictStrTableMsg[LangKey.Msg.msgDeviceOffline.ToString()]);
                         return;
@@ -1366,12 +1366,12 @@ namespace Replay
                 Common.CmdEventArgs cmd = new Common.CmdEventArgs();
                 if (arg.eCmd == cmdInternal.cmdGPSTackQuery)
                 {
-                    cmd.cmdType = CmdType.CmdGetSelectedDevice;
+                    cmd.cmdType = CmdType.APPLICATION_GET_SELECTED_DEVICE;
                     Request(cmd);
                     if (cmd.cmdData != null)
                     {
                         _SelectedDevice = cmd.cmdData as Device;
-                        if (_SelectedDevice.DeviceState == Common.DeviceState.Offline)
+                        if (_SelectedDevice.DeviceState == Common.DeviceState.offline)
                         {
                             return;
                         }
@@ -1757,11 +1757,11 @@ namespace Replay
             {
                 bool bDevice = false;
                 string channel = "";
-                cmd.cmdType = CmdType.CmdGetSelectedDevice;
+                cmd.cmdType = CmdType.APPLICATION_GET_SELECTED_DEVICE;
                 Request(cmd);
                 if (cmd.cmdData == null)
                 {
-                    cmd.cmdType = CmdType.CmdGetSelectedChannel;
+                    cmd.cmdType = CmdType.APPLICATION_GET_SELECTED_CHANNEL;
                     Request(cmd);
                     // bDevice becomes true when the device query came back empty and the channel
                     // query was made, so the true branch below handles a channel.
@@ -1911,7 +1911,7 @@ namespace Replay
         {
             try
             {
-                if (cmd.cmdType == CmdType.CmdRecordQuerySucAck)
+                if (cmd.cmdType == CmdType.RecordFileFindRespone)
                 {
                     // Clearing the flag makes a later cmdCancelQuery a no-op.
                     _bVedioQuerying = false;
@@ -1940,7 +1940,7 @@ namespace Replay
                     _replaySetting.OperationFinished();
                     _videoFileList.bIsLocalFile = false;
                 }
-                else if (cmd.cmdType == CmdType.CmdRecordQueryFaildAck)
+                else if (cmd.cmdType == CmdType.RecordFileFindError || cmd.cmdType == CmdType.DevQueryLocalVideoErr)
                 {
                     _bVedioQuerying = false;
                     try
@@ -1959,7 +1959,7 @@ namespace Replay
                         _replaySetting.OperationFinished();
                     }
                 }
-                else if (cmd.cmdType == CmdType.CmdAckAllOperationCancel)
+                else if (cmd.cmdType == CmdType.LogoutSuccess)
                 {
                     // Cancel-all resets every query flag. It clears only the lists that show
                     // remote results, stops any remote replay and time download, and aborts the
@@ -1989,13 +1989,13 @@ namespace Replay
                             _dataTCver.TimeRecordStopReplay(_TelReplayTaskID);
                             if (_TelReplayPlayer != null)
                             {
-                                _TelReplayPlayer.CurMode = PlayMode.Non;
+                                _TelReplayPlayer.CurMode = PlayMode.None;
                             }
 
                             _clientCtrl.Map.DevClear();
-                            if (DeviceManage.DictVirtualDevs.ContainsKey(CreateTelReplayVirtualDevID(_TelReplayTaskID)))
+                            if (DeviceManage.DictVirtualDevs.ContainsKey(CreateTelReplayVirtualDevID(_TelReplayDevID)))
                             {
-                                DeviceManage.DictVirtualDevs.Remove(CreateTelReplayVirtualDevID(_TelReplayTaskID));
+                                DeviceManage.DictVirtualDevs.Remove(CreateTelReplayVirtualDevID(_TelReplayDevID));
                             }
                         }
                         _replaySetting.TelReplayCtrlEnable(true);
@@ -2005,7 +2005,10 @@ namespace Replay
                     {
                         _clientCtrl.TimeVideoPlayFinished();
                     }
-                    _dataTCver.TimeRecordStopDownload(_TimeVedioDownloadTaskID);
+                    if (_TimeVedioDownloadTaskID > 0)
+                    {
+                        _dataTCver.TimeRecordStopDownload(_TimeVedioDownloadTaskID);
+                    }
                     if (_imageCtrl != null)
                     {
                         if (!_imageCtrl.IsLocalSearch)
@@ -2025,7 +2028,7 @@ namespace Replay
                         }
                     }
                 }
-                else if (cmd.cmdType == CmdType.CmdVedioFileDownloadBeginAck)
+                else if (cmd.cmdType == CmdType.RecordFileDownloadFinish)
                 {
                     // A pending cancel stops the queue from starting the next file; the cancel
                     // command has already set the row states.
@@ -2100,7 +2103,7 @@ namespace Replay
 
                 }
 
-                else if (cmd.cmdType == CmdType.CmdGetVedioFileDownloadProcessPacket)
+                else if (cmd.cmdType == CmdType.RecordFileDownloadPrgReport || cmd.cmdType == CmdType.WifiRecordDownloadPrgReport)
                 {
 
                     _arg = new ArgCmdInternal();
@@ -2112,7 +2115,7 @@ namespace Replay
 
                     eCmdOnFire(_videoFileList, _arg);
                 }
-                else if (cmd.cmdType == CmdType.CmdVedioFileDownloadFaild)
+                else if (cmd.cmdType == CmdType.RecordFileDownloadError)
                 {
 
 
@@ -2203,7 +2206,7 @@ namespace Replay
                         MsgBox.Exp(ex, true);
                     }
                 }
-                else if (cmd.cmdType == CmdType.CmdGPSHHistoyTrackQuerySuccessAck)
+                else if (cmd.cmdType == CmdType.GPSTrackFileFindRespone)
                 {
                     _bGpsQuerying = false;
                     // Track sizes are cast to int, and each entry is tagged with the device
@@ -2229,7 +2232,7 @@ namespace Replay
 
                     _gpsTrackFileList.bIsLocalFile = false;
                 }
-                else if (cmd.cmdType == CmdType.CmdGPSHHistoyTrackFileBeginAck)
+                else if (cmd.cmdType == CmdType.GPSTrackFileDownloadFinish)
                 {
                     if (_gpsDownloadCtrl.bCancel)
                     {
@@ -2292,7 +2295,7 @@ namespace Replay
                         _gpsTrackFileList.EnableFileList(true);
                     }
                 }
-                else if (cmd.cmdType == CmdType.CmdGetGPSHHistoyTrackFilePacket)
+                else if (cmd.cmdType == CmdType.GPSTrackFileDownloadPrgReport)
                 {
 
                     if (eCmdOnFire != null)
@@ -2304,7 +2307,7 @@ namespace Replay
                         eCmdOnFire(this._gpsTrackFileList, _arg);
                     }
                 }
-                else if (cmd.cmdType == CmdType.CmdGPSHHistoyTrackQueryFaildAck)
+                else if (cmd.cmdType == CmdType.GPSTrackFileFindError)
                 {
                     _bGpsQuerying = false;
                     try
@@ -2336,7 +2339,7 @@ namespace Replay
                         _gpsDownloadCtrl.OperationFinished();
                     }
                 }
-                else if (cmd.cmdType == CmdType.CmdGetGPSHHistoyTrackFileFaildAck)
+                else if (cmd.cmdType == CmdType.GPSTrackFileDownloadError)
                 {
                     if (LangMng.DictStrTableServerErrCode.ContainsKey(Convert.ToString((int)cmd.cmdDataEx, 16).ToString()))
                     {
@@ -2415,7 +2418,7 @@ namespace Replay
                 #endregion
 
                 #region
-                else if (cmd.cmdType == CmdType.CmdReplayProcessOfTimmeVideo)
+                else if (cmd.cmdType == CmdType.TimeVideoPlayProcess)
                 {
                   
                     // Progress is shown relative to the start. The total is stop minus start, and
@@ -2427,7 +2430,7 @@ namespace Replay
                     _TelReplayCurPos =(int) cmd.cmdData ;
                     Common.GPSInfo gpsInfo = (Common.GPSInfo)cmd.cmdDataEx;
                     object cmdDataReserve = cmd.cmdDataReserve;
-                    // cmdDataReserve holds the task ID, which keys the marker. Without a valid
+                    // cmdDataReserve holds the device ID, which keys the marker. Without a valid
                     // fix, only the progress bar updates.
                     if (gpsInfo == null|| cmdDataReserve == null || !gpsInfo.IsLngLatValid)
                     {
@@ -2442,8 +2445,8 @@ namespace Replay
                         dev.Name = CreateTelReplayVirtualDevName(cmdDataReserve);
                         dev.GPSInfo = gpsInfo;
                         dev.VehicleTypeDB = "car";
-                        dev.GPSInfo.VehicleType = Common.Data.MapVehicleType.VehicleTypeCar;
-                        dev.DeviceState = Common.DeviceState.Online;
+                        dev.GPSInfo.VehicleType = Common.Data.MapVehicleType.SmallCar;
+                        dev.DeviceState = Common.DeviceState.online_normal;
                         DeviceManage.DictVirtualDevs.Add(dev.ID, dev);
                         _clientCtrl.Map.DevAdd(dev);
                     }
@@ -2453,7 +2456,7 @@ namespace Replay
                     }
                 
                 }
-                else if (cmd.cmdType == CmdType.VideoFileDownloadProcessOfTimmeVideo)
+                else if (cmd.cmdType == CmdType.TimeVideoDownloadProcess)
                 {
                     if (cmd.cmdData == null)
                     {
@@ -2465,7 +2468,7 @@ namespace Replay
                     _arg.cmdData = cmd.cmdData;
                     eCmdOnFire(_videoFileList, _arg);
                 }
-                else if (cmd.cmdType == CmdType.TelReplayVideoFinished)
+                else if (cmd.cmdType == CmdType.TimeVideoPlayFinished)
                 {
 
                     _clientCtrl.TimeVideoPlayFinished();
@@ -2477,7 +2480,7 @@ namespace Replay
                     if (cmd.cmdData != null)
                     {
 
-                        // The finished task's ID removes the marker of that replay only.
+                        // The finished replay's device ID removes the marker of that replay only.
                         object taskID = cmd.cmdData;
                         _clientCtrl.Map.DevRemove(CreateTelReplayVirtualDevID(taskID));
                         if (DeviceManage.DictVirtualDevs.ContainsKey(CreateTelReplayVirtualDevID(taskID)))
@@ -2487,7 +2490,7 @@ namespace Replay
                     }
 
                 }
-                else if (cmd.cmdType == CmdType.TelReplayVideoFaild)
+                else if (cmd.cmdType == CmdType.TimeVideoPlayStoped)
                 {
                     if (_replaySetting != null)
                     {
@@ -2507,7 +2510,7 @@ namespace Replay
                         }
                     }
                 }
-                else if (cmd.cmdType == CmdType.TimeVideoDownloadFinished )
+                else if (cmd.cmdType == CmdType.TimeVideoDownLoadErr )
                 {
                     if (_replaySetting != null)
                     {
@@ -2518,7 +2521,7 @@ namespace Replay
                         _videoFileList.ShowTimeVideoDownloadFailInfo(cmd.cmdData.ToString());
                     }
                 }
-                else if (cmd.cmdType == CmdType.TimeVideoDownloadFinishedInner )
+                else if (cmd.cmdType == CmdType.TimeVideoDownLoadFinished )
                 {
                     if (_replaySetting != null)
                     {
@@ -2528,10 +2531,11 @@ namespace Replay
                     _arg.eCmd = cmdInternal.cmdTimeVideoDownloadFinished;
                     eCmdOnFire(this._videoFileList, _arg);
                 }
-                else if (cmd.cmdType == CmdType.DevVideoFileNotExist)
+                else if (cmd.cmdType == CmdType.TimeVideoReplayErr)
                 {
                     // _TelReplayPlayer is used without a null check in both branches, so this
                     // branch expects a remote replay started by cmdStartTelReplay.
+                    // The main window sends the error text, the device ID and the channel.
                     string taskID = cmd.cmdDataEx.ToString();
                     int flag = (int)cmd.cmdDataReserve;
                     // The retry budget starts at 5 and each tick takes one, so at most five
@@ -2563,7 +2567,7 @@ namespace Replay
 
                         if (_TelReplayPlayer != null)
                         {
-                            _TelReplayPlayer.CurMode = PlayMode.Non;
+                            _TelReplayPlayer.CurMode = PlayMode.None;
                         }
                         // The progress bar is reset when the replay is given up.
                         _clientCtrl.UpdateTelReplayProcess(0, 0);
@@ -2571,7 +2575,7 @@ namespace Replay
                        
                    
                 }
-                else if (cmd.cmdType == CmdType.TelReplayVideoNotExit )
+                else if (cmd.cmdType == CmdType.NoFileRecord )
                 {
                     if (_replaySetting != null)
                     {
@@ -2583,6 +2587,7 @@ namespace Replay
                     _TelReplayPlayer.SetTitle("", Color.White);
                     this._clientCtrl.ToolBarRecord.EnableSoundCtrl(false);
                    
+                    // The main window sends the device ID and the channel.
                     string taskID = cmd.cmdData.ToString();
                     int nErr = (int)cmd.cmdDataEx;
                     _clientCtrl.Map.DevRemove(CreateTelReplayVirtualDevID(taskID));
@@ -2594,14 +2599,14 @@ namespace Replay
 
                     if (_TelReplayPlayer != null)
                     {
-                        _TelReplayPlayer.CurMode = PlayMode.Non;
+                        _TelReplayPlayer.CurMode = PlayMode.None;
                     }
                     _clientCtrl.UpdateTelReplayProcess(0, 0);
                 }
                 #endregion
 
                  #region
-                else if (cmd.cmdType == CmdType.DownloadImageFaildAck)
+                else if (cmd.cmdType == CmdType.ImageDownLoadFailed)
                 {
                     // Acks that arrive while no batch is counted are ignored. Each counted ack
                     // takes one from the pending count, and the controls unlock when it reaches 0.
@@ -2629,7 +2634,7 @@ namespace Replay
                         _imageFileList.FileListReadOnly(false);
                     }
                 }
-                else if (cmd.cmdType == CmdType.DownloadImageSuccessedAck)
+                else if (cmd.cmdType == CmdType.ImageDownLoadSuccess)
                 {
                     
                     if (_ImageDownloadTaskCount == 0)
@@ -2657,7 +2662,7 @@ namespace Replay
                         _imageFileList.FileListReadOnly(false);
                     }
                 }
-                else if (cmd.cmdType == CmdType.DownloadImageProcessPacket)
+                else if (cmd.cmdType == CmdType.ImageFileDownloadPrgReport)
                 {
                     int nTaskId = (int)cmd.cmdData;
                     int nProgress = (int)cmd.cmdDataEx;
@@ -2666,7 +2671,7 @@ namespace Replay
                           _imageFileList.UpdateDownloadProgressOnRow(_TaskIDRowIndexImageDownload[nTaskId], nProgress);
                     }
                 }
-                else if (cmd.cmdType == CmdType.CmdImageQuerySucAck)
+                else if (cmd.cmdType == CmdType.ImageFileFound)
                 {
                     _bImageQuerying = false;
                     Server_ImageFileInfo[] recordinfos = (Server_ImageFileInfo[])cmd.cmdData;
@@ -2703,7 +2708,7 @@ namespace Replay
 
                 }
 
-                else if (cmd.cmdType == CmdType.CmdImageQueryFaildAck)
+                else if (cmd.cmdType == CmdType.ImageQueryFailed)
                 {
                     _bImageQuerying = false;
                     string sErr = CommonHelper.ParseErrcode((int)cmd.cmdData);                 
@@ -2717,7 +2722,7 @@ namespace Replay
                 }
 
                  #endregion
-                else if (cmd.cmdType == CmdType.CmdVedioFileQueryAutoDowanloadSuc)
+                else if (cmd.cmdType == CmdType.WifiRecordFileQueryResult)
                 {
                     // This is mapped the same way as CmdRecordQuerySucAck, from the auto-download
                     // file records.
@@ -2752,19 +2757,19 @@ namespace Replay
             }
         }
         /// <summary>
-        /// The marker name is the task ID as text, the same as its ID.
+        /// The marker name is the replayed device's ID.
         /// </summary>
         string CreateTelReplayVirtualDevName(object vdevID)
         {
             return vdevID.ToString();
         }
         /// <summary>
-        /// Remote-replay marker IDs are the task ID as text with no prefix, e.g. 17 gives "17".
-        /// This does not collide with the "videoGps" IDs of local file playback.
+        /// Remote-replay marker IDs are the replayed device's ID with a prefix, e.g. "telReplay10001",
+        /// apart from the device's own marker and the "videoGps" IDs of local file playback.
         /// </summary>
         string CreateTelReplayVirtualDevID(object vdevID)
         {
-            return vdevID.ToString();
+            return "telReplay" + vdevID.ToString();
         }
 
         protected override void OnTreeViewEventReceive(CmdEventArgs cmd)
@@ -2773,13 +2778,13 @@ namespace Replay
         }
 
         /// <summary>
-        /// ClearAllResource is called before the null check, so this expects Active to have run.
+        /// Stops local file play and clears the replay markers; nothing to do before Active.
         /// </summary>
         public override bool DisActive()
         {
-            _clientCtrl.ClearAllResource();
             if (_clientCtrl != null && _clientCtrl.Map != null)
             {
+                _clientCtrl.ClearAllResource();
                 _clientCtrl.Map.DevClear();
                 DeviceManage.DictVirtualDevs.Clear();
             }
@@ -2791,11 +2796,11 @@ namespace Replay
         {
             // Quit stops whatever the current play mode uses: local file playback, or the time
             // download in device time-record mode.
-            if (_clientCtrl != null && _clientCtrl.PlayerContainer.CurPlayMode == PlayMode.LocalRecord)
+            if (_clientCtrl != null && _clientCtrl.PlayerContainer.CurPlayMode == PlayMode.LoclaVideo)
             {
                 _clientCtrl.PlayerContainer.StopAllFilePlay();
             }
-            if (_clientCtrl != null && _clientCtrl.PlayerContainer.CurPlayMode == PlayMode.DeviceTimeRecord)
+            if (_clientCtrl != null && _clientCtrl.PlayerContainer.CurPlayMode == PlayMode.TelTimeVideo)
             {
                 if (_dataTCver.TimeRecordStopDownload(_TimeVedioDownloadTaskID))
                 {
@@ -3033,11 +3038,9 @@ namespace Replay
         {
             try
             {
+                // A cancel aborts this worker (cmdImageLocalSearchCancel); the image panel has no
+                // cancel flag of its own.
                 GetImageFiles(dir, suffix);
-                if (_gpsDownloadCtrl.bCancel)
-                {
-                    return;
-                }
                 string[] dirs = System.IO.Directory.GetDirectories(dir);
                 foreach (string item in dirs)
                 {

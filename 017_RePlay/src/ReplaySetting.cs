@@ -6,7 +6,6 @@ using Common;
 using Common.View;
 using Common.SysConfig;
 using Common.Localizable;
-using Common.Properity;
 using DevComponents.Editors;
 using DevComponents.DotNetBar.Controls;
 using Common.Data;
@@ -375,13 +374,12 @@ namespace Replay
             {
                 switch (type)
                 {
-                    case Common.Data.RecordType.eUnknow:
-                    case Common.Data.RecordType.eAll:
+                    case Common.Data.RecordType.NULL:
                         continue;
                     default:
                         {
                             DevComponents.Editors.ComboItem item = new DevComponents.Editors.ComboItem();
-                            // Items are numbered from 1 in enum order, skipping eUnknow and eAll,
+                            // Items are numbered from 1 in enum order, skipping NULL,
                             // e.g. "1. " plus the description.
                             item.Text = index.ToString() + ". " + CommonHelper.GetRecordTypeDesc(type);
                             item.Tag = type;

@@ -12,7 +12,6 @@ using Common.Localizable;
 using Common;
 
 using AppConfig;
-using Communicate.Data;
 
 namespace Replay
 {
@@ -171,6 +170,17 @@ namespace Replay
             CommonEvent.ParamChangedHandler += new EventHandler(CommonEvent_ParamChangedHandler);
             // Must run after InitFileList: it walks _dt.Columns, which is null before that.
             Lang_Changing(null, null);
+            // Mono binds the grid again when it gets its handle, with new columns: the hidden and
+            // read-only ones are set again then.
+            dgv.DataBindingComplete += delegate
+            {
+                dgv.Columns[_nColIndexTaskID].Visible = dgv.Columns[_nColIndexObj].Visible = false;
+                dgv.Columns[_nColIndexStartSize].Visible = dgv.Columns[_nColIndexStartDownloadTime].Visible = false;
+                for (int i = 0; i < dgv.Columns.Count; i++)
+                {
+                    dgv.Columns[i].ReadOnly = i != _ncolIndexSelected || _bIsDownloading;
+                }
+            };
         }
 
         private void UpdateTimeVideoDownloadProgress(string deviceID, string channelIndex, string progressMsg)
@@ -1266,10 +1276,9 @@ namespace Replay
             }
 
             _dt.Rows[rowIndex][_nColIndexStatus] = msg;
-            // Compares the status text with the localized start message, and throws if that key is
-            // missing. The bytes already on disk (nProgress) become the start size for the average
-            // rate.
-            if (msg == LangMng.DictStrTableMsg[LangKey.Msg.MsgStartDownLoad.ToString()])
+            // The queue writes the "downloading" text when a file starts (the key must exist). The
+            // bytes already on disk (nProgress) and the time become the start of the average rate.
+            if (msg == LangMng.DictStrTableMsg[LangKey.Msg.infoDownloading.ToString()])
             {
                 _dt.Rows[rowIndex][_nColIndexStartSize] = (int)((RecordInfo)_dt.Rows[rowIndex][_nColIndexObj]).nProgress;
                 _dt.Rows[rowIndex][_nColIndexStartDownloadTime] = DateTime.Now;

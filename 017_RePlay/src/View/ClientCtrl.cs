@@ -7,6 +7,7 @@ using Common;
 using Common.Localizable;
 using AppConfig;
 using EMap;
+using MapType = EMap.MapType;
 using GpsTrackAnalyser;
 using Video.View;
 
@@ -89,7 +90,7 @@ namespace RePlay.View
             this.playerContainer1.Font = new Font("Arial", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
             this.playerContainer1.Location = new Point(0, 1);
             this.playerContainer1.Name = "playerContainer1";
-            this.playerContainer1.PlayerLayoutMode = PlayerLayoutStyle.Normal;
+            this.playerContainer1.PlayerLayoutMode = PlayerLayoutStyle.Mode_MultileLine;
             this.playerContainer1.PlayerMaxSize = false;
             this.playerContainer1.Size = new Size(670, 510);
             this.playerContainer1.TabIndex = 0;
@@ -260,7 +261,7 @@ namespace RePlay.View
         /// <summary>
         /// InitializeComponent must run before LoadMap, which adds the map into pnlMapCanvas.
         /// </summary>
-        public ClientCtrl(RePlay.Replay.ReplayEntry replayEntry)
+        public ClientCtrl(global::Replay.ReplayEntry replayEntry)
         {
             _replayEntry = replayEntry;
             InitializeComponent();
@@ -279,7 +280,7 @@ namespace RePlay.View
             this.ucGpsTrackAnalyse1.PlayEnd += new EventHandler(ucGpsTrackAnalyse1_PlayEnd);
 
             // Overrides the designer's count of 4 with the configured window count.
-            playerContainer1.CurPlayerCount = ConfigMng.FunConfig.ModuleReplay.VideoWinCount;
+            playerContainer1.CurPlayerCount = Common.SysConfig.ConfigMng.FunConfig.ModuleReplay.VideoWinCount;
 
             // With the map off, the map panel is hidden. With the map on but record play off, the
             // video panel is hidden and the map fills the control. If both are off, only the first
@@ -322,7 +323,7 @@ namespace RePlay.View
             // While playing, GpsTrackPlaying already moves the marker on every node, so selecting
             // a node only repositions it when paused. The node arrives as sender; any other sender
             // type throws InvalidCastException.
-            if (this.ucGpsTrackAnalyse1.PlayState == PlayState.Paused)
+            if (this.ucGpsTrackAnalyse1.PlayState == PlayState.Pause)
             {
                 ucMap.NormalMarkerMove(_trackMarkerID, node.Node.BaseInfo.Lng.ToString(), node.Node.BaseInfo.Lat.ToString(), (int)node.Node.BaseInfo.Direction, true);
                 ucMap.MapMove(node.Node.BaseInfo.Lng.ToString(), node.Node.BaseInfo.Lat.ToString());
@@ -330,7 +331,7 @@ namespace RePlay.View
             }
         }
 
-        private RePlay.Replay.ReplayEntry _replayEntry;
+        private global::Replay.ReplayEntry _replayEntry;
 
         public PlayerContainer PlayerContainer
         {
@@ -364,23 +365,24 @@ namespace RePlay.View
             this.pnlMapCanvas.Controls.Add(ucMap);
             // Enum.Parse throws ArgumentException if the saved map type is not a MapType name. Map
             // types other than the three listed keep zoom 1.
-            MapType mapType = (MapType)Enum.Parse(typeof(MapType), ConfigMng.FunConfig.ModuleReplay.MapType);
+            MapType mapType = (MapType)Enum.Parse(typeof(MapType), Common.SysConfig.ConfigMng.FunConfig.ModuleReplay.MapType);
             int zoom = 1;
             switch (mapType)
             {
-                case MapType.GoogleMap:
-                    zoom = ConfigMng.FunConfig.ModuleReplay.ZoomGMap;
+                case MapType.Google:
+                    zoom = Common.SysConfig.ConfigMng.FunConfig.ModuleReplay.ZoomGMap;
                     break;
-                case MapType.BaiduMap:
-                    zoom = ConfigMng.FunConfig.ModuleReplay.ZoomBDMap;
+                case MapType.BaiDu:
+                    zoom = Common.SysConfig.ConfigMng.FunConfig.ModuleReplay.ZoomBDMap;
                     break;
+                case MapType.ESRI:
                 case MapType.TeltaTro:
-                    zoom = ConfigMng.FunConfig.ModuleReplay.ZoomTeltaTro;
+                    zoom = Common.SysConfig.ConfigMng.FunConfig.ModuleReplay.ZoomTeltaTro;
                     break;
             }
-            ucMap.LoadMap((MapType)Enum.Parse(typeof(MapType), ConfigMng.FunConfig.ModuleReplay.MapType),
-                ConfigMng.FunConfig.ModuleReplay.Lng,
-                ConfigMng.FunConfig.ModuleReplay.Lat,
+            ucMap.LoadMap((MapType)Enum.Parse(typeof(MapType), Common.SysConfig.ConfigMng.FunConfig.ModuleReplay.MapType),
+                Common.SysConfig.ConfigMng.FunConfig.ModuleReplay.Lng,
+                Common.SysConfig.ConfigMng.FunConfig.ModuleReplay.Lat,
                 zoom);
         }
 
@@ -388,7 +390,7 @@ namespace RePlay.View
         {
             // Marker types are compared by name. Only the track car opens an info window, and only
             // when a node is currently playing.
-            if (markerType ==( MapMarkerType.TrackCar).ToString())
+            if (markerType ==( MapMarkerType.GPSTrackCar).ToString())
             {
                 if (ucGpsTrackAnalyse1.CurPlayingNode != null)
                     ucMap.ShowInfoWindow(_trackMarkerID, 
@@ -397,11 +399,11 @@ namespace RePlay.View
                         ucGpsTrackAnalyse1.CurPlayingNode.Node.BaseInfo.Lat.ToString(), 
                         true);
             }
-            else if (markerType == MapMarkerType.LinePoint.ToString())
+            else if (markerType == MapMarkerType.LineNode.ToString())
             {
 
             }
-            else if (markerType == MapMarkerType.SideLinePoint.ToString())
+            else if (markerType == MapMarkerType.SidelineStartMarker.ToString())
             {
 
             }
@@ -412,22 +414,23 @@ namespace RePlay.View
             // Repeats the zoom choice from LoadMap and applies it with the saved centre once the
             // map reports it has loaded. Keep this switch, the one in LoadMap and the one in Exit
             // in step.
-            MapType mapType = (MapType)Enum.Parse(typeof(MapType), ConfigMng.FunConfig.ModuleReplay.MapType);
+            MapType mapType = (MapType)Enum.Parse(typeof(MapType), Common.SysConfig.ConfigMng.FunConfig.ModuleReplay.MapType);
             int zoom = 1;
             switch (mapType)
             {
-                case MapType.GoogleMap:
-                    zoom = ConfigMng.FunConfig.ModuleReplay.ZoomGMap;
+                case MapType.Google:
+                    zoom = Common.SysConfig.ConfigMng.FunConfig.ModuleReplay.ZoomGMap;
                     break;
-                case MapType.BaiduMap:
-                    zoom = ConfigMng.FunConfig.ModuleReplay.ZoomBDMap;
+                case MapType.BaiDu:
+                    zoom = Common.SysConfig.ConfigMng.FunConfig.ModuleReplay.ZoomBDMap;
                     break;
+                case MapType.ESRI:
                 case MapType.TeltaTro:
-                    zoom = ConfigMng.FunConfig.ModuleReplay.ZoomTeltaTro;
+                    zoom = Common.SysConfig.ConfigMng.FunConfig.ModuleReplay.ZoomTeltaTro;
                     break;
             }
             ucMap.MapSetZoom(zoom);
-            ucMap.MapSetCenter(ConfigMng.FunConfig.ModuleReplay.Lng, ConfigMng.FunConfig.ModuleReplay.Lat);
+            ucMap.MapSetCenter(Common.SysConfig.ConfigMng.FunConfig.ModuleReplay.Lng, Common.SysConfig.ConfigMng.FunConfig.ModuleReplay.Lat);
             ucMap.ShowAllUserMarkers();
         }
 
@@ -449,7 +452,8 @@ namespace RePlay.View
         {
             // Expects carImg0.gif to carImg7.gif under Resources\Images\devIcon_replay in the
             // startup folder.
-            return string.Format("{0}\\Resources\\Images\\devIcon_replay\\carImg{1}.gif", Application.StartupPath, ParseDirectionIndex((double)direction));
+            return System.IO.Path.Combine(Application.StartupPath, System.IO.Path.Combine("Resources", System.IO.Path.Combine("Images",
+                System.IO.Path.Combine("devIcon_replay", string.Format("carImg{0}.gif", ParseDirectionIndex((double)direction))))));
         }
 
         /// <summary>
@@ -499,23 +503,23 @@ namespace RePlay.View
 
         private void ToolBar_FilePlayCtrlEventHandle(eFilePlayCtrlCmd cmd, int nCmdData)
         {
-            if (cmd == eFilePlayCtrlCmd.AdjustProgress)
+            if (cmd == eFilePlayCtrlCmd.Cmd_AdustPrg)
             {
                 PlayerContainer.SelectedPlayer.AdjustProgress(nCmdData);
             }
-            else if (cmd == eFilePlayCtrlCmd.Stop)
+            else if (cmd == eFilePlayCtrlCmd.Cmd_Stop)
             {
                 playerContainer1.SelectedPlayer.StopPlayFile(true);
             }
-            else if (cmd == eFilePlayCtrlCmd.EnterFastPlay)
+            else if (cmd == eFilePlayCtrlCmd.Cmd_FastForward)
             {
                 playerContainer1.SelectedPlayer.FastForward();
             }
-            else if (cmd == eFilePlayCtrlCmd.EnterSlowPlay)
+            else if (cmd == eFilePlayCtrlCmd.Cmd_FastBack)
             {
                 playerContainer1.SelectedPlayer.FastBack();
             }
-            else if (cmd == eFilePlayCtrlCmd.NormalSpeed)
+            else if (cmd == eFilePlayCtrlCmd.Cmd_NormalSpeed)
             {
                 playerContainer1.SelectedPlayer.NormalSpeed();
             }
@@ -584,7 +588,7 @@ namespace RePlay.View
         internal void SnatchPicture()
         {
             // Snapshots are only taken in Record mode.
-            if (playerContainer1.SelectedPlayer.CurMode != PlayMode.Record)
+            if (playerContainer1.SelectedPlayer.CurMode != PlayMode.LoclaVideo)
                 return;
 
             playerContainer1.SelectedPlayer.SnatchPictureReplay();
@@ -663,7 +667,7 @@ namespace RePlay.View
                     info.Lng = track.Nodes[i].Node.BaseInfo.Lng.ToString();
                     info.SatelliteNum = (int)track.Nodes[i].Node.ExternInfo.PlanetNum;
                     info.Speed = (int)track.Nodes[i].Node.BaseInfo.Speed;
-                    info.SpeedUnit = VelUnit.Km;
+                    info.SpeedUnit = VelUnit.KMH;
                     info.Temperature = (double)(track.Nodes[i].Node.ExternInfo.Temperature);
                     info.Time = track.Nodes[i].Node.Time;
                     info.ID = i.ToString();
@@ -683,10 +687,10 @@ namespace RePlay.View
             // The file name serves as both the line ID and the car marker ID, so later marker
             // calls find this marker through _trackMarkerID.
             _trackMarkerID = fileName;
-            ucMap.LineShow(fileName, System.IO.Path.GetFileName(fileName), latlng, true, false);
+            ucMap.LineShow(fileName, System.IO.Path.GetFileName(fileName.Replace('\\', System.IO.Path.DirectorySeparatorChar)), latlng, true, false);
 
             // The car starts at the first valid node, turned to that node's heading.
-            ucMap.NormalMarkerAdd(_trackMarkerID, MapMarkerType.TrackCar,
+            ucMap.NormalMarkerAdd(_trackMarkerID, MapMarkerType.GPSTrackCar,
                 latlng[0].Lng, latlng[0].Lat, 40, 40, true,
                 GetTrackReplayCarImg(double.Parse(latlng[0].Direction)), false,
                 "", fileName, true, false, true);
@@ -712,26 +716,27 @@ namespace RePlay.View
 
         internal void Exit()
         {
-            ConfigMng.FunConfig.ModuleReplay.MapType = ucMap.MapType.ToString();
+            Common.SysConfig.ConfigMng.FunConfig.ModuleReplay.MapType = ucMap.MapType.ToString();
             // Only the zoom of the map type now shown is saved; the other types keep their stored
             // zoom.
             switch (ucMap.MapType)
             {
-                case MapType.GoogleMap:
-                    ConfigMng.FunConfig.ModuleReplay.ZoomGMap = ucMap.MapGetZoom();
+                case MapType.Google:
+                    Common.SysConfig.ConfigMng.FunConfig.ModuleReplay.ZoomGMap = ucMap.MapGetZoom();
                     break;
-                case MapType.BaiduMap:
-                    ConfigMng.FunConfig.ModuleReplay.ZoomBDMap = ucMap.MapGetZoom();
+                case MapType.BaiDu:
+                    Common.SysConfig.ConfigMng.FunConfig.ModuleReplay.ZoomBDMap = ucMap.MapGetZoom();
                     break;
+                case MapType.ESRI:
                 case MapType.TeltaTro:
-                    ConfigMng.FunConfig.ModuleReplay.ZoomTeltaTro = ucMap.MapGetZoom();
+                    Common.SysConfig.ConfigMng.FunConfig.ModuleReplay.ZoomTeltaTro = ucMap.MapGetZoom();
                     break;
             }
             double lng = 0;
             double lat = 0;
             ucMap.MapGetCenter(ref lng, ref lat);
-            ConfigMng.FunConfig.ModuleReplay.Lng = lng;
-            ConfigMng.FunConfig.ModuleReplay.Lat = lat;
+            Common.SysConfig.ConfigMng.FunConfig.ModuleReplay.Lng = lng;
+            Common.SysConfig.ConfigMng.FunConfig.ModuleReplay.Lat = lat;
         }
     }
 }

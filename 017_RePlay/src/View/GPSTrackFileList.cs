@@ -11,16 +11,8 @@ using System.Diagnostics;
 
 using Common;
 using Common.View;
-using Common.Domain;
-using Common.Client;
 using Replay;
 using Common.Localizable;
-using GPS.Utility;
-using GPS.Utility.Communicate;
-using GpsTrackAnalyser.GPX;
-using GpsTrackAnalyser.Types;
-using GpsTrackAnalyser.GPXDataMgr.GPXDataTableMgr;
-using GpsTrackAnalyser.GPXDataMgr.GPXItemMgr;
 
 namespace RePlay.View
 {
@@ -76,6 +68,16 @@ namespace RePlay.View
             Common.CommonEvent.ParamChangedHandler += new EventHandler(CommonEvent_ParamChangedHandler);
             // InitDT must run first, because Lang_Changing renames the columns of _dt.
             Lang_Changing(null, null);
+            // Mono binds the grid again when it gets its handle, with new columns: the hidden and
+            // read-only ones are set again then.
+            dgv.DataBindingComplete += delegate
+            {
+                dgv.Columns[_colIndexDownTaskID].Visible = dgv.Columns[_colIndexObj].Visible = dgv.Columns[_colIndexPlayTaskID].Visible = false;
+                for (int i = 0; i < dgv.Columns.Count; i++)
+                {
+                    dgv.Columns[i].ReadOnly = i != _colIndexSelected || _bIsDownloading;
+                }
+            };
         }
 
         protected override void Dispose(bool disposing)

@@ -6,7 +6,6 @@ using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors;
 
 using Common;
-using Common.Global;
 using Common.SysConfig;
 using Common.Localizable;
 using Common.View;

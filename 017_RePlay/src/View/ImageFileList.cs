@@ -82,6 +82,17 @@ namespace RePlay.View
                 // With Programmatic sort mode, header clicks do not reorder rows.
                 dgv.Columns[i].SortMode = DataGridViewColumnSortMode.Programmatic;
 			}
+            // Mono binds the grid again when it gets its handle, with new columns: the hidden,
+            // read-only and sort settings are set again then.
+            dgv.DataBindingComplete += delegate
+            {
+                dgv.Columns[_colIndexTaskID].Visible = dgv.Columns[_colIndexObj].Visible = false;
+                for (int i = 0; i < dgv.Columns.Count; i++)
+                {
+                    dgv.Columns[i].SortMode = DataGridViewColumnSortMode.Programmatic;
+                    dgv.Columns[i].ReadOnly = i != _colIndexSelected;
+                }
+            };
         }
 
         public bool bIsLocalFile

@@ -9,7 +9,6 @@ using Common.SysConfig;
 using Common.View;
 using DevComponents.DotNetBar;
 using Video.View;
-using Common.CommonPlayer;
 
 namespace RePlay.View
 {
@@ -71,7 +70,7 @@ namespace RePlay.View
             {
                 bool isPlaying = false;
                 if (_lastSelectedPlayer != null)
-                    isPlaying = _lastSelectedPlayer.CurMode == PlayMode.PLAY_FILE;
+                    isPlaying = _lastSelectedPlayer.CurMode == PlayMode.LoclaVideo;
 
                 return isPlaying;
             }
@@ -98,7 +97,7 @@ namespace RePlay.View
             {
                 // Selection changes are synced to the toolbar only while a local video is playing.
                 // Outside that case only the selection is recorded, at the end.
-                if (RePlay.Replay.ReplayEntry.LocalVideoPlaying)
+                if (global::Replay.ReplayEntry.LocalVideoPlaying)
                 {
                     if (_lastSelectedPlayer != null)
                     {
@@ -126,7 +125,7 @@ namespace RePlay.View
                     {
                         progressBarPlay.Value = selPlayer.nPlayTime;
                     }
-                    ChangeButtonState(selPlayer.CurMode == PlayMode.PLAY_FILE, selPlayer.bIsFileSoundOpen, selPlayer.bIsFilePlayPause);
+                    ChangeButtonState(selPlayer.CurMode == PlayMode.LoclaVideo, selPlayer.bIsFileSoundOpen, selPlayer.bIsFilePlayPause);
 
                 }
                 
@@ -409,7 +408,7 @@ namespace RePlay.View
         private void progressBarPlay_ValueChanged(object sender, EventArgs e)
         {
             // Forwards every value change to the playback controller as a position command.
-            ExeCmd(eFilePlayCtrlCmd.OnSetWindowValueChanged, (int)this.progressBarPlay.Value);
+            ExeCmd(eFilePlayCtrlCmd.Cmd_AdustPrg, (int)this.progressBarPlay.Value);
         }
 
         public event EventHandler OnScreenDiv;
@@ -476,7 +475,7 @@ namespace RePlay.View
         {
             try
             {
-                ExeCmd(eFilePlayCtrlCmd.OnSlowBackward, 0);
+                ExeCmd(eFilePlayCtrlCmd.Cmd_FastBack, 0);
             }
             catch (Exception)
             { 
@@ -517,7 +516,7 @@ namespace RePlay.View
                 // The button states are then re-read from the player, rather than assumed, after
                 // the pause request.
                 this._clientCtrl.PlayerContainer.SelectedPlayer.PauseFilePlay(true);
-                this.ChangeButtonState(this._clientCtrl.PlayerContainer.SelectedPlayer.CurMode == PlayMode.PLAY_FILE, 
+                this.ChangeButtonState(this._clientCtrl.PlayerContainer.SelectedPlayer.CurMode == PlayMode.LoclaVideo, 
                     this._clientCtrl.PlayerContainer.SelectedPlayer.bIsFileSoundOpen, this._clientCtrl.PlayerContainer.SelectedPlayer.bIsFilePlayPause);
                 
             }
@@ -567,7 +566,7 @@ namespace RePlay.View
             {
                 // Stopping only acts when the selected player is in file mode. The buttons are
                 // reset before the stop command is sent.
-                if (_clientCtrl.PlayerContainer.SelectedPlayer.CurMode == PlayMode.PLAY_FILE)
+                if (_clientCtrl.PlayerContainer.SelectedPlayer.CurMode == PlayMode.LoclaVideo)
                 {
                     this.ChangeButtonState(false,false,false);
                     _arg = new Replay.ArgCmdInternal();
@@ -590,7 +589,7 @@ namespace RePlay.View
             //快进
             try
             {
-                ExeCmd(eFilePlayCtrlCmd.OnFastForward, 0);
+                ExeCmd(eFilePlayCtrlCmd.Cmd_FastForward, 0);
             }
             catch (Exception)
             { 
@@ -603,7 +602,7 @@ namespace RePlay.View
             //正常速度
             try
             {
-                ExeCmd(eFilePlayCtrlCmd.OnForward, 0);
+                ExeCmd(eFilePlayCtrlCmd.Cmd_NormalSpeed, 0);
             }
             catch (Exception)
             {

@@ -35,7 +35,7 @@ namespace RePlay.View
         private GPSNodeEX _curPlayingNode;
 
         private int _playSpeed = 1;
-        Common.PlayState _playState = Common.PlayState.stop;
+        Common.PlayState _playState = Common.PlayState.Stoped;
 
         public UCGpsTrackAnalyse()
         {
@@ -301,7 +301,7 @@ namespace RePlay.View
         internal void GPSTrackAnalyse(string fileName)
         {
             // A new file cannot be loaded while a track is playing or paused.
-            if (this._playState != Common.PlayState.stop)
+            if (this._playState != Common.PlayState.Stoped)
             {
                 Common.MsgBox.Warning("请先停止播放。");
                 return;
@@ -389,7 +389,7 @@ namespace RePlay.View
                 this.RowFocus(this.lvGPSTrackDetail.Items.Count - 2, false);
                 this.RowFocus(this.lvGPSTrackDetail.Items.Count - 1, true);
                 this._curNodeIndex = 0;
-                this._playState = Common.PlayState.stop;
+                this._playState = Common.PlayState.Stoped;
                 this.btnStop.Enabled = false;
                 btnPlay.Text = LangMng.DictStrTableMsg.ContainsKey("infoPlay") ? LangMng.DictStrTableMsg["infoPlay"] : "播放";
                 if (this.PlayEnd != null)
@@ -432,7 +432,7 @@ namespace RePlay.View
         //停止回放轨迹,由用户调用
         public void StopPlay()
         {
-            if (this._playState == Common.PlayState.playing || this._playState == Common.PlayState.pause)
+            if (this._playState == Common.PlayState.Playing || this._playState == Common.PlayState.Pause)
             {
                 if (this._timerForPlayTrack != null)
                 {
@@ -444,7 +444,7 @@ namespace RePlay.View
                 // Raising the event for node 0 moves the map back to the start. StartPlay
                 // guarantees at least one row.
                 this.GpsTrackPlaying(this.gt, (GPSNodeEX)this.lvGPSTrackDetail.Items[_curNodeIndex].Tag, _curNodeIndex);
-                this._playState = Common.PlayState.stop;
+                this._playState = Common.PlayState.Stoped;
 
                 RowFocus(_lastFocusRowIndex, false);
                 RowFocus(0, true);
@@ -468,7 +468,7 @@ namespace RePlay.View
             // StartPlay always restarts from the first row; ContinuePlay resumes from the current
             // index.
             this._curNodeIndex = 0;
-            this._playState = Common.PlayState.playing;
+            this._playState = Common.PlayState.Playing;
             this._timerForPlayTrack.Enabled = true;
             this._timerForPlayTrack.Start();
 
@@ -483,14 +483,14 @@ namespace RePlay.View
         public void Pause()
         {
             // Only a playing track can be paused.
-            if (this._playState != Common.PlayState.playing)
+            if (this._playState != Common.PlayState.Playing)
                 return;
             if (this._timerForPlayTrack != null)
             {
                 this._timerForPlayTrack.Stop();
                 this._timerForPlayTrack.Enabled = false;
             }
-            this._playState = Common.PlayState.pause;
+            this._playState = Common.PlayState.Pause;
             btnPlay.Text = LangMng.DictStrTableMsg.ContainsKey("infoContinue") ? LangMng.DictStrTableMsg["infoContinue"] : "继续";
         }
 
@@ -502,14 +502,14 @@ namespace RePlay.View
         {
             // Only a paused track can be resumed, and it continues from the row after the last one
             // shown.
-            if (this._playState != Common.PlayState.pause)
+            if (this._playState != Common.PlayState.Pause)
                 return;
             if (this._timerForPlayTrack != null)
             {
                 this._timerForPlayTrack.Enabled = true;
                 this._timerForPlayTrack.Start();
             }
-            this._playState = Common.PlayState.playing;
+            this._playState = Common.PlayState.Playing;
             btnPlay.Text = LangMng.DictStrTableMsg.ContainsKey("infoPause") ? LangMng.DictStrTableMsg["infoPause"] : "暂停";
         }
         //播放按钮，依照不同的状态调用不同的播放控制
@@ -518,13 +518,13 @@ namespace RePlay.View
             // One button cycles through play, pause and continue, depending on the state.
             switch (this._playState)
             {
-                case Common.PlayState.playing:
+                case Common.PlayState.Playing:
                     this.Pause();
                     break;
-                case Common.PlayState.pause:
+                case Common.PlayState.Pause:
                     this.ContinuePlay();
                     break;
-                case Common.PlayState.stop:
+                case Common.PlayState.Stoped:
                     StartPlay();
                     break;
                 default:
