@@ -128,6 +128,12 @@ namespace DevComponents.Editors.DateTimeAdv
         private readonly MonthCalendarItem monthCalendar = new MonthCalendarItem();
         private eDateTimePickerFormat format;
 
+        // A date box shows the short date unless a format is set.
+        public DateTimeInput()
+        {
+            Format = eDateTimePickerFormat.Short;
+        }
+
         public ElementStyle BackgroundStyle { get { return backgroundStyle; } }
         public InputButtonSettings ButtonDropDown { get { return buttonDropDown; } }
         public MonthCalendarItem MonthCalendar { get { return monthCalendar; } }

@@ -16,7 +16,7 @@
 #include <sys/stat.h>
 
 typedef void (*PLAYCALLBACK)(int32_t user, int32_t len, int32_t pos);
-typedef void (*BFRAMEPROC)(int32_t user, int32_t info, int32_t len, int32_t ch); /* info: pointer as int */
+typedef void (*BFRAMEPROC)(int32_t user, void *info, int32_t len, int32_t ch);
 typedef struct { int32_t year, month, day, hour, minute, second; int64_t pts; } TimeInfo;
 
 static pthread_mutex_t g_m = PTHREAD_MUTEX_INITIALIZER;
@@ -93,7 +93,7 @@ static void *play(void *arg)
             int fresh = no && g_s[i].id == id && no != g_s[i].gps_sent;
             if (fresh) { g_s[i].gps_sent = no; strcpy(low, xml); }
             pthread_mutex_unlock(&g_m);
-            if (fresh) bf(bfuser, (int32_t)(intptr_t)low, (int32_t)strlen(xml), 0);
+            if (fresh) bf(bfuser, low, (int32_t)strlen(xml), 0);
         }
         if (cb) end ? cb(user, -1, -1) : cb(user, len, pos);
         if (end) return NULL;
