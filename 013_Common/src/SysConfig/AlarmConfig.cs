@@ -37,8 +37,8 @@ namespace Common.SysConfig
             get
             {
                 // The first read loads the file. If the file is missing or fails to load, an empty
-                // root is created and written out over the file. Its item list stays empty until
-                // the next load from that file.
+                // root is created and written out over the file, then read back, which gives it
+                // one item per alarm type.
                 if (_config == null)
                 {
                     _config = LoadConfig(ConfigFile);
@@ -47,6 +47,7 @@ namespace Common.SysConfig
                 {
                     _config = new AlarmCfgRoot();
                     SaveConfig(ConfigFile, _config);
+                    _config = LoadConfig(ConfigFile) ?? _config;
                 }
                 return _config;
             }
