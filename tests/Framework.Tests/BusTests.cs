@@ -11,6 +11,7 @@ using Common.Localizable;
 using Communicate;
 using DevComponents.DotNetBar;
 using Xunit;
+using static Framework.Tests.Ui;
 
 namespace Framework.Tests
 {
@@ -80,18 +81,6 @@ namespace Framework.Tests
         static T Named<T>(Control root, string name) where T : Control
         {
             return (T)root.Controls.Find(name, true)[0];
-        }
-
-        static List<T> All<T>(Control root) where T : Control
-        {
-            List<T> found = new List<T>();
-            foreach (Control c in root.Controls)
-            {
-                if (c is T)
-                    found.Add((T)c);
-                found.AddRange(All<T>(c));
-            }
-            return found;
         }
 
         static void Report(BusEntry entry, int station, bool arrive)

@@ -17,6 +17,7 @@ using Core;
 using DevCtrller;
 using MapXLib;
 using Xunit;
+using static Framework.Tests.Ui;
 
 namespace Framework.Tests
 {
@@ -142,22 +143,6 @@ namespace Framework.Tests
                 if (!_hadDataDirs[i] && Directory.Exists(_dataDirs[i]))
                     Directory.Delete(_dataDirs[i], true);
             }
-        }
-
-        static T Find<T>(Control root, string name) where T : Control
-        {
-            return (T)root.Controls.Find(name, true).Single();
-        }
-
-        static T Find<T>(Control root) where T : Control
-        {
-            foreach (Control c in root.Controls)
-            {
-                T found = c as T ?? Find<T>(c);
-                if (found != null)
-                    return found;
-            }
-            return null;
         }
 
         static T Field<T>(object o, string name)

@@ -19,6 +19,7 @@ using GpsTrackAnalyser;
 using LogManage;
 using LogManage.View;
 using Xunit;
+using static Framework.Tests.Ui;
 
 namespace Framework.Tests
 {
@@ -116,11 +117,6 @@ namespace Framework.Tests
             Tabs.SelectedIndex = index;
             Application.DoEvents();
             return (T)Tabs.TabPages[index].Controls[0];
-        }
-
-        static T Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true).Single();
         }
 
         static DataTable Page(Control tab)

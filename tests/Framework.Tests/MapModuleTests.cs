@@ -21,6 +21,7 @@ using Point = System.Drawing.Point;
 using PlayMode = Video.View.PlayMode;
 using PlayerLayoutStyle = Video.View.PlayerLayoutStyle;
 using Xunit;
+using static Framework.Tests.Ui;
 
 namespace Framework.Tests
 {
@@ -115,17 +116,6 @@ namespace Framework.Tests
         ClientCtrl Client { get { return (ClientCtrl)_entry.WorkControl; } }
 
         UCEMap MapCtrl { get { return Find<UCEMap>(Client); } }
-
-        static T Find<T>(Control root) where T : Control
-        {
-            foreach (Control c in root.Controls)
-            {
-                T found = c as T ?? Find<T>(c);
-                if (found != null)
-                    return found;
-            }
-            return null;
-        }
 
         T Named<T>(string name) where T : Control
         {

@@ -10,6 +10,7 @@ using Common;
 using GpsTrackAnalyser;
 using MapXLib;
 using Xunit;
+using static Framework.Tests.Ui;
 
 namespace Framework.Tests
 {
@@ -56,17 +57,6 @@ namespace Framework.Tests
             d.GPSInfo.EffectLng = d.GPSInfo.EffectLat = true;
             DeviceManage.DictAllDev[id] = d;
             return d;
-        }
-
-        static T Find<T>(Control root) where T : Control
-        {
-            foreach (Control c in root.Controls)
-            {
-                T found = c as T ?? Find<T>(c);
-                if (found != null)
-                    return found;
-            }
-            return null;
         }
 
         static ToolStripItem Tool(Control map, string tooltip)

@@ -14,6 +14,7 @@ using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors;
 using ParamSet;
 using Xunit;
+using static Framework.Tests.Ui;
 
 // The tests share the program's static settings (ConfigMng, LangMng, AlarmConfig), so they run
 // one after another.
@@ -81,11 +82,6 @@ namespace Framework.Tests
             tabs.SelectedTab = tabs.TabPages[tab];
             Application.DoEvents();
             return tabs.TabPages[tab];
-        }
-
-        static T Find<T>(Control page, string name) where T : Control
-        {
-            return (T)page.Controls.Find(name, true).Single();
         }
 
         static void Save(Control page, string button)

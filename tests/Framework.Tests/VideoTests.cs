@@ -22,6 +22,7 @@ using TreeViewEx;
 using Video;
 using Video.View;
 using Xunit;
+using static Framework.Tests.Ui;
 
 namespace Framework.Tests
 {
@@ -175,23 +176,6 @@ namespace Framework.Tests
         static string Title(Player p)
         {
             return Find<Control>(p, "lblTitle").Text;
-        }
-
-        static T Find<T>(Control root, string name) where T : Control
-        {
-            return (T)root.Controls.Find(name, true).Single();
-        }
-
-        static List<T> All<T>(Control root) where T : Control
-        {
-            List<T> found = new List<T>();
-            foreach (Control c in root.Controls)
-            {
-                if (c is T)
-                    found.Add((T)c);
-                found.AddRange(All<T>(c));
-            }
-            return found;
         }
 
         static object Call(object target, string method, params object[] args)

@@ -17,6 +17,7 @@ using Communicate;
 using VideoWall;
 using Xunit;
 using WallConfig = Common.SysConfig.VideoWall;
+using static Framework.Tests.Ui;
 
 namespace Framework.Tests
 {
@@ -120,23 +121,6 @@ namespace Framework.Tests
         ListView Decoders { get { return Find<ListView>(Work, "lvDecoder"); } }
         List<UCCell> Cells { get { return All<UCCell>(Work); } }
         string Messages { get { return string.Join("\n", Find<ListBox>(Work, "lbMessages").Items.Cast<string>()); } }
-
-        static T Find<T>(Control root, string name) where T : Control
-        {
-            return (T)root.Controls.Find(name, true).Single();
-        }
-
-        static List<T> All<T>(Control root) where T : Control
-        {
-            List<T> found = new List<T>();
-            foreach (Control c in root.Controls)
-            {
-                if (c is T)
-                    found.Add((T)c);
-                found.AddRange(All<T>(c));
-            }
-            return found;
-        }
 
         static string State(UCCell cell)
         {
