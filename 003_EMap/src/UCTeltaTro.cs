@@ -2015,6 +2015,18 @@ namespace EMap
 
         void IMap.MapRefresh()
         {
+            // Leaves the map as freshly loaded: all this control drew (vehicles, tracks, lines, the
+            // host ring) is on the GPS layer; it is deleted and the records of it are forgotten.
+            Features drawn = _gpsLayer.AllFeatures();
+            for (int i = drawn.Count; i >= 1; i--)
+            {
+                _gpsLayer.DeleteFeature(drawn.Item(i));
+            }
+            _dictDevsOnMap.Clear();
+            _markerInfo.Clear();
+            _lineLange.Clear();
+            _listFlashVehicle.Clear();
+            CancelHostCar();
         }
 
         void IMap.MapMove(string lng, string lat)

@@ -134,6 +134,7 @@ namespace Common
             devsOnMap.Clear();
             normalMarkersOnMap.Clear();
             linesOnMap.Clear();
+            sidelinesOnMap.Clear();
 
             this.StopUpdateDevPos();
         }

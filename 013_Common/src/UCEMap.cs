@@ -870,8 +870,9 @@ namespace Common
             {
                 this.MapRightClick(eventType, lng, lat);
             }
-            // Right-click resets the ruler toggle, so the next ruler click requests distance
-            // scaling on again.
+            // Right-click ends the measuring: the map's ruler is switched off with the toggle, so
+            // the next ruler click starts a new measurement.
+            if (this.distanceScaling) map.MapDistanceScale(false);
             this.distanceScaling = false;
         }
 

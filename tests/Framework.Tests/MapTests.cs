@@ -240,6 +240,49 @@ namespace Framework.Tests
         }
 
         [Fact]
+        public void RefreshLeavesNothingDrawnAndTheDevicesMoveWhenAddedAgain()
+        {
+            using (Form form = new Form())
+            {
+                UCEMap map = Host(form);
+                Device car = Dev("M8", 113.90, 22.50);
+                map.DevAdd(car);
+                List<GPSInfo> fence = new List<GPSInfo>();
+                foreach (double lng in new[] { 113.90, 113.92, 113.91 })
+                    fence.Add(new GPSInfo { Lng = lng.ToString(), Lat = "22.49" });
+                map.SideLineShow("area", "area", fence, false, false);
+
+                Tool(map, "刷新地图").PerformClick();
+                Assert.Equal(0, Find<AxMap>(map).Layers.Item("MVS_GPSDataLayer").AllFeatures().Count);
+
+                map.SideLineShow("area", "area", fence, false, false);
+                Assert.NotNull(Marker(map, "area"));
+                map.DevAdd(car);
+                Feature marker = Marker(map, "car M8");
+                car.GPSInfo.Lng = "113.91";
+                for (DateTime end = DateTime.Now.AddSeconds(10); marker.CenterX != 113.91 && DateTime.Now < end; Thread.Sleep(10))
+                    Application.DoEvents();
+                Assert.Equal(113.91, marker.CenterX, 6);
+            }
+        }
+
+        [Fact]
+        public void RightClickEndsTheRulerSoOneClickOnItMeasuresAgain()
+        {
+            using (Form form = new Form())
+            {
+                UCEMap map = Host(form);
+                AxMap ax = Find<AxMap>(map);
+                Tool(map, "测距").PerformClick();
+                Click(ax, MouseButtons.Left, 113.90, 22.50);
+                Click(ax, MouseButtons.Right, 113.91, 22.50);
+                Assert.Equal(ToolConstants.miPanTool, ax.CurrentTool);
+                Tool(map, "测距").PerformClick();
+                Assert.Equal(ToolConstants.miRulerTool, ax.CurrentTool);
+            }
+        }
+
+        [Fact]
         public void MapEngineIsChosenFromTheSettingsAndTheTypeList()
         {
             using (Form form = new Form())
