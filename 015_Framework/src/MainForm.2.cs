@@ -10,16 +10,10 @@ using DevComponents.DotNetBar;
 using Aga.Controls.Tree;
 using Aga.Controls.Tree.NodeControls;
 using Alarm;
-#if HAS_VIDEO
 using Video;
-#endif
-#if HAS_PARAMSET
 using ParamSet;
-#endif
 using AppConfig;
-#if HAS_BUS
 using Bus;
-#endif
 using Common.Data;
 using TreeViewEx;
 
@@ -826,62 +820,46 @@ namespace Framework
                         this.ribbonControl1.Items.Clear();
 
                         //根据权限决定创建哪些模块
-#if HAS_VIDEO
                         if (AppConfig.ConfigMng.FunConfig.ModulePage.RealVideo && AppConfig.ConfigMng.FunConfig.RealVideo)
                         {
                             //实况模块
                             this._moduleMng.CreateModuleTabPage(Common.ModuleInterface.ModuleType.mtVideo);
                         }
-#endif
-#if HAS_MAP
                         if (AppConfig.ConfigMng.FunConfig.ModulePage.Map && AppConfig.ConfigMng.FunConfig.Map)
                         {
                             //GIS模块
                             this._moduleMng.CreateModuleTabPage(Common.ModuleInterface.ModuleType.mtMapGis);
                         }
-#endif
-#if HAS_REPLAY
                         if (AppConfig.ConfigMng.FunConfig.ModulePage.Replay)
                         {
                             //回放模块
                             this._moduleMng.CreateModuleTabPage(Common.ModuleInterface.ModuleType.mtReplay);
                         }
-#endif
-#if HAS_LOGMANAGE
                         if (AppConfig.ConfigMng.FunConfig.ModulePage.Log)
                         {
                             //日志管理
                             this._moduleMng.CreateModuleTabPage(Common.ModuleInterface.ModuleType.mtLogManage);
                         }
-#endif
-#if HAS_DEVCTRLLER
                         if (AppConfig.ConfigMng.FunConfig.ModulePage.DeviceCtrl)
                         {
                             //设备管理模块
                             this._moduleMng.CreateModuleTabPage(Common.ModuleInterface.ModuleType.mtDevCtrller);
                         }
-#endif
-#if HAS_VIDEOWALL
                         if (AppConfig.ConfigMng.FunConfig.ModulePage.VideoWall)
                         {
                             //视频墙控制模块
                             this._moduleMng.CreateModuleTabPage(Common.ModuleInterface.ModuleType.mtVideoWall);
                         }
-#endif
-#if HAS_BUS
                         if (AppConfig.ConfigMng.FunConfig.ModulePage.Bus)
                         {
                             //调度监控模块
                             _moduleMng.CreateModuleTabPage(Common.ModuleInterface.ModuleType.mtBus);
                         }
-#endif
-#if HAS_PARAMSET
                         if (AppConfig.ConfigMng.FunConfig.ModulePage.Config)
                         {
                             //系统配置管理模块
                             this._moduleMng.CreateModuleTabPage(Common.ModuleInterface.ModuleType.mtParaSet);
                         }
-#endif
 
                         //更改左侧树形控件任务栏
                         foreach (Common.ModuleInterface.ModuleType mt in this._moduleMng.DictModule.Keys)
@@ -938,62 +916,46 @@ namespace Framework
 
 
                     //根据权限决定创建哪些模块
-#if HAS_VIDEO
                     if (AppConfig.ConfigMng.FunConfig.ModulePage.RealVideo && AppConfig.ConfigMng.FunConfig.RealVideo)
                     {
                         //实况模块
                         this._moduleMng.CreateModuleObj(Common.ModuleInterface.ModuleType.mtVideo);
                     }
-#endif
-#if HAS_MAP
                     if (AppConfig.ConfigMng.FunConfig.ModulePage.Map && AppConfig.ConfigMng.FunConfig.Map)
                     {
                         //GIS模块
                         this._moduleMng.CreateModuleObj(Common.ModuleInterface.ModuleType.mtMapGis);
                     }
-#endif
-#if HAS_REPLAY
                     if (AppConfig.ConfigMng.FunConfig.ModulePage.Replay)
                     {
                         //回放模块
                         this._moduleMng.CreateModuleObj(Common.ModuleInterface.ModuleType.mtReplay);
                     }
-#endif
-#if HAS_LOGMANAGE
                     if (AppConfig.ConfigMng.FunConfig.ModulePage.Log)
                     {
                         //日志管理
                         this._moduleMng.CreateModuleObj(Common.ModuleInterface.ModuleType.mtLogManage);
                     }
-#endif
-#if HAS_DEVCTRLLER
                     if (AppConfig.ConfigMng.FunConfig.ModulePage.DeviceCtrl)
                     {
                         //设备管理模块
                         this._moduleMng.CreateModuleObj(Common.ModuleInterface.ModuleType.mtDevCtrller);
                     }
-#endif
-#if HAS_VIDEOWALL
                     if (AppConfig.ConfigMng.FunConfig.ModulePage.VideoWall)
                     {
                         //视频墙控制模块
                         this._moduleMng.CreateModuleObj(Common.ModuleInterface.ModuleType.mtVideoWall);
                     }
-#endif
-#if HAS_BUS
                     if (AppConfig.ConfigMng.FunConfig.ModulePage.Bus)
                     {
                         //调度监控模块
                         _moduleMng.CreateModuleObj(Common.ModuleInterface.ModuleType.mtBus);
                     }
-#endif
-#if HAS_PARAMSET
                     if (AppConfig.ConfigMng.FunConfig.ModulePage.Config)
                     {
                         //系统配置管理模块
                         this._moduleMng.CreateModuleObj(Common.ModuleInterface.ModuleType.mtParaSet);
                     }
-#endif
                     //频道模块通过程序创建
                     this._moduleMng.CreateModuleObj(Common.ModuleInterface.ModuleType.mtUnkown);
 

@@ -12,9 +12,7 @@ using System.Drawing.Drawing2D;
 using TreeViewEx;
 using Common.Data;
 using Framework.View;
-#if HAS_PARAMSET
 using ParamSet;
-#endif
 using Common.Localizable;
 using Core;
 using AppConfig;
@@ -107,11 +105,7 @@ namespace Framework
                     }
                     else if (cmdArg.cmdType == CmdType.MODIFY_VIDEO_TITLE)
                     {
-#if HAS_VIDEO
                         Video.View.Player titlePlayer = (Video.View.Player)cmdArg.cmdData;
-#else
-                        object titlePlayer = cmdArg.cmdData;
-#endif
                         if (titlePlayer == null)
                         {
                             return;

@@ -13,9 +13,7 @@ using Common.View;
 using Common.Localizable;
 using Framework.View;
 using Alarm;
-#if HAS_VIDEOWALL
 using VideoWall;
-#endif
 
 namespace Framework
 {

@@ -13,15 +13,11 @@ using Common.Localizable;
 using DevComponents.DotNetBar;
 using Alarm;
 using AppConfig;
-#if HAS_MAP
 using Map;
-#endif
 using Communicate;
 using Framework.View;
 using static Common.Data.ConstDefine;
-#if HAS_LOGMANAGE
 using LogManage;
-#endif
 #endregion
 
 namespace Framework

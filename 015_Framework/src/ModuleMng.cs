@@ -4,9 +4,7 @@ using System.Drawing;
 using Common;
 using Common.ModuleInterface;
 using Common.Data;
-#if HAS_VIDEO
 using Video;
-#endif
 
 namespace Framework
 {
@@ -116,39 +114,27 @@ namespace Framework
             // _dictModule afterwards must pass a listed type.
             if (ModuleType.mtVideo == mt)
             {
-#if HAS_VIDEO
                 module = new VideoEntry(_mainFrm.DataTranscever);
-#endif
             }
             else if (ModuleType.mtMapGis == mt)
             {
-#if HAS_MAP
                 module = new Map.MapEntry(_mainFrm.DataTranscever);
-#endif
             }
             else if (ModuleType.mtParaSet == mt)
             {
-#if HAS_PARAMSET
                 module = new ParamSet.ParamSetEntry(_mainFrm.DataTranscever);
-#endif
             }
             else if (ModuleType.mtReplay == mt)
             {
-#if HAS_REPLAY
                 module = new Replay.ReplayEntry(_mainFrm.DataTranscever);
-#endif
             }
             else if (ModuleType.mtLogManage == mt)
             {
-#if HAS_LOGMANAGE
                 module = new LogManage.LogManageEntry(_mainFrm.DataTranscever);
-#endif
             }
             else if (ModuleType.mtDevCtrller == mt)
             {
-#if HAS_DEVCTRLLER
                 module = new DevCtrller.DevCtrllerEntry(_mainFrm.DataTranscever);
-#endif
             }
             else if (ModuleType.mtAlarmMng == mt)
             {
@@ -156,15 +142,11 @@ namespace Framework
             }
             else if (ModuleType.mtVideoWall == mt)
             {
-#if HAS_VIDEOWALL
                 module = new VideoWall.VideoWallEntry(_mainFrm.DataTranscever);
-#endif
             }
             else if (ModuleType.mtBus == mt)
             {
-#if HAS_BUS
                 module = new Bus.BusEntry(_mainFrm.DataTranscever);
-#endif
             }
 
             if (module != null)

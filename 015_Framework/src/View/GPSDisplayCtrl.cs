@@ -6,19 +6,14 @@ using Common;
 using Core;
 
 using Common.Localizable;
-#if HAS_LOGMANAGE
 using LogManage;
-#endif
+using DeviceConfigInfo;
 using Common.SysConfig;
 using Alarm;
 using Common.View;
 using DevComponents.DotNetBar;
-#if HAS_REPLAY
 using RePlay;
-#endif
-#if HAS_DEVCTRLLER
 using DevCtrller;
-#endif
 using Communicate;
 using Common.Data;
 
