@@ -1,13 +1,11 @@
 #!/bin/bash
 # Builds if needed and starts the program against the stand-ins (data in stubs/data/).
+# Start arguments (UserName=... Password=... Server=... Port=...) log in at once; the start first
+# shows each argument in a message box: press OK (or Enter) on each.
 set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build Framework.csproj >/dev/null
 out=bin/Debug/net48
-if [ ! -f "$out/Framework.exe" ]; then
-    echo "Startup.Main is not in the build yet (015_Framework comes with a later issue)." >&2
-    exit 1
-fi
 export LANG=C.UTF-8 MONO_IOMAP=all MVS_STUB_DATA="${MVS_STUB_DATA:-$PWD/stubs/data}"
 cd "$out"
 if [ -z "${DISPLAY:-}" ]; then
