@@ -692,6 +692,11 @@ namespace Common
                         {
                             oDbd.Mileage = node.Attributes["Mileage"].InnerText.Trim();
                         }
+                        // The summary query names its summed mileage MileageSum.
+                        if (node.Attributes["MileageSum"] != null)
+                        {
+                            oDbd.Mileage = node.Attributes["MileageSum"].InnerText.Trim();
+                        }
                         lsResult.Add(oDbd);
                     }
                 }

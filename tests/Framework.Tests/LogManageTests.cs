@@ -384,6 +384,9 @@ namespace Framework.Tests
             _entry.MainFrmCmdHandler(done);
             Assert.Equal(Color.Blue.ToArgb(), ((Bitmap)grid.Rows[1].Cells[9].Value).GetPixel(10, 10).ToArgb());
             Assert.Equal(Color.Red.ToArgb(), ((Bitmap)grid.Rows[0].Cells[9].Value).GetPixel(10, 10).ToArgb());
+            // A summary row gives its summed mileage under the summary query's name.
+            Reply(DBQueryType.Driving, "Student=\"Student One\" TrainingSubject=\"1\" TimeLength=\"75\" MileageSum=\"21\"");
+            Assert.Equal("21", grid.Rows[grid.Rows.Count - 1].Cells[8].Value);
         }
 
         [Fact]

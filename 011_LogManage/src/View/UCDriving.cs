@@ -518,7 +518,7 @@ namespace LogManage.View
             {
                 // Totals are grouped per student name and subject, with duration and mileage
                 // summed. Only StudentInfo is joined here.
-                sql = "select StudentInfo.Name Student,TrainLog.TrainingSubject,SUM(TrainLog.TimeLength) TimeLength ,SUM(TrainLog.Mileage) Mileage"
+                sql = "select StudentInfo.Name Student,TrainLog.TrainingSubject,SUM(TrainLog.TimeLength) TimeLength ,SUM(TrainLog.Mileage) MileageSum"
                     + " from TrainLog inner join StudentInfo on (TrainLog.StudentID = StudentInfo.StudentID) where " + conditions +" group by StudentInfo.Name,TrainLog.TrainingSubject order by TrainLog.TrainingSubject";
             }
             return sql;
