@@ -829,7 +829,7 @@ namespace Framework
 
                         // An offline or logged-out target is ignored, and the current session with
                         // the other device keeps running.
-                        if (SelectedDevice.DeviceState == Common.DeviceState.offline ||
+                        if (SelectedDevice.DeviceState == Common.DeviceState.none ||
                                 SelectedDevice.DeviceState == Common.DeviceState.offline)
                         {
                             return;
@@ -893,7 +893,7 @@ namespace Framework
                     {
                         // Returns without starting a session when the device is offline or logged
                         // out, so bIsTalking stays false.
-                        if (_deviceAudioTalk.DeviceState == Common.DeviceState.offline ||
+                        if (_deviceAudioTalk.DeviceState == Common.DeviceState.none ||
                                 _deviceAudioTalk.DeviceState == Common.DeviceState.offline)
                         {
                             return;

@@ -454,6 +454,12 @@ namespace Framework.Tests
             menu("menuItemAudioTalk_Click", "NV_Client_AudioTalk 10001 1 1");
             Assert.Contains("Bus 1", F<DNB.LabelItem>(_main, "labeAudioTalknfo").Text);
             menu("menuItemAudioTalk_Click", "NV_Client_AudioTalk 10001 1 0");
+            // Talk with a device that is not logged in is refused: nothing is sent.
+            DeviceState state = bus.DeviceState;
+            bus.DeviceState = DeviceState.none;
+            Call(_main, "menuItemAudioTalk_Click", null, EventArgs.Empty);
+            Assert.Equal("NV_Client_AudioTalk 10001 1 0", LastSent);
+            bus.DeviceState = state;
             menu("menuItemListen2_Click", "NV_Client_AudioListen 10001 2 1");
             Assert.Equal(new[] { 2 }, bus.ListenCH);
             menu("menuItemStartDevNormalRecord_Click", "NV_Client_StartDeviceRecord 10001 15 1");
