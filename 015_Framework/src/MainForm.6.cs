@@ -751,11 +751,11 @@ namespace Framework
                                     // all) stops it.
                                     if (aci.bOpenSound && !_bPlayAlarmSound)
                                     {
-                                        string strSoundFile = File.Exists(aci.SoundFile) ? aci.SoundFile : Common.SysConfig.AlarmConfig.Config.SoundFile;
-                                        if (File.Exists(strSoundFile))
+                                        if (File.Exists(aci.SoundFile))
                                         {
                                             try
                                             {
+                                                string strSoundFile = aci.SoundFile;
 
                                                 _soundPlayer.sFileName = strSoundFile;
                                                 _soundPlayer.Play();

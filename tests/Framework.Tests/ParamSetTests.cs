@@ -159,7 +159,6 @@ namespace Framework.Tests
             row.Cells["ColCH3"].Value = true;
             row.Cells["ColBrowseSoundFile"].Value = "/tmp/speed.wav";
             Find<CheckBoxX>(page, "chkbAlarmEnable").Checked = true;
-            Find<TextBox>(page, "txbAlarmSoundFile").Text = "/tmp/alarm.wav";
             Save(page, "btnSaveAlarmActionCfg");
 
             Restart();
@@ -168,7 +167,6 @@ namespace Framework.Tests
             Assert.Equal(5, item.VideoCHEnable);
             Assert.Equal("/tmp/speed.wav", item.SoundFile);
             Assert.True(AlarmConfig.Config.Enable);
-            Assert.Equal("/tmp/alarm.wav", AlarmConfig.Config.SoundFile);
             row = Find<DataGridView>(OpenPage("tabAlarmAction"), "vmsDGV").Rows.Cast<DataGridViewRow>().Single(r => ((AlarmCfgItem)r.Tag).AlarmType == AlarmType.AlarmType_SpeedOut);
             Assert.Equal(true, row.Cells["ColCH3"].Value);
             Assert.Equal(false, row.Cells["ColCH2"].Value);

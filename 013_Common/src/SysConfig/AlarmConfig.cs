@@ -135,16 +135,11 @@ namespace Common.SysConfig
     {
         public bool Enable;
         public List<AlarmCfgItem> Items;
-        /// <summary>
-        /// Sound played for an alarm whose own item has no sound file.
-        /// </summary>
-        public string SoundFile;
 
         public AlarmCfgRoot()
         {
             Items = new List<AlarmCfgItem>();
             Enable = false;
-            SoundFile = string.Empty;
         }
 
     }

@@ -252,7 +252,7 @@ namespace ParamSet.View
             this.btnBrowseSoundFile.Size = new System.Drawing.Size(36, 29);
             this.btnBrowseSoundFile.TabIndex = 16;
             this.btnBrowseSoundFile.Text = "...";
-            this.btnBrowseSoundFile.Visible = true;
+            this.btnBrowseSoundFile.Visible = false;
             this.btnBrowseSoundFile.Click += new System.EventHandler(this.btnBrowseSoundFile_Click);
             // 
             // txbAlarmSoundFile
@@ -263,7 +263,7 @@ namespace ParamSet.View
             this.txbAlarmSoundFile.Name = "txbAlarmSoundFile";
             this.txbAlarmSoundFile.Size = new System.Drawing.Size(179, 21);
             this.txbAlarmSoundFile.TabIndex = 15;
-            this.txbAlarmSoundFile.Visible = true;
+            this.txbAlarmSoundFile.Visible = false;
             this.txbAlarmSoundFile.TextChanged += new System.EventHandler(this.txbAlarmSoundFile_TextChanged);
             // 
             // lblEnable
@@ -293,7 +293,7 @@ namespace ParamSet.View
             this.lblAlarmSoundFile.Size = new System.Drawing.Size(88, 18);
             this.lblAlarmSoundFile.TabIndex = 14;
             this.lblAlarmSoundFile.Text = "告警声音文件";
-            this.lblAlarmSoundFile.Visible = true;
+            this.lblAlarmSoundFile.Visible = false;
             // 
             // lblAlarmAction
             // 

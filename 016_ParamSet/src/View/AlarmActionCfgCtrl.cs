@@ -43,16 +43,7 @@ namespace ParamSet.View
                 vmsDGV[colAlarmType.Index, iIndex].Value = CommonHelper.GetAlarmDesc(at);
                 // Later code reads each row's alarm type back from this Tag, so every row must get
                 // one.
-                AlarmCfgItem item = AlarmConfig.Cfg.GetCfgByAlarmType(at);
-                // A new or empty config file has no item for this type yet: add one, so the row
-                // has a Tag and Save writes it.
-                if (item == null)
-                {
-                    item = new AlarmCfgItem();
-                    item.AlarmType = at;
-                    AlarmConfig.Config.Items.Add(item);
-                }
-                vmsDGV.Rows[iIndex].Tag = item;
+                vmsDGV.Rows[iIndex].Tag = AlarmConfig.Cfg.GetCfgByAlarmType(at);
                 _dictAlarmTypeRowIndex.Add(at, iIndex);
                 vmsDGV[ColBrowseSoundFile.Index, iIndex].Value = "...";
                 iIndex++;
@@ -90,8 +81,8 @@ namespace ParamSet.View
             vmsDGV[colOpenVideo.Index, rowIndex].Value = data.bOpenVedio;
             vmsDGV[colEnable.Index, rowIndex].Value = data.bEnable;
             vmsDGV[colTTS.Index, rowIndex].Value = data.bTTS;
-            // Each channel cell receives the masked bit. With CHS = 5, CH1 gets 1, CH2 gets 0, CH3
-            // gets 4 and CH4 gets 0.
+            // Each channel cell is checked when its bit is set. With CHS = 5, CH1 and CH3 are
+            // checked, CH2 and CH4 are not.
             vmsDGV[ColCH1.Index, rowIndex].Value = (data.CHS & 0x00000001) != 0;
             vmsDGV[ColCH2.Index, rowIndex].Value = (data.CHS & 0x00000002) != 0;
             vmsDGV[ColCH3.Index, rowIndex].Value = (data.CHS & 0x00000004) != 0;
@@ -139,7 +130,6 @@ namespace ParamSet.View
             // This can raise CheckedChanged against the old Tag and enable Save. The
             // ParamChanged(false) below must come after it to undo that.
             chkbAlarmEnable.Checked = AlarmConfig.Config.Enable;
-            txbAlarmSoundFile.Text = AlarmConfig.Config.SoundFile;
 
             ParamChanged(false);
 
@@ -197,7 +187,6 @@ namespace ParamSet.View
                 }
 
                 root.Enable = chkbAlarmEnable.Checked;
-                root.SoundFile = txbAlarmSoundFile.Text.Trim();
                 AlarmConfig.SaveConfig();
             }
             catch (Exception ex)
