@@ -13,15 +13,11 @@ using Common.Localizable;
 using DevComponents.DotNetBar;
 using Alarm;
 using AppConfig;
-#if HAS_MAP
 using Map;
-#endif
 using Communicate;
 using Framework.View;
 using static Common.Data.ConstDefine;
-#if HAS_LOGMANAGE
 using LogManage;
-#endif
 #endregion
 
 namespace Framework
@@ -755,11 +751,11 @@ namespace Framework
                                     // all) stops it.
                                     if (aci.bOpenSound && !_bPlayAlarmSound)
                                     {
-                                        string strSoundFile = File.Exists(aci.SoundFile) ? aci.SoundFile : Common.SysConfig.AlarmConfig.Config.SoundFile;
-                                        if (File.Exists(strSoundFile))
+                                        if (File.Exists(aci.SoundFile))
                                         {
                                             try
                                             {
+                                                string strSoundFile = aci.SoundFile;
 
                                                 _soundPlayer.sFileName = strSoundFile;
                                                 _soundPlayer.Play();
