@@ -76,8 +76,9 @@ namespace Common
         }
         public bool Talking { get; set; }
         public bool Playing { get; set; }
-        public bool RecordingNormal { get; set; }
-        public bool RecordingAlarm { get; set; }
+        /// <summary>Whether any channel of the device records (normal / alarm recording).</summary>
+        public bool RecordingNormal { get { return ListCH.Exists(ch => ch.RecordingNormal); } }
+        public bool RecordingAlarm { get { return ListCH.Exists(ch => ch.RecordingAlarm); } }
         public bool IsSubScribeGPS { get; set; }
         public bool IsSubScribeAlarm { get; set; }
         public bool GPSValidityChanged { get; set; }
@@ -170,13 +171,19 @@ namespace Common
         }
 
         /// <summary>
-        /// Ties the vehicle record to this device and its current name.
+        /// Ties the vehicle record to this device and its current name, and asks the server for
+        /// the device's vehicle info; the main window takes the answer (DBQueryResult), which goes
+        /// to no module.
         /// </summary>
         public void UpdateVehicleInfo()
         {
             DBVehicleInfo.device = this;
             DBVehicleInfo.sGUID = ID;
             DBVehicleInfo.sDeviceName = Name;
+            string sCmd = "SELECT DeviceName,[GUID],VehicleID,PlateNum,Model,Network,Company,Team,Line,Driver,Sex,StaffNum,Telphone "
+                + " FROM VehicleInfo LEFT OUTER JOIN DeviceInfo ON VehicleInfo.DeviceID=DeviceInfo.DeviceID "
+                + string.Format(" WHERE DeviceInfo.[GUID]='{0}'", ID.Replace("'", "''"));
+            ConstDefine.DataTransceiver.OperationDB(sCmd, CommonHelper.Combine2Int((int)DBQueryType.Vehicle, (int)Common.ModuleInterface.ModuleType.mtUnkown));
         }
 
         public string sTreeNodeText { get { return Name; } }

@@ -138,6 +138,11 @@ namespace Common
                 List<Device> listDev = GetAllDevice(group.ID);
                 group.SubDeviceList = listDev;
             }
+            // Each device's group paths, one per group it is listed in.
+            foreach (Device dev in _allDevList)
+            {
+                dev.GrpPath = dev.listParentID.ConvertAll(id => GetGrpPath(id));
+            }
         }
         public void ClearDevices()
         {

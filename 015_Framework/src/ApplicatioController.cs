@@ -312,10 +312,10 @@ namespace Framework
                 //数据格式为
                 //终端号（4Byte）+状态（2Byte）+时间戳（8Byte） + 方向（4Byte） + 速度（4Byte） + Lat（20Byte） + Lng（20Byte）
                 if (_devGpsLastUpdateTime.ContainsKey(sDeviceID) == false)
-                    _devGpsLastUpdateTime.Add(sDeviceID, DateTime.Now);
+                    _devGpsLastUpdateTime.Add(sDeviceID, DateTime.MinValue);
                 // The interval is measured from the last accepted report, because the timestamp
                 // advances only when a report gets through. A device seen for the first time is
-                // seeded with the current time just above.
+                // seeded just above so that its first report passes.
                 if (!CommonHelper.TimesUp(_devGpsLastUpdateTime[sDeviceID], Common.SysConfig.ConfigMng.FunConfig.GPSDataProcessInterval))
                     return;
                 _devGpsLastUpdateTime[sDeviceID] = DateTime.Now;

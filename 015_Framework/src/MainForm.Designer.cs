@@ -326,7 +326,7 @@ namespace Framework
             this.buttonQuery.Click += new System.EventHandler(this.buttonQuery_Click);
             this.labelXFindResult.Location = new Point(210, 4);
             this.labelXFindResult.Name = "labelXFindResult";
-            this.labelXFindResult.Size = new Size(30, 21);
+            this.labelXFindResult.AutoSize = true;
             this.radioButtonClear.Checked = true;
             this.radioButtonClear.Location = new Point(4, 30);
             this.radioButtonClear.Name = "radioButtonClear";

@@ -58,11 +58,11 @@ namespace Common.SysConfig
                 {
                     return null;
                 }
-                // A missing file gives defaults without writing them. The file is created only on
-                // a later save.
+                // A missing file gives defaults without writing them, kept as the cached instance
+                // so that the last user's settings are not used. The file is created on a later save.
                 if (!File.Exists(filename))
                 {
-                    return new UserConfigRoot();
+                    return _config = new UserConfigRoot();
                 }
                 // Also assigns the cached instance as a side effect, so Config returns the loaded
                 // object.

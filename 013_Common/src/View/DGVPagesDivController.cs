@@ -101,6 +101,9 @@ namespace Common.View
 			cboPageNum.SelectedIndex = 0;
 			cboPageNum.DropDownStyle = ComboBoxStyle.DropDownList;
 
+			// Unbound first: bound to the same source again, the grid keeps its old columns, and
+			// the table's columns may have been renamed since (another log type).
+			_dgv.DataSource = null;
 			ShowCurPage();
 
 			// Navigation clicks are ignored until this is set, which happens only after the first

@@ -71,7 +71,7 @@ namespace Common.View
         }
         protected virtual void Lang_Changing(object sender, EventArgs arg)
         {
-            DictStrForLang.Clear();
+            // The table is the language manager's own (shared): it is replaced, not cleared.
             DictStrForLang = LangMng.GetStringResurce(this.Name);
             // Unlike VMS_Form, an empty table skips the walk, so existing texts stay as they are.
             if (DictStrForLang.Count > 0)

@@ -466,7 +466,7 @@ namespace Framework.View
             {
                 _timerCount++;
                 //减少秒数 并判断是否锁定到时
-                foreach (ChannelInfo chTemp in PTZController.ListLockCH)
+                foreach (ChannelInfo chTemp in PTZController.ListLockCH.ToArray())
                 {
                     // Only channels with time left are counted down. At the 1000 ms interval each
                     // tick takes one second off, and the tick that reaches zero releases that
