@@ -5,6 +5,7 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
@@ -210,8 +211,14 @@ namespace Framework.Tests
             Assert.Equal("", Find<Label>(tab, "lblMsg").Text);
             NoRecord(DBQueryType.Log);
             Assert.Equal(Msg(LangKey.Msg.SearchNoRecord), Find<Label>(tab, "lblMsg").Text);
+            DGVPagesDivController pager = Find<DGVPagesDivController>(tab, "dgvPagesDivController");
+            object count = typeof(DGVPagesDivController).GetField("lbliTotalRecord", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pager);
+            Assert.Equal(LangMng.GetStringResurce(pager.Name)["lbliTotalRecord"] + "0", ((DevComponents.DotNetBar.BaseItem)count).Text);
             Reply(DBQueryType.Log);
             Assert.Equal(0, Page(tab).Rows.Count);
+            // An operator log after the device logs: the grid's headers follow the renamed table.
+            Reply(DBQueryType.Log, "StartTime=\"2024-05-06 08:00:00\" StopTime=\"2024-05-06 08:00:00\" Description=\"login\" UserName=\"admin\"");
+            Assert.Equal(Page(tab).Columns[9].ColumnName, Find<DataGridView>(tab, "vmsDGV").Columns[9].HeaderText);
         }
 
         [Fact]

@@ -301,6 +301,12 @@ namespace Framework.Tests
             Assert.Null(LoginWorker(login, "admin", "admin"));
             Assert.Equal(UserType.Admin, ConstDefine.CurUserType);
             Assert.True(ConstDefine.Online);
+            // Admin's settings (his last videos) are not those of the next user, who has none yet.
+            UserConfig.Config.LastLiveVideo.Items.Add(new LiveVideoItem { DevID = "10001" });
+            File.Delete(Path.Combine(Directory.CreateDirectory(Path.Combine(Bin, "User", "Config", "127.0.0.1-6000@operator")).FullName, "normal.xml"));
+            Assert.Null(LoginWorker(login, "operator", "op123"));
+            Call(login, "bgWorker_RunWorkerCompleted", login, new RunWorkerCompletedEventArgs(null, null, false));
+            Assert.Empty(UserConfig.Config.LastLiveVideo.Items);
             // Log out.
             _app.bLogin = true;
             Call(_main, "Logout");
@@ -330,6 +336,7 @@ namespace Framework.Tests
             TreeNodeEx group = Node("Fleet A");
             Assert.Equal(new[] { "10001", "10002", "10003" }, group.Nodes.Cast<DeviceTreeNode>().Select(n => n.RelevantObj.ID));
             Assert.Equal(4, Node("Bus 1").Nodes.Count);
+            Assert.Equal(" / Fleet A", Assert.Single(DeviceManage.DictAllDev["10001"].GrpPath));
             // Selecting a device: the current device, its last offline position from the server,
             // the GPS panel.
             Tree.SelectedNode = Node("Truck 3");
@@ -344,6 +351,7 @@ namespace Framework.Tests
                 C(_main, "txtKeyWord").Text = key;
                 Call(_main, "buttonQuery_Click", null, EventArgs.Empty);
                 Assert.StartsWith(counter, C(_main, "labelXFindResult").Text);
+                Assert.True(C(_main, "labelXFindResult").Width >= C(_main, "labelXFindResult").PreferredSize.Width);
                 Assert.StartsWith(selected, Tree.SelectedNode.Text);
             };
             query("Bus", found + "1/", "Bus 1");
@@ -414,6 +422,7 @@ namespace Framework.Tests
                 CancelEventArgs opening = new CancelEventArgs();
                 Call(_main, "contextMenuResourceTree_Opening", items, opening);
                 Assert.False(opening.Cancel);
+                Assert.DoesNotContain(items.Items.Cast<ToolStripItem>(), i => i.Available && i.Text == i.Name);
                 return items.Items.Cast<ToolStripItem>().Where(i => i.Available && i.Enabled).Select(i => i.Name).ToList();
             };
             Assert.Equal(new[] { "menuItemRealVideo", "menuItemSubscribeGPS", "menuItemSubscribeAlarm", "menuItemAudioTalk", "menuItemListen", "MenuItemVehicleInfo", "menuItemDevSnap",
@@ -436,6 +445,11 @@ namespace Framework.Tests
             menu("menuItemStartDevNormalRecord_Click", "NV_Client_StartDeviceRecord 10001 15 1");
             menu("menuItemStartDevAlarmRecord_Click", "NV_Client_StartDeviceRecord 10001 15 2");
             Assert.True(bus.ListCH.All(ch => ch.RecordingNormal && ch.RecordingAlarm));
+            menu("menuItemStartDevNormalRecord_Click", "NV_Client_StopDeviceRecord 10001 15 1");
+            Assert.False(bus.RecordingNormal);
+            // The selected device's vehicle info, from the server.
+            Until(() => bus.DBVehicleInfo.bHaveUpdate, "the vehicle info");
+            Assert.Equal("City Transit", bus.DBVehicleInfo.sCompany);
             menu("menuItemRestartDev_Click", "NV_Client_RestartDevice 10001");
             menu("menuItemDevOffline_Click", "NV_Client_SetOffline 10001 2");
             menu("menuItemDevSnap_Click", "NV_Client_RemoteCaptureImage 10001 4 " + ConfigMng.FunConfig.Paths.Files);
@@ -488,9 +502,13 @@ namespace Framework.Tests
             ch.PanheadLockSecond = 2;
             Call(ptz, "_timerForLock_Tick", null, EventArgs.Empty);
             Assert.True(ch.PanheadLocked);
+            // A second locked channel: both locks end on the same tick.
+            Tree.SelectedNode = (TreeNodeEx)Node("Bus 1").Nodes[0];
+            Call(ptz, "btnLock_Click", null, EventArgs.Empty);
+            ConstDefine.CurSelectedCH.PanheadLockSecond = 1;
             Call(ptz, "_timerForLock_Tick", null, EventArgs.Empty);
-            Assert.Equal("NV_Client_PTZManualLock 10001 2 0", LastSent);
-            Assert.False(ch.PanheadLocked);
+            Assert.EndsWith("NV_Client_PTZManualLock 10001 2 0\nNV_Client_PTZManualLock 10001 1 0", Log.TrimEnd('\n'));
+            Assert.False(ch.PanheadLocked || ConstDefine.CurSelectedCH.PanheadLocked);
         }
 
         [Fact]
@@ -536,14 +554,14 @@ namespace Framework.Tests
             Tree.SelectedNode = Node("Bus 1");
             WriteTxtTimeAuto writer = F<WriteTxtTimeAuto>(_main, "_writeDevInfo");
             writer.GetType().GetField("_lastTime", Any).SetValue(writer, DateTime.Now.AddMinutes(-1));
-            // The stand-in reports Bus 1's positions (the first is skipped, being too close to
-            // the subscription): the selected device's GPS panel follows; the export is written.
+            // The stand-in reports Bus 1's positions, the first one included: the selected
+            // device's GPS panel follows; the export is written.
             ListView panel = F<ListView>(F<GPSDisplayCtrl>(_main, "_gpsDisplayCtrl"), "listViewInfo");
             Until(() => panel.Items[8].SubItems[1].Text == "2024-05-06 08:00:10", "the GPS panel");
             Assert.Equal(new[] { "10001", "113.953", "22.5432" }, new[] { 0, 2, 3 }.Select(i => panel.Items[i].SubItems[1].Text));
             Func<string> exported = () => string.Concat(Directory.GetFiles(export.StorePathTime, "GPS*.txt", SearchOption.AllDirectories).Select(File.ReadAllText));
             Until(() => exported().Length > 0, "the GPS export");
-            Assert.StartsWith("10001,2024-05-06 08:00:10,113.953,22.5432,36,", exported());
+            Assert.StartsWith("10001,2024-05-06 08:00:00,113.9512,22.5431,32,", exported());
             // State messages, newest first.
             CommonEvent.ShowStateMsgTrigger("first");
             CommonEvent.ShowStateMsgTrigger("second");
@@ -621,6 +639,12 @@ namespace Framework.Tests
             // The device detail table lists the server's devices.
             DataTable table = F<DataTable>(F<UCDevDetail>(_main, "_ucDevPosMsg"), "dtAllRecord");
             Assert.Equal(new object[] { "10001", "10002", "10003" }, table.Rows.Cast<DataRow>().Select(r => r[1]));
+            // Shown, in words: the headers, the group, the state.
+            DNB.TabControl bottom = F<DNB.TabControl>(_main, "tabControlBottom");
+            bottom.SelectedTabIndex = bottom.Tabs.IndexOf(F<DNB.TabItem>(_main, "tabItemDevPos"));
+            Application.DoEvents();
+            Assert.DoesNotContain(F<DataGridView>(F<UCDevDetail>(_main, "_ucDevPosMsg"), "dgv").Columns.Cast<DataGridViewColumn>(), c => c.HeaderText == c.Name);
+            Assert.Equal(new object[] { " / Fleet A; ", LangMng.GetStringResurce("DeviceState")["online_normal"] }, new[] { "ColDevPath", "ColDevState" }.Select(c => table.Rows[0][c]));
         }
 
         [Fact]
