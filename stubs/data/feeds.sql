@@ -67,7 +67,9 @@ CREATE TABLE stub_elock(device TEXT, lock_id TEXT, state1 INTEGER, state2 INTEGE
 INSERT INTO stub_elock VALUES ('10001', 'EL0001', 5, 0, 1, 50, 52, 23, '2024050601', '0003', '123456', '24050608', '010');
 
 -- Bus queries: the SQL answering a query type (5 station report, 6 schedules, 7 violations,
--- 8 SMS reports, 9 commands, others: base info), with :dev :line :sched :driver :start :end.
+-- 8 SMS reports, 9 commands, others: base info), with the client's arguments :dev :line :sched
+-- :driver :start :end :from :to (station indices) :type (violation, SMS or command type) :code
+-- (SMS ID) :ctl (dispatcher ID); an argument the client leaves out is NULL.
 CREATE TABLE stub_bus(query_type INTEGER, sql TEXT);
 
 -- Bus base data and answers (tester data for the bus module; attribute names = column names).
@@ -81,16 +83,47 @@ CREATE TABLE bus_station(ID TEXT, Name TEXT, LineID TEXT);
 INSERT INTO bus_station VALUES ('0', 'North Gate', '3'), ('1', 'Market', '3'), ('2', 'Harbour', '3'), ('3', 'Museum', '3'), ('4', 'Park', '3'), ('5', 'Depot', '3');
 CREATE TABLE bus_sms(ID TEXT, Type TEXT, Text TEXT);
 INSERT INTO bus_sms VALUES ('1', '1', 'Traffic jam'), ('2', '1', 'Breakdown');
-CREATE TABLE bus_report(Device TEXT, LineName TEXT, ScheduleID TEXT, PlateNum TEXT, DriverName TEXT, StartStation TEXT, StartTime TEXT);
-INSERT INTO bus_report VALUES ('10001', 'Line 3', '5', 'B-10001', 'Li Ming', 'Market', '2024-05-06 08:05:00'),
-  ('10001', 'Line 3', '5', 'B-10001', 'Li Ming', 'Harbour', '2024-05-06 08:11:00');
+-- Logs of the devices: filter columns (Device, LineID, ScheduleID, DriverID, StationIndex, Type,
+-- Code, ControllerID), then the attributes of the answer.
+CREATE TABLE bus_report(Device TEXT, LineID INTEGER, ScheduleID INTEGER, DriverID TEXT, StationIndex INTEGER,
+  LineName TEXT, PlateNum TEXT, DriverName TEXT, StartStation TEXT, StartTime TEXT);
+INSERT INTO bus_report VALUES ('10001', 3, 5, 'D01', 1, 'Line 3', 'B-10001', 'Li Ming', 'Market', '2024-05-06 08:05:00'),
+  ('10001', 3, 5, 'D01', 2, 'Line 3', 'B-10001', 'Li Ming', 'Harbour', '2024-05-06 08:11:00'),
+  ('10001', 3, 5, 'D01', 4, 'Line 3', 'B-10001', 'Li Ming', 'Park', '2024-05-06 08:24:00'),
+  ('10001', 3, 6, 'D02', 1, 'Line 3', 'B-10001', 'Zhao Hua', 'Market', '2024-05-07 14:05:00');
+CREATE TABLE bus_schedule(Device TEXT, LineID INTEGER, DriverID TEXT, ScheduleID INTEGER, DriverName TEXT, LineName TEXT,
+  PlateNum TEXT, StartTime TEXT, EndTime TEXT);
+INSERT INTO bus_schedule VALUES ('10001', 3, 'D01', 5, 'Li Ming', 'Line 3', 'B-10001', '2024-05-06 08:00:00', '2024-05-06 12:00:00'),
+  ('10001', 3, 'D02', 6, 'Zhao Hua', 'Line 3', 'B-10001', '2024-05-07 14:00:00', '2024-05-07 18:00:00');
+CREATE TABLE bus_peccancy(Device TEXT, LineID INTEGER, ScheduleID INTEGER, DriverID TEXT, Type INTEGER, DriverName TEXT,
+  LineName TEXT, PlateNum TEXT, IllegalText TEXT, LogTime TEXT);
+INSERT INTO bus_peccancy VALUES ('10001', 3, 5, 'D01', 1, 'Li Ming', 'Line 3', 'B-10001', 'Speeding 62 km/h', '2024-05-06 08:15:00'),
+  ('10001', 3, 6, 'D02', 2, 'Zhao Hua', 'Line 3', 'B-10001', 'Skipped a station', '2024-05-07 14:30:00');
+CREATE TABLE bus_smsreport(Device TEXT, LineID INTEGER, ScheduleID INTEGER, DriverID TEXT, Type INTEGER, Code INTEGER,
+  DriverName TEXT, LineName TEXT, PlateNum TEXT, MsgText TEXT, ReportTime TEXT);
+INSERT INTO bus_smsreport VALUES ('10001', 3, 5, 'D01', 1, 1, 'Li Ming', 'Line 3', 'B-10001', 'Traffic jam', '2024-05-06 08:40:00'),
+  ('10001', 3, 6, 'D02', 1, 2, 'Zhao Hua', 'Line 3', 'B-10001', 'Breakdown', '2024-05-07 15:10:00');
+CREATE TABLE bus_command(Device TEXT, LineID INTEGER, ScheduleID INTEGER, DriverID TEXT, ControllerID TEXT, Type INTEGER,
+  DriverName TEXT, LineName TEXT, PlateNum TEXT, Controller TEXT, CommandText TEXT, LogTime TEXT);
+INSERT INTO bus_command VALUES ('10001', 3, 5, 'D01', 'W1', 1, 'Li Ming', 'Line 3', 'B-10001', 'Wang Dispatch', 'Leave now', '2024-05-06 07:58:00'),
+  ('10001', 3, 6, 'D02', 'W1', 2, 'Zhao Hua', 'Line 3', 'B-10001', 'Wang Dispatch', 'Return to depot', '2024-05-07 17:50:00');
 INSERT INTO stub_bus VALUES
   (0, 'SELECT ID, Name, Sex, Tel, DrivingAge, License FROM bus_driver'),
   (1, 'SELECT ID, Name, Sex, IDCard, Addr, Tel, WorkNum FROM bus_worker'),
   (3, 'SELECT ID, Name, LastUpRunStationIndex, Mileage, UpRunTime, DownRunTime FROM bus_line'),
   (4, 'SELECT ID, Type, Text FROM bus_sms'),
   (13, 'SELECT ID, Name, LineID FROM bus_station'),
-  (5, 'SELECT LineName, ScheduleID, PlateNum, DriverName, StartStation, StartTime FROM bus_report WHERE Device = :dev');
+  (5, 'SELECT LineName, ScheduleID, PlateNum, DriverName, StartStation, StartTime FROM bus_report WHERE Device = :dev AND (:line IS NULL OR LineID = :line) AND (:sched IS NULL OR ScheduleID = :sched) AND (:driver IS NULL OR DriverID = :driver)
+     AND (:start IS NULL OR StartTime >= :start) AND (:end IS NULL OR StartTime <= :end) AND (:from IS NULL OR StationIndex >= :from) AND (:to IS NULL OR StationIndex <= :to)
+     ORDER BY StartTime'),
+  (6, 'SELECT ScheduleID, DriverName, LineName, PlateNum, StartTime, EndTime FROM bus_schedule WHERE Device = :dev AND (:line IS NULL OR LineID = :line) AND (:sched IS NULL OR ScheduleID = :sched) AND (:driver IS NULL OR DriverID = :driver)
+     AND (:start IS NULL OR StartTime >= :start) AND (:end IS NULL OR StartTime <= :end) ORDER BY StartTime'),
+  (7, 'SELECT DriverName, LineName, PlateNum, IllegalText, LogTime FROM bus_peccancy WHERE Device = :dev AND (:line IS NULL OR LineID = :line) AND (:sched IS NULL OR ScheduleID = :sched) AND (:driver IS NULL OR DriverID = :driver)
+     AND (:start IS NULL OR LogTime >= :start) AND (:end IS NULL OR LogTime <= :end) AND (:type IS NULL OR Type = :type) ORDER BY LogTime'),
+  (8, 'SELECT DriverName, LineName, PlateNum, MsgText, ReportTime FROM bus_smsreport WHERE Device = :dev AND (:line IS NULL OR LineID = :line) AND (:sched IS NULL OR ScheduleID = :sched) AND (:driver IS NULL OR DriverID = :driver)
+     AND (:start IS NULL OR ReportTime >= :start) AND (:end IS NULL OR ReportTime <= :end) AND (:type IS NULL OR Type = :type) AND (:code IS NULL OR Code = :code) ORDER BY ReportTime'),
+  (9, 'SELECT DriverName, LineName, PlateNum, Controller, CommandText, LogTime FROM bus_command WHERE Device = :dev AND (:line IS NULL OR LineID = :line) AND (:sched IS NULL OR ScheduleID = :sched) AND (:driver IS NULL OR DriverID = :driver)
+     AND (:start IS NULL OR LogTime >= :start) AND (:end IS NULL OR LogTime <= :end) AND (:ctl IS NULL OR ControllerID = :ctl) AND (:type IS NULL OR Type = :type) ORDER BY LogTime');
 -- Bus events (timed from login): bus_in/bus_out = station report (channel = line, a = station
 -- index), bus_sms = SMS report (channel = line, a = message code).
 INSERT INTO stub_events VALUES

@@ -11,7 +11,7 @@
  *                   stub_offline, stub_params, stub_lines, stub_elock, stub_bus (described there)
  *   devicelist.xml  the device list, handed over as it is
  *   files/...       the files that stub_files lists (paths relative to the data folder)
- *   video/<dev>_<ch>.bin  live video, if present: records {int32 mediaType, int32 len, bytes}
+ *   video/<dev>_<ch>.bin  live video of a channel: records {int32 mediaType, int32 len, bytes}
  * Missing data gives an empty answer (empty list, "no record", or error 0x84000002 "no file"
  * where the client needs a code); nothing is made up. Control commands just succeed. Result
  * files (DB results, device lists) are written to the folder of this library, next to the exe.
@@ -66,9 +66,9 @@ enum {
     OT_PIC_DOWNLOAD_PROGRESS = 38, OT_FENCE_SET = 40, OT_FENCE_GOT = 41, OT_LINE_SET = 42,
     OT_LINE_GOT = 43, OT_FENCE_GET_FAILED = 45, OT_LINE_GET_FAILED = 47,
     OT_AUTORECORD_QUERY = 61, OT_AUTODOWNLOAD_PROGRESS = 62, OT_DEVSTARTTALK = 63,
-    OT_DEVSTOPTALK = 64, OT_GETELOCKDATA = 68, OT_GET_BUS_CMD_RESULT = 75, OT_GET_BUS_SMS = 76, OT_GET_PREPARSE_STOP = 77, OT_GET_BUS_DB = 78,
+    OT_DEVSTOPTALK = 64, OT_VEDIO_REQUEST_FLOW = 59, OT_GETELOCKDATA = 68, OT_GET_BUS_CMD_RESULT = 75, OT_GET_BUS_SMS = 76, OT_GET_PREPARSE_STOP = 77, OT_GET_BUS_DB = 78,
     NT_ConnectLost = 1, NT_PLAYBACK_GPSTRACK_Finish = 4, NT_PLAYBACK_GPSTRACK_Error = 5,
-    NT_PLAYBACK_Finish = 6, NT_PLAYBACK_Error = 7, NT_DB_QUERY_Err = 21,
+    NT_PLAYBACK_Finish = 6, NT_PLAYBACK_Error = 7, NT_VEDIO_REQUEST_ERR = 19, NT_DB_QUERY_Err = 21,
     NT_DB_QUERY_None_Record = 22, NT_PIC_QUERY_Finish = 24, NT_PIC_QUERY_Err = 25,
     NT_PIC_CAPTURE_Finish = 26, NT_PIC_CAPTURE_Err = 27, NT_PLAYBACK_WIFI_Finish = 30,
     NT_PLAYBACK_WIFI_Error = 31,
@@ -823,30 +823,59 @@ EXPORT BOOL NV_Client_RemoteCaptureImage(int32_t h, const char *dev, int32_t ch,
     return 1;
 }
 
-/* ---- live video ---- */
+/* ---- live video: the channel's file sent over and over while the video is open, its flow
+ *      reported about once a second; no file fails the request, a file without a frame fails
+ *      it later (NT_VEDIO_REQUEST_ERR) ---- */
 static struct { int h, ch, open; char dev[32]; FILE *rec; VideoDataProc cb; int32_t u1, u2; } g_vid[256];
 
-static int job_video(job *j) /* f = video/<dev>_<ch>.bin, a = slot */
+static int job_video(job *j) /* f = video/<dev>_<ch>.bin, a = slot, c = frames this pass, x = bytes, y = since */
 {
     pthread_mutex_lock(&g_vm);
     int ok = g_vid[j->a].open && g_vid[j->a].h == j->task;
     VideoDataProc cb = g_vid[j->a].cb;
     pthread_mutex_unlock(&g_vm);
+    if (!ok) return -1;
     int32_t hd[2];
-    if (!ok || fread(hd, 4, 2, j->f) != 2 || hd[1] < 0 || hd[1] > (64 << 20)) return -1;
-    char *p = lowbuf(hd[1]);
-    if (fread(p, 1, hd[1], j->f) != (size_t)hd[1]) return -1;
+    char *p = NULL;
+    if (fread(hd, 4, 2, j->f) == 2 && hd[1] >= 0 && hd[1] <= (64 << 20)) {
+        p = lowbuf(hd[1]);
+        if (fread(p, 1, hd[1], j->f) != (size_t)hd[1]) p = NULL;
+    }
+    if (!p) {
+        if (!j->c) {
+            if (g_ntf && g_login) g_ntf(j->task, NT_VEDIO_REQUEST_ERR, ERR_NODATA, 0, 0, g_nu[0], g_nu[1]);
+            return -1;
+        }
+        j->c = 0;
+        rewind(j->f);
+        return 0;
+    }
+    j->c++;
     pthread_mutex_lock(&g_vm);
-    if (g_vid[j->a].rec) fwrite(p, 1, hd[1], g_vid[j->a].rec);
+    if (g_vid[j->a].rec) { fwrite(p, 1, hd[1], g_vid[j->a].rec); fflush(g_vid[j->a].rec); }
     pthread_mutex_unlock(&g_vm);
     g_flow += hd[1];
+    j->x += hd[1];
     if (cb) cb(j->task, j->dev, j->b, hd[0], p, hd[1], 0, 0, g_vid[j->a].u1, g_vid[j->a].u2);
+    int64_t now = stub_ms();
+    if (!j->y) j->y = now;
+    else if (now - j->y >= 1000) { /* kbps */
+        int kbps = (int)(j->x * 8 / (now - j->y));
+        if (g_req && g_login) g_req(j->task, j->dev, j->b, OT_VEDIO_REQUEST_FLOW, lowbuf(0), 0, kbps, 0, g_ru[0], g_ru[1]);
+        j->x = 0;
+        j->y = now;
+    }
     return 40;
 }
 EXPORT int32_t NV_Client_OpenVideo(const char *dev, int32_t ch, uint8_t media, void *wnd, int32_t timeout, int32_t h,
                                    int32_t *hVideo, VideoDataProc cb, int32_t u1, int32_t u2)
 {
     slog("NV_Client_OpenVideo %s %d", dev, ch);
+    char rel[128], path[1024];
+    snprintf(rel, sizeof rel, "video/%s_%d.bin", dev, ch);
+    stub_data_path(path, sizeof path, rel);
+    FILE *f = fopen(path, "rb");
+    if (!f) { *hVideo = 0; return ERR_NODATA; }
     int slot = -1;
     pthread_mutex_lock(&g_vm);
     for (int i = 0; i < 256 && slot < 0; i++) if (!g_vid[i].open) slot = i;
@@ -860,16 +889,10 @@ EXPORT int32_t NV_Client_OpenVideo(const char *dev, int32_t ch, uint8_t media, v
         fx(g_vid[slot].dev, 32, dev);
     }
     pthread_mutex_unlock(&g_vm);
-    if (slot < 0) return 1;
-    char rel[128], path[1024];
-    snprintf(rel, sizeof rel, "video/%s_%d.bin", dev, ch);
-    stub_data_path(path, sizeof path, rel);
-    FILE *f = fopen(path, "rb");
-    if (f) {
-        job *j = job_new(job_video, dev);
-        j->f = f; j->a = slot; j->task = *hVideo; j->b = ch;
-        job_post(j, 20);
-    }
+    if (slot < 0) { fclose(f); return 1; }
+    job *j = job_new(job_video, dev);
+    j->f = f; j->a = slot; j->task = *hVideo; j->b = ch;
+    job_post(j, 20);
     return 0;
 }
 static int vslot(int32_t hv) { for (int i = 0; i < 256; i++) if (g_vid[i].open && g_vid[i].h == hv) return i; return -1; }
@@ -1139,11 +1162,17 @@ EXPORT int32_t NV_Client_SendData2CommonPort_Transparent(int32_t h, int32_t ht, 
     }
     return 0;
 }
-EXPORT int32_t NV_Client_CloseCommonPort_Transparent(int32_t h, int32_t ht) { return 0; }
+EXPORT int32_t NV_Client_CloseCommonPort_Transparent(int32_t h, int32_t ht) { slog("NV_Client_CloseCommonPort_Transparent %d", ht); return 0; }
 
-/* ---- electronic lock (stub_elock) ---- */
+/* ---- electronic lock (stub_elock): lock, unlock and remove-alarm commands set the state
+ *      (ELockState1 Lockedup 5, Dearchive 6, RemoveAlarm 9; record type remote 50, 56, 66) that
+ *      later answers report ---- */
 static int job_elock(job *j) /* a = command, s1 = lock id */
 {
+    static const int state[] = {0, 5, 6, 0, 0, 9}, rec[] = {0, 50, 56, 0, 0, 66};
+    if (j->a > 0 && j->a < 6 && state[j->a])
+        run(q("UPDATE stub_elock SET state1=?, rec_type=? WHERE device=? AND (lock_id=? OR ?4 = '')", "iiss",
+              state[j->a], rec[j->a], j->dev, j->s1));
     char d[63] = {0}; /* ELockData, packed: cmd, id[10], state1, state2, operator, type, vol, hw, bill[14], line[5], pwd[11], abs[12], rel[4] */
     int found = 0;
     sqlite3_stmt *st = q("SELECT state1, state2, operater, rec_type, vol, hw, bill, line, password, abs_time, rel_time FROM stub_elock "
@@ -1170,7 +1199,9 @@ EXPORT int32_t NV_Client_ElectronicLockCmdRequire(int32_t h, const char *dev, in
 }
 
 /* ---- bus: commands just succeed; queries run the SQL of stub_bus(query_type, sql) with the
- *      parameters :dev :line :sched :driver :start :end ---- */
+ *      client's arguments bound to :dev :line :sched :driver :start :end :from :to (station
+ *      indices) :type (violation, SMS or command type) :code (SMS ID) :ctl (dispatcher); an
+ *      argument the client leaves out (-1, NULL or "") stays NULL ---- */
 EXPORT int32_t NV_Client_SendTranCommand(int32_t h, BusTranCommand c)
 {
     slog("NV_Client_SendTranCommand %d %s", c.nDeviceID, c.szCommandText);
@@ -1179,25 +1210,26 @@ EXPORT int32_t NV_Client_SendTranCommand(int32_t h, BusTranCommand c)
     reply("", OT_GET_BUS_CMD_RESULT, ans, sizeof ans, 50);
     return 0;
 }
-static int job_bus(job *j) /* a = query type, b = line, c = schedule, s1 = driver, s2 = start, text = end */
+typedef struct { int32_t type, n[6]; char s[5][64]; } BusQuery; /* n: line sched from to type code; s: dev driver start end ctl */
+static int job_bus(job *j) /* text = BusQuery */
 {
+    static const char *ni[] = {":line", ":sched", ":from", ":to", ":type", ":code"}, *si[] = {":dev", ":driver", ":start", ":end", ":ctl"};
+    BusQuery *b = (BusQuery *)j->text;
     char ans[268] = {0}, *path = ans + 4, sql[4096] = "";
-    memcpy(ans, &j->a, 4);
+    memcpy(ans, &b->type, 4);
     snprintf(path, 260, "%sBusResult_%d.xml", stub_appdir(), j->task);
-    sqlite3_stmt *st = q("SELECT sql FROM stub_bus WHERE query_type=?", "i", j->a);
+    sqlite3_stmt *st = q("SELECT sql FROM stub_bus WHERE query_type=?", "i", b->type);
     if (row(st)) fx(sql, sizeof sql, ct(st, 0));
     done(st);
     st = q(*sql ? sql : "SELECT 1 WHERE 0", "");
     if (st) {
-        const char *names[] = {":dev", ":line", ":sched", ":driver", ":start", ":end"};
         for (int i = 0; i < 6; i++) {
-            int k = sqlite3_bind_parameter_index(st, names[i]);
-            if (!k) continue;
-            if (i == 1 || i == 2) { if ((i == 1 ? j->b : j->c) >= 0) sqlite3_bind_int(st, k, i == 1 ? j->b : j->c); }
-            else {
-                const char *v = i == 0 ? j->dev : i == 3 ? j->s1 : i == 4 ? j->s2 : j->text;
-                if (v && *v) sqlite3_bind_text(st, k, v, -1, SQLITE_TRANSIENT);
-            }
+            int k = sqlite3_bind_parameter_index(st, ni[i]);
+            if (k && b->n[i] >= 0) sqlite3_bind_int(st, k, b->n[i]);
+        }
+        for (int i = 0; i < 5; i++) {
+            int k = sqlite3_bind_parameter_index(st, si[i]);
+            if (k && *b->s[i]) sqlite3_bind_text(st, k, b->s[i], -1, SQLITE_TRANSIENT);
         }
         if (write_result(st, sql, path) < 0) memset(ans + 264, 1, 1);
     }
@@ -1205,29 +1237,34 @@ static int job_bus(job *j) /* a = query type, b = line, c = schedule, s1 = drive
     reqd(j->dev, 0, OT_GET_BUS_DB, ans, sizeof ans, 0, 0);
     return -1;
 }
-static int32_t bus_query(int type, const char *dev, int line, int sched, const char *driver, const char *s, const char *e)
+static int32_t bus_query(int type, const char *dev, int line, int sched, const char *driver, const char *s, const char *e,
+                         int from, int to, int kind, int code, const char *ctl)
 {
-    slog("bus query %d %s", type, dev ? dev : "");
+    slog("bus query %d %s line=%d sched=%d driver=%s %s..%s stations=%d..%d type=%d code=%d ctl=%s", type, dev ? dev : "", line,
+         sched, driver ? driver : "", s ? s : "", e ? e : "", from, to, kind, code, ctl ? ctl : "");
+    BusQuery *b = calloc(1, sizeof *b);
+    int32_t n[6] = {line, sched, from, to, kind, code};
+    const char *v[5] = {dev, driver, s, e, ctl};
+    b->type = type;
+    memcpy(b->n, n, sizeof n);
+    for (int i = 0; i < 5; i++) fx(b->s[i], 64, v[i]);
     job *j = job_new(job_bus, dev);
     j->task = next_id();
-    j->a = type; j->b = line; j->c = sched;
-    fx(j->s1, sizeof j->s1, driver);
-    fx(j->s2, sizeof j->s2, s);
-    j->text = strdup(e ? e : "");
+    j->text = (char *)b;
     job_post(j, 50);
     return 0;
 }
 EXPORT int32_t NV_Client_QueryVehicleRunningDetail(int32_t h, const char *dev, int32_t line, int32_t sched, const char *drv, const char *s, const char *e, int32_t a, int32_t b)
-{ return bus_query(5, dev, line, sched, drv, s, e); }
+{ return bus_query(5, dev, line, sched, drv, s, e, a, b, -1, -1, NULL); }
 EXPORT int32_t NV_Client_QueryVehicleSchedule(int32_t h, const char *dev, int32_t line, int32_t sched, const char *drv, const char *s, const char *e)
-{ return bus_query(6, dev, line, sched, drv, s, e); }
+{ return bus_query(6, dev, line, sched, drv, s, e, -1, -1, -1, -1, NULL); }
 EXPORT int32_t NV_Client_QueryVehicleTranIllegal(int32_t h, const char *dev, int32_t line, int32_t sched, const char *drv, const char *s, const char *e, int32_t t)
-{ return bus_query(7, dev, line, sched, drv, s, e); }
+{ return bus_query(7, dev, line, sched, drv, s, e, -1, -1, t, -1, NULL); }
 EXPORT int32_t NV_Client_QueryVehicleReportMsg(int32_t h, const char *dev, int32_t line, int32_t sched, const char *drv, const char *s, const char *e, int32_t t, int32_t c)
-{ return bus_query(8, dev, line, sched, drv, s, e); }
+{ return bus_query(8, dev, line, sched, drv, s, e, -1, -1, t, c, NULL); }
 EXPORT int32_t NV_Client_QueryVehicleTranCommand(int32_t h, const char *dev, int32_t line, int32_t sched, const char *drv, const char *s, const char *e, const char *ctl, int32_t t)
-{ return bus_query(9, dev, line, sched, drv, s, e); }
-EXPORT int32_t NV_Client_QueryTranBaseInfo(int32_t h, int32_t type) { return bus_query(type, "", -1, -1, NULL, NULL, NULL); }
+{ return bus_query(9, dev, line, sched, drv, s, e, -1, -1, t, -1, ctl); }
+EXPORT int32_t NV_Client_QueryTranBaseInfo(int32_t h, int32_t type) { return bus_query(type, "", -1, -1, NULL, NULL, NULL, -1, -1, -1, -1, NULL); }
 EXPORT int32_t NV_Client_SetTranBaseInfo(int32_t h, int32_t t, const char *b, int32_t n, int32_t op) { return 0; }
 EXPORT int32_t NV_Client_SubscribeTranMsg(int32_t h, uint8_t on) { return 0; }
 EXPORT int32_t NV_Client_SubscribeReportStation(int32_t h, uint8_t on) { return 0; }

@@ -326,7 +326,7 @@ namespace Framework.Tests
             Pump(() => rows.Items.Count == 2, 5000);
             Assert.Contains("NV_Client_ElectronicLockCmdRequire 10001 1 EL0001", Calls());
             Assert.Contains("NV_Client_ElectronicLockCmdRequire 10001 2 EL0001", Calls());
-            Assert.Equal(new[] { "10001", "EL0001", "已上锁:无效" }, rows.Items[1].SubItems.Cast<ListViewItem.ListViewSubItem>().Take(3).Select(s => s.Text));
+            Assert.Equal(new[] { "10001", "EL0001", "解封:无效" }, rows.Items[1].SubItems.Cast<ListViewItem.ListViewSubItem>().Take(3).Select(s => s.Text));
 
             // An unknown lock: the server's error; a lock alarm: its text.
             RichTextBox msgs = Find<RichTextBox>(lck, "rtxbMsg");

@@ -110,6 +110,8 @@ namespace Framework.Tests
             _boxCloser.Dispose();
             _server.Disconnect();
             DataTransceiver.Release();
+            DeviceManage.DictAllDev.Remove("10001");
+            DeviceManage.DictAllDev.Remove("10002");
             Assert.Null(_box);
         }
 
@@ -225,7 +227,7 @@ namespace Framework.Tests
         [Fact]
         public void LogoutClearsTheVehiclesAndClosesTheVideo()
         {
-            Device car = Car("T4", 113.90, 22.50, 1);
+            Device car = Car("10001", 113.90, 22.50, 1);
             Send(CmdType.Cmd_AddDeviceToMap, car, false);
             Send(CmdType.CMD_TreeNode_DBClick, car.TreeNodeOnline.Nodes[0]);
             Assert.Single(Playing());
@@ -233,13 +235,13 @@ namespace Framework.Tests
             Send(CmdType.LogoutSuccess, null);
             Assert.Empty(Playing());
             Assert.Empty(MapCtrl.DevsOnMap);
-            Assert.Null(Marker("car T4"));
+            Assert.Null(Marker("car 10001"));
         }
 
         [Fact]
         public void ChannelsPlayFromTheTreeTheMarkerTipAndTheInfoWindow()
         {
-            Device car = Car("T5", 113.90, 22.50, 2);
+            Device car = Car("10002", 113.90, 22.50, 2);
             Send(CmdType.CMD_TreeNode_DBClick, car.TreeNodeOnline.Nodes[1]);
             Assert.Equal(new[] { car.TreeNodeOnline.Nodes[1] }, Playing());
             Send(CmdType.CMD_TreeNode_DBClick, car.TreeNodeOnline);
@@ -258,13 +260,13 @@ namespace Framework.Tests
             foreach (EMap.FrmInfoWin info in Application.OpenForms.OfType<EMap.FrmInfoWin>().ToList())
                 info.Close();
             CmdEventArgs tip = _main.Requests.Single(r => r.cmdType == CmdType.MAP_SHOW_REPLAY_TOOLTIP);
-            Assert.Equal("T5", ((MarkerClickEventArg)tip.cmdData).sTrackID);
+            Assert.Equal("10002", ((MarkerClickEventArg)tip.cmdData).sTrackID);
             Assert.IsType<Point>(tip.cmdDataEx);
             Assert.Same(MapCtrl, tip.cmdDataReserve);
 
             // A channel button of the web maps' info window (device, 0-based channel).
             typeof(UCEMap).GetMethod("map_MapUserDefineEvent", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(MapCtrl, new object[] { "OpenVideo", "T5", "0" });
+                .Invoke(MapCtrl, new object[] { "OpenVideo", "10002", "0" });
             Assert.Equal(new[] { car.TreeNodeOnline.Nodes[0] }, Playing());
         }
 
@@ -320,7 +322,7 @@ namespace Framework.Tests
         [Fact]
         public void LeavingThePageKeepsItsVideoAndQuitSavesTheView()
         {
-            Device car = Car("T6", 113.90, 22.50, 1);
+            Device car = Car("10001", 113.90, 22.50, 1);
             Send(CmdType.CMD_TreeNode_DBClick, car.TreeNodeOnline.Nodes[0]);
             _entry.DisActive();
             Assert.Empty(Playing());
