@@ -420,7 +420,10 @@ namespace Framework.Tests
             Common.View.ProgressBar seek = C<Common.View.ProgressBar>(bar, "progressBarPlay");
             Pump(() => seek.Maximum == 8 && seek.Value > 0, 3000);
             Assert.InRange(players[0].nPlayTime, 1, 4);
-            typeof(Control).GetMethod("OnMouseDown", Any).Invoke(seek, new object[] { new MouseEventArgs(MouseButtons.Left, 1, seek.Width * 3 / 4, 2, 0) });
+            // The bar has room of its own, whatever the fonts; the click lands in the middle of second 6.
+            Assert.True(seek.Width >= seek.Maximum && !bar.Controls.Cast<Control>().Any(c => c != seek && c.Visible && c.Bounds.IntersectsWith(seek.Bounds)));
+            int atSix = (2 * 6 + 1) * seek.Width / (2 * seek.Maximum);
+            typeof(Control).GetMethod("OnMouseDown", Any).Invoke(seek, new object[] { new MouseEventArgs(MouseButtons.Left, 1, atSix, 2, 0) });
             Pump(() => players[0].nPlayTime >= 6, 3000);
             Assert.InRange(players[0].nPlayTime, 6, 8);
             // Both windows end, the selected one and the other; the marker goes.

@@ -76,10 +76,10 @@ namespace RePlay.View
             this.toolBar.BackColor = Color.FromArgb(79, 87, 109);
             this.toolBar.bIsLocalRecordPlay = false;
             this.toolBar.Font = new Font("Arial", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
-            this.toolBar.Location = new Point(0, 512);
+            this.toolBar.Location = new Point(0, 500);
             this.toolBar.Margin = new Padding(0);
             this.toolBar.Name = "toolBar";
-            this.toolBar.Size = new Size(667, 30);
+            this.toolBar.Size = new Size(667, 42);
             this.toolBar.TabIndex = 4;
             // 
             // playerContainer1
@@ -92,7 +92,7 @@ namespace RePlay.View
             this.playerContainer1.Name = "playerContainer1";
             this.playerContainer1.PlayerLayoutMode = PlayerLayoutStyle.Mode_MultileLine;
             this.playerContainer1.PlayerMaxSize = false;
-            this.playerContainer1.Size = new Size(670, 510);
+            this.playerContainer1.Size = new Size(670, 498);
             this.playerContainer1.TabIndex = 0;
             this.playerContainer1.SizeChanged += new EventHandler(this.playerContainer1_SizeChanged);
             // 
@@ -238,8 +238,8 @@ namespace RePlay.View
             // 
             // ClientCtrl
             // 
-            this.AutoScaleDimensions = new SizeF(6F, 12F);
-            this.AutoScaleMode = AutoScaleMode.Font;
+            this.AutoScaleDimensions = new SizeF(96F, 96F);
+            this.AutoScaleMode = AutoScaleMode.Dpi;
             this.BackColor = Color.FromArgb(79, 87, 109);
             this.Controls.Add(this.pnl);
             this.Font = new Font("Arial", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));

@@ -165,10 +165,10 @@ namespace RePlay.View
             // 
             this.progressBarPlay.BackgroundStyle.Class = "";
             this.progressBarPlay.Font = new System.Drawing.Font("Arial", 9F);
-            this.progressBarPlay.Location = new System.Drawing.Point(535, 9);
+            this.progressBarPlay.Location = new System.Drawing.Point(8, 30);
             this.progressBarPlay.Name = "progressBarPlay";
             this.progressBarPlay.Progress = 0F;
-            this.progressBarPlay.Size = new System.Drawing.Size(48, 10);
+            this.progressBarPlay.Size = new System.Drawing.Size(646, 10);
             this.progressBarPlay.TabIndex = 26;
             this.progressBarPlay.Text = "progressBar1";
             this.progressBarPlay.ValueChanged += new System.EventHandler(this.progressBarPlay_ValueChanged);
@@ -266,8 +266,8 @@ namespace RePlay.View
             // 
             // ToolBar
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(79)))), ((int)(((byte)(87)))), ((int)(((byte)(109)))));
             this.Controls.Add(this.checkBoxSound);
             this.Controls.Add(this.cbVideoWindowNum);
@@ -284,7 +284,7 @@ namespace RePlay.View
             this.Controls.Add(this.lblVideoWindowNum);
             this.Margin = new System.Windows.Forms.Padding(0);
             this.Name = "ToolBar";
-            this.Size = new System.Drawing.Size(662, 30);
+            this.Size = new System.Drawing.Size(662, 42);
             this.Load += new System.EventHandler(this.ToolBar_Load);
             this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.ToolBar_MouseMove);
             this.ResumeLayout(false);
