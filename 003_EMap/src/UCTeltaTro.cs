@@ -320,6 +320,17 @@ namespace EMap
 
         private void axMap1_DblClick(object sender, EventArgs e)
         {
+            // Ends a line or fence drawing (a double click, or LineDrawEnd and SideLineDrawEnd):
+            // the preview segments go and the pan cursor is back.
+            if (_curOperation != Operations.DrawLine && _curOperation != Operations.DrawLange)
+            {
+                return;
+            }
+            _curOperation = Operations.None;
+            RemoveFeature(_tempIDPNPN);
+            RemoveFeature(_tempIDP0PN);
+            _tempIDPNPN = _tempIDP0PN = 0;
+            axMap1.MousePointer = CursorConstants.miPanCursor;
         }
 
         private void axMap1_MouseMoveEvent(object sender, AxMapXLib.CMapXEvents_MouseMoveEvent e)

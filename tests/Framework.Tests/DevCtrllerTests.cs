@@ -258,6 +258,8 @@ namespace Framework.Tests
                 typeof(Control).GetMethod("OnMouseDown", Any).Invoke(ax, new object[] { new MouseEventArgs(MouseButtons.Left, 1, (int)x, (int)y, 0) });
             }
             Find<Button>(lines, "btnSave").PerformClick();
+            // The save ends the drawing.
+            Assert.Equal(CursorConstants.miPanCursor, ax.MousePointer);
             DataGridView local = Find<DataGridView>(lines, "dgvLocalLineList");
             Line saved = (Line)local.Rows[local.Rows.Count - 1].Tag;
             Assert.Equal(LineType.Sideline, saved.Type);
