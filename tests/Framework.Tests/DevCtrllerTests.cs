@@ -299,6 +299,18 @@ namespace Framework.Tests
             // The map reports a marker dragged and one removed, as the web maps' pages do.
             typeof(UCEMap).GetMethod("map_MarkerDragEnd", Any).Invoke(map, new object[] { "a", "UserMarker", "113.95", "22.55" });
             typeof(UCEMap).GetMethod("map_MarkerRemoved", Any).Invoke(map, new object[] { "b", "UserMarker", "113.91", "22.51" });
+            // Its text is edited in the dialog; the marker on the map shows the new text.
+            using (System.Windows.Forms.Timer dialog = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                dialog.Tick += (s, e) => Application.OpenForms.OfType<DevCtrller.View.FormMarkerText>().ToList().ForEach(f =>
+                {
+                    Find<TextBox>(f, "txbMarkerText").Text = "Main depot";
+                    Find<Button>(f, "btnOK").PerformClick();
+                });
+                dialog.Start();
+                typeof(UCEMap).GetMethod("map_MapUserDefineEvent", Any).Invoke(map, new object[] { "markerEditText", "a", "Depot" });
+            }
+            Assert.Equal("Main depot", ((Feature)typeof(EMap.UCTeltaTro).GetMethod("MarkerFeature", Any).Invoke(Find<EMap.UCTeltaTro>(map), new object[] { "a" })).KeyValue);
             Find<Button>(lines, "btnSave").PerformClick();
             MapMarkerList kept = ObjectXMLSerializer<MapMarkerList>.Load(list.FullName);
             Assert.Equal(new[] { "a:113.95:22.55" }, kept.Items.Select(m => m.ID + ":" + m.Lng + ":" + m.Lat));

@@ -400,6 +400,12 @@ namespace DevCtrller.View
                     _dictMarkersEdit[id].Description = frmText.Desc;
                     _markerHaveChanged = true;
                 }
+                // The marker on the map shows the new text too.
+                EMap.IMap map = FindMap<EMap.IMap>(ucEMap);
+                if (map != null)
+                {
+                    map.MarkerSetText(id, frmText.MarkerText);
+                }
             }
         }
 
@@ -415,7 +421,7 @@ namespace DevCtrller.View
             {
                 pnlLeft.Enabled = true;
             }
-            EMap.UCTeltaTro teltaTroCtrl = FindTeltaTro(ucEMap);
+            EMap.UCTeltaTro teltaTroCtrl = FindMap<EMap.UCTeltaTro>(ucEMap);
             if (teltaTroCtrl != null)
             {
                 teltaTroCtrl.OnLineSave += new EventHandler(teltaTroCtrl_OnLineSave);
@@ -423,11 +429,11 @@ namespace DevCtrller.View
             }
         }
 
-        private static EMap.UCTeltaTro FindTeltaTro(Control parent)
+        private static T FindMap<T>(Control parent) where T : class
         {
             foreach (Control c in parent.Controls)
             {
-                EMap.UCTeltaTro found = c as EMap.UCTeltaTro ?? FindTeltaTro(c);
+                T found = c as T ?? FindMap<T>(c);
                 if (found != null)
                 {
                     return found;
@@ -762,7 +768,7 @@ namespace DevCtrller.View
             }
             pnlmap.Controls.Clear();
             pnlmap.Controls.Add(ucEMap);
-            // The zoom comes from the configured type's setting, while the map is loaded as GMap.
+            // The map is loaded as the configured type, at that type's zoom.
             // ucEMap_OnMapLoaded sets zoom and center from the configuration again once loading
             // finishes.
             ucEMap.LoadMap(type, Lng, Lat, zoom);
