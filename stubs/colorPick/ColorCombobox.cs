@@ -47,7 +47,8 @@ namespace colorPick
             }
         }
 
-        // Fills the list with every named, non-system colour.
+        // Fills the list with every named opaque colour, system colours (as the settings'
+        // defaults use) included.
         public void InitItems()
         {
             BeginUpdate();
@@ -55,7 +56,7 @@ namespace colorPick
             foreach (KnownColor known in Enum.GetValues(typeof(KnownColor)))
             {
                 Color color = Color.FromKnownColor(known);
-                if (!color.IsSystemColor && color.A == 255)
+                if (color.A == 255)
                 {
                     Items.Add(new ColorItem(color));
                 }

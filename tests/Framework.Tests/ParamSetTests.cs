@@ -246,6 +246,7 @@ namespace Framework.Tests
             Assert.Equal(online, ConfigMng.FacConfig.devTreeCfg.ShowDevGrpOnline);
             Assert.True(ConfigMng.FacConfig.devTreeCfg.NodeTextIncludeDevSpeed);
             Assert.Equal("Gray", ConfigMng.FacConfig.devTreeCfg.ColorDevOffline);
+            Assert.Equal("GradientActiveCaption", ConfigMng.FacConfig.devTreeCfg.ColorDevLowspeedGS);
             Assert.Equal(9, ConfigMng.FacConfig.devTreeCfg.DevcieTreeRefreshInternal);
         }
 
