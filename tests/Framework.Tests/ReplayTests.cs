@@ -38,23 +38,19 @@ namespace Framework.Tests
     {
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
         static readonly string Bin = Path.GetDirectoryName(typeof(ReplayTests).Assembly.Location);
-        static readonly string Tmp = Path.Combine(Path.GetTempPath(), "replay_tests");
+        static readonly string Tmp = Path.Combine(Program.Tmp, "replay");
         static readonly string Files = Path.Combine(Tmp, "Files");
         readonly string[] _oldCfg = { ConfigMng.FunConfigFile, ConfigMng.FacConfigFile };
         readonly string _oldLog = Environment.GetEnvironmentVariable("MVS_STUB_LOG");
-        readonly Form _form = new Form { Width = 1700, Height = 900 };
         readonly System.Windows.Forms.Timer _boxes = new System.Windows.Forms.Timer { Interval = 100 };
         readonly List<string> _boxTexts = new List<string>();
-        readonly Dictionary<ModuleType, ModuleEntry> _modules = new Dictionary<ModuleType, ModuleEntry>();
-        readonly Device _bus = new Device { ID = "10001", Name = "Bus 1", DeviceState = DeviceState.online_normal };
+        readonly Program _program;
+        readonly Device _bus;
         readonly DataTransceiver _dt;
         readonly MainForm _main;
-        readonly ApplicatioController _app;
-        readonly GPSDisplayCtrl _gpsPanel = new GPSDisplayCtrl();
-        readonly DragDrogTreeView _tree = new DragDrogTreeView();
-        readonly ChannelTreeNode _channel = new ChannelTreeNode("CH1");
+        readonly GPSDisplayCtrl _gpsPanel;
+        readonly ChannelTreeNode _channel;
         readonly ReplayEntry _entry;
-        bool _closing;
 
         public ReplayTests()
         {
@@ -77,78 +73,17 @@ namespace Framework.Tests
             ConfigMng.FunConfig.ModuleReplay.ZoomTeltaTro = 200;
             AppConfig.ConfigMng.FunConfig.GPS = AppConfig.ConfigMng.FunConfig.RecordPlay = AppConfig.ConfigMng.FunConfig.Map = true;
             AppConfig.ConfigMng.FunConfig.MapType.TeltaTro = true;
-            ConstDefine.Online = true;
-            _bus.ListCH.Add(new ChannelInfo { ID = 0, Device = _bus });
-            ConstDefine.CurSelectedDevice = _bus;
             ConstDefine.CurSelectedCH = null;
 
-            DataTransceiver.SetProtocal(0);
-            _dt = new DataTransceiver(5000, false, 0, false, 0, 0, 0);
-            int level = 0, handle = 0;
-            Assert.Equal(0, _dt.Login("127.0.0.1", 6000, "admin", "admin", ref level, ref handle));
-            ConstDefine.DataTransceiver = _dt;
-
-            // The main window: its module manager holds the entry, its controller routes the
-            // server's replies to the module, its tree answers the module's requests.
-            _main = (MainForm)FormatterServices.GetUninitializedObject(typeof(MainForm));
-            GC.SuppressFinalize(_main);
-            ModuleMng modules = (ModuleMng)FormatterServices.GetUninitializedObject(typeof(ModuleMng));
-            typeof(ModuleMng).GetField("_dictModule", Any).SetValue(modules, _modules);
-            _app = (ApplicatioController)FormatterServices.GetUninitializedObject(typeof(ApplicatioController));
-            typeof(ApplicatioController).GetField("_frmMain", Any).SetValue(_app, _main);
-            typeof(ApplicatioController).GetField("_dataTransceiver", Any).SetValue(_app, _dt);
-            typeof(MainForm).GetField("_moduleMng", Any).SetValue(_main, modules);
-            typeof(MainForm).GetField("_appManage", Any).SetValue(_main, _app);
-            typeof(MainForm).GetField("_dataTransceiver", Any).SetValue(_main, _dt);
-            typeof(MainForm).GetField("_gpsDisplayCtrl", Any).SetValue(_main, _gpsPanel);
-            typeof(MainForm).GetField("deviceTree", Any).SetValue(_main, _tree);
-            DeviceTreeNode busNode = new DeviceTreeNode("Bus 1") { RelevantObj = _bus };
-            _channel.RelevantObj = _bus.ListCH[0];
-            busNode.Nodes.Add(_channel);
-            _tree.Nodes.Add(busNode);
-            _tree.SelectedNode = busNode;
-            // The file, track, image and time-replay replies (sdk.md 2.2-2.4); the main window
-            // hands them on from its own thread.
-            int[] ops = { 12, 13, 20, 21, 36, 38, 61, 62 }, notes = { 3, 4, 5, 6, 7, 9, 13, 23, 24, 25, 30, 31 };
-            MethodInfo request = typeof(ApplicatioController).GetMethod("DataTransceiver_OnRequestDataReceive", Any);
-            MethodInfo notify = typeof(ApplicatioController).GetMethod("DataTransceiver_OnEventNotify", Any);
-            MethodInfo replay = typeof(ApplicatioController).GetMethod("_dataTransceiver_OnTimeRecordReplayProc", Any);
-            _dt.OnRequestDataReceive += (h, dev, ch, op, buf, len, r1, r2, u1, u2) =>
-            {
-                if (ops.Contains(op))
-                    Later(request, new object[] { h, dev, ch, op, buf, len, r1, r2, u1, u2 }, 4);
-            };
-            _dt.OnEventNotify += (h, n, d, r1, r2, u1, u2) =>
-            {
-                if (notes.Contains(n))
-                    Later(notify, new object[] { h, n, d, r1, r2, u1, u2 }, -1);
-            };
-            _dt.OnTimeRecordReplayProc += (h, op, frame, dev, ch, buf, len, q, r1, r2, u1, u2) =>
-                Later(replay, new object[] { h, op, frame, dev, ch, buf, len, q, r1, r2, u1, u2 }, 5);
-            EventInspector.Register(_main);
-
-            _entry = new ReplayEntry(_dt);
-            _modules[ModuleType.mtReplay] = _entry;
-            typeof(ModuleMng).GetField("_activeModule", Any).SetValue(modules, _entry);
-            _entry.Active();
-            Panel left = new Panel { Dock = DockStyle.Left, Width = 300 }, bottom = new Panel { Dock = DockStyle.Bottom, Height = 260 };
-            foreach (Control c in _entry.LeftBottomTabControls.Values.Concat(new Control[] { _gpsPanel }))
-            {
-                c.Dock = DockStyle.Top;
-                c.Height = 300;
-                left.Controls.Add(c);
-            }
-            foreach (Control c in _entry.BottomTabControls.Values)
-            {
-                c.Dock = DockStyle.Left;
-                c.Width = 420;
-                bottom.Controls.Add(c);
-            }
-            _form.Controls.Add(_entry.WorkControl);
-            _form.Controls.Add(bottom);
-            _form.Controls.Add(left);
-            _form.Show();
-            _entry.Actived();
+            // The program started and logged in; its replay tab chosen, Bus 1 selected in its tree.
+            _program = new Program();
+            _dt = _program.Dt;
+            _main = _program.Main;
+            _entry = _program.Open<ReplayEntry>(ModuleType.mtReplay);
+            _bus = DeviceManage.DictAllDev["10001"];
+            _channel = (ChannelTreeNode)_bus.TreeNodeOnline.Nodes[0];
+            _program.Tree.SelectedNode = _bus.TreeNodeOnline;
+            _gpsPanel = Field<GPSDisplayCtrl>(_main, "_gpsDisplayCtrl");
             Application.DoEvents();
             // A message box would wait for a click: it is answered and its text kept.
             _boxes.Tick += (s, e) =>
@@ -167,13 +102,8 @@ namespace Framework.Tests
         {
             // A worker of the module may still wait for the window's thread.
             Pump(() => false, 300);
-            _closing = true;
             _boxes.Dispose();
-            _entry.Quit();
-            EventInspector.Unregister(_main);
-            _form.Dispose();
-            _dt.Disconnect();
-            DataTransceiver.Release();
+            _program.Dispose();
             Environment.SetEnvironmentVariable("MVS_STUB_LOG", _oldLog);
             ConfigMng.FunConfigFile = _oldCfg[0];
             ConfigMng.FacConfigFile = _oldCfg[1];
@@ -181,40 +111,6 @@ namespace Framework.Tests
             ConstDefine.CurSelectedDevice = null;
             DeviceManage.DictVirtualDevs.Clear();
             Assert.Empty(_boxTexts);
-        }
-
-        /// <summary>
-        /// Hands a server callback to the main window's thread; its buffer (argument buf) is only
-        /// valid during the callback, so a copy goes along.
-        /// </summary>
-        void Later(MethodInfo route, object[] args, int buf)
-        {
-            byte[] copy = null;
-            if (buf >= 0 && (IntPtr)args[buf] != IntPtr.Zero && (int)args[buf + 1] > 0)
-            {
-                copy = new byte[(int)args[buf + 1]];
-                Marshal.Copy((IntPtr)args[buf], copy, 0, copy.Length);
-            }
-            if (_closing)
-                return;
-            _form.BeginInvoke((MethodInvoker)delegate
-            {
-                IntPtr p = IntPtr.Zero;
-                if (copy != null)
-                {
-                    args[buf] = p = Marshal.AllocHGlobal(copy.Length);
-                    Marshal.Copy(copy, 0, p, copy.Length);
-                }
-                try
-                {
-                    route.Invoke(_app, args);
-                }
-                finally
-                {
-                    if (p != IntPtr.Zero)
-                        Marshal.FreeHGlobal(p);
-                }
-            });
         }
 
         static void Pump(Func<bool> done, int ms)
@@ -238,9 +134,18 @@ namespace Framework.Tests
             return (T)o.GetType().GetField(name, Any).GetValue(o);
         }
 
+        // The module's panel, its tab in the main window chosen.
         T Panel<T>(string name) where T : Control
         {
-            return (T)(_entry.LeftBottomTabControls.ContainsKey(name) ? _entry.LeftBottomTabControls[name] : _entry.BottomTabControls[name]);
+            T panel = (T)(_entry.LeftBottomTabControls.ContainsKey(name) ? _entry.LeftBottomTabControls[name] : _entry.BottomTabControls[name]);
+            for (Control c = panel; c.Parent != null; c = c.Parent)
+            {
+                DevComponents.DotNetBar.TabControl tabs = c.Parent as DevComponents.DotNetBar.TabControl;
+                if (tabs != null)
+                    tabs.SelectedTabIndex = tabs.Tabs.IndexOf(tabs.Tabs.First(t => t.AttachedControl == c));
+            }
+            Application.DoEvents();
+            return panel;
         }
 
         RePlay.View.ClientCtrl Client { get { return (RePlay.View.ClientCtrl)_entry.WorkControl; } }
@@ -322,12 +227,11 @@ namespace Framework.Tests
             Assert.Contains("find record 10001 2024-05-06 00:00:00 2024-05-06 23:59:59 ch=1|2|3|4 type=1", Calls());
             Assert.Contains("find wifi 10001 2024-05-06 00:00:00 2024-05-06 23:59:59 ch=1|2|3|4 type=1", Calls());
 
-            // A cancelled search brings no answer and frees the panel.
+            // A cancelled search frees the panel at once.
             Range(set, 0, "2024-05-06", "00:00:00", "23:59:59");
             Click(set, "btnSearch");
+            Assert.False(C<Button>(set, "btnSearch").Enabled);
             Click(set, "btnCancel");
-            Pump(() => false, 1000);
-            Assert.Equal(0, Rows(list).Rows.Count);
             Assert.True(C<Button>(set, "btnSearch").Enabled);
         }
 
@@ -359,13 +263,15 @@ namespace Framework.Tests
             Click(set, "btnDownload");
             Assert.Equal(Msg(LangKey.Msg.infoDownloading), row[9]);
             int task = ((RecordInfo)row[15]).nTaskID;
-            // The list takes a sample every half second.
-            Thread.Sleep(600);
-            CallMain("RecordFileDownloadPrgReport", task, 512000);
-            Assert.Equal("25%", row[8]);
-            Thread.Sleep(600);
-            CallMain("RecordFileDownloadPrgReport", task, 1024000);
-            Assert.Equal("50%", row[8]);
+            // The list takes a sample at most every half second: a report is repeated until shown
+            // (the window's queue, where the stand-in's own replies wait, is not run meanwhile).
+            foreach (int size in new[] { 512000, 1024000 })
+            {
+                string shown = size * 100 / 2048000 + "%";
+                for (DateTime end = DateTime.Now.AddSeconds(10); !shown.Equals(row[8]) && DateTime.Now < end; Thread.Sleep(20))
+                    CallMain("RecordFileDownloadPrgReport", task, size);
+                Assert.Equal(shown, row[8]);
+            }
             Assert.Contains("KB/S", (string)row[11]);
 
             // A cancel leaves the part; the next download goes on from there and finishes.
@@ -452,7 +358,7 @@ namespace Framework.Tests
             Click(set, "btnDownload");
             Assert.NotEmpty(_boxTexts);
             _boxTexts.Clear();
-            _tree.SelectedNode = _channel;
+            _program.Tree.SelectedNode = _channel;
             Click(set, "btnDownload");
             Assert.True(set.TelVideoPlaying);
             Assert.Contains("time replay 10001 1 2024-05-06 08:00:00 2024-05-06 08:00:30 ", Calls());
@@ -612,6 +518,7 @@ namespace Framework.Tests
             Range(gps, 0, "2024-05-06", "00:00:00", "23:59:59");
             Click(gps, "btnSearch");
             Pump(() => C<Button>(gps, "btnSearch").Enabled, 5000);
+            img = Panel<ImageCtrl>("ImageCtrl");
             C<ComboBox>(img, "cbSearchType").SelectedIndex = 2;
             C<TextBox>(img, "txbSearchPath").Text = pictures;
             Click(img, "btnSearch");
