@@ -31,15 +31,14 @@ namespace Framework.Tests
     public class DevCtrllerTests : IDisposable
     {
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
-        static readonly string Tmp = Path.Combine(Path.GetTempPath(), "devctrller_tests");
+        static readonly string Tmp = Path.Combine(Program.Tmp, "devctrller");
         static readonly string Log = Path.Combine(Tmp, "server.log");
         readonly string _oldLog = Environment.GetEnvironmentVariable("MVS_STUB_LOG");
-        readonly Form _form = new Form { Width = 1200, Height = 800 };
+        readonly string[] _oldCfg = { ConfigMng.FunConfigFile, ConfigMng.FacConfigFile };
         readonly System.Windows.Forms.Timer _boxes = new System.Windows.Forms.Timer { Interval = 100 };
         // Texts of the message boxes shown; the download confirmation is answered with Yes.
         readonly List<string> _boxTexts = new List<string>();
-        readonly Dictionary<ModuleType, ModuleEntry> _modules = new Dictionary<ModuleType, ModuleEntry>();
-        readonly DataTransceiver _dt;
+        readonly Program _program;
         readonly MainForm _main;
         readonly DevCtrllerEntry _entry;
         // The line and marker folders below the program folder (CommonHelper.sLineDataPath and
@@ -56,6 +55,9 @@ namespace Framework.Tests
             Directory.CreateDirectory(Tmp);
             File.Delete(Log);
             Environment.SetEnvironmentVariable("MVS_STUB_LOG", Log);
+            ConfigMng.FunConfigFile = Path.Combine(Tmp, "SystemConfig.xml");
+            ConfigMng.FacConfigFile = Path.Combine(Tmp, "FactoryConfig.xml");
+            ConfigMng.Reload();
             PlaybillManager.PlaybillFile = Path.Combine(Tmp, "Playbill.xml");
             File.Delete(PlaybillManager.PlaybillFile);
             PlaybillManager.Playbill.Items.Clear();
@@ -69,49 +71,13 @@ namespace Framework.Tests
             AppConfig.ConfigMng.FunConfig.MapType.TeltaTro = true;
             _hadDataDirs = _dataDirs.Select(Directory.Exists).ToArray();
 
-            DeviceManage.DictAllDev["10001"] = new Device { ID = "10001", Name = "Bus 1", DeviceState = DeviceState.online_normal };
-            DeviceManage.DictAllDev["10002"] = new Device { ID = "10002", Name = "Bus 2", DeviceState = DeviceState.online_normal };
-            DeviceManage.DictAllDev["10003"] = new Device { ID = "10003", Name = "Truck 3", DeviceState = DeviceState.offline };
-            ConstDefine.CheckedDevices.Clear();
-            ConstDefine.CheckedDevices.Add(DeviceManage.DictAllDev["10001"]);
-            ConstDefine.CheckedDevices.Add(DeviceManage.DictAllDev["10002"]);
-
-            DataTransceiver.SetProtocal(0);
-            _dt = new DataTransceiver(5000, false, 0, false, 0, 0, 0);
-            int level = 0, handle = 0;
-            Assert.Equal(0, _dt.Login("127.0.0.1", 6000, "admin", "admin", ref level, ref handle));
-            ConstDefine.DataTransceiver = _dt;
-
-            // The main window: its module manager holds the entry, its controller routes the
-            // server's replies to this module, and it answers the module's requests.
-            _main = (MainForm)FormatterServices.GetUninitializedObject(typeof(MainForm));
-            GC.SuppressFinalize(_main);
-            ModuleMng modules = (ModuleMng)FormatterServices.GetUninitializedObject(typeof(ModuleMng));
-            typeof(ModuleMng).GetField("_dictModule", Any).SetValue(modules, _modules);
-            ApplicatioController app = (ApplicatioController)FormatterServices.GetUninitializedObject(typeof(ApplicatioController));
-            typeof(ApplicatioController).GetField("_frmMain", Any).SetValue(app, _main);
-            typeof(ApplicatioController).GetField("_dataTransceiver", Any).SetValue(app, _dt);
-            object tree = FormatterServices.GetUninitializedObject(typeof(DeviceTreeManage));
-            GC.SuppressFinalize(tree);
-            typeof(ApplicatioController).GetField("_deviceTreeMng", Any).SetValue(app, tree);
-            typeof(MainForm).GetField("_moduleMng", Any).SetValue(_main, modules);
-            typeof(MainForm).GetField("_appManage", Any).SetValue(_main, app);
-            MethodInfo route = typeof(ApplicatioController).GetMethod("DataTransceiver_OnRequestDataReceive", Any);
-            // Serial port, text dispatch, lines and fences, e-lock: the replies of this module.
-            int[] ops = { 31, 32, 33, 34, 35, 40, 41, 42, 43, 44, 45, 46, 47, 53, 54, 55, 56, 68 };
-            _dt.OnRequestDataReceive += (h, dev, ch, op, buf, len, r1, r2, u1, u2) =>
-            {
-                if (ops.Contains(op))
-                    route.Invoke(app, new object[] { h, dev, ch, op, buf, len, r1, r2, u1, u2 });
-            };
-            EventInspector.Register(_main);
-
-            _entry = new DevCtrllerEntry(_dt);
-            _modules[ModuleType.mtDevCtrller] = _entry;
-            _entry.Active();
-            _form.Controls.Add(_entry.WorkControl);
-            _form.Show();
-            _entry.Actived();
+            // The program started and logged in, its device-control tab chosen, Bus 1 and Bus 2
+            // checked in its tree.
+            _program = new Program();
+            _main = _program.Main;
+            _entry = _program.Open<DevCtrllerEntry>(ModuleType.mtDevCtrller);
+            Check("10001", true);
+            Check("10002", true);
             Application.DoEvents();
             _boxes.Tick += (s, e) =>
             {
@@ -127,15 +93,11 @@ namespace Framework.Tests
         public void Dispose()
         {
             _boxes.Dispose();
-            _entry.Quit();
-            EventInspector.Unregister(_main);
-            _form.Dispose();
-            _dt.Disconnect();
-            DataTransceiver.Release();
+            _program.Dispose();
             Environment.SetEnvironmentVariable("MVS_STUB_LOG", _oldLog);
-            ConstDefine.CheckedDevices.Clear();
-            foreach (string id in new[] { "10001", "10002", "10003" })
-                DeviceManage.DictAllDev.Remove(id);
+            ConfigMng.FunConfigFile = _oldCfg[0];
+            ConfigMng.FacConfigFile = _oldCfg[1];
+            ConfigMng.Reload();
             LineManager.LineItems.RemoveAll(l => l.FileName.Contains("devctrller"));
             LineManager.MarkerListItems.RemoveAll(l => l.FileName.Contains("devctrller"));
             for (int i = 0; i < _dataDirs.Length; i++)
@@ -143,6 +105,13 @@ namespace Framework.Tests
                 if (!_hadDataDirs[i] && Directory.Exists(_dataDirs[i]))
                     Directory.Delete(_dataDirs[i], true);
             }
+        }
+
+        // The device checked or unchecked in the main window's tree.
+        void Check(string id, bool on)
+        {
+            DeviceManage.DictAllDev[id].TreeNodeGroup[0].Checked = on;
+            Application.DoEvents();
         }
 
         static T Field<T>(object o, string name)
@@ -196,7 +165,7 @@ namespace Framework.Tests
         [Fact]
         public void PlaybillOfTwoProgramsGoesToTheScreenThroughTheSerialPort()
         {
-            ConstDefine.CheckedDevices.RemoveAt(1);
+            Check("10002", false);
             Control led = Tab("tabLED");
             ComboBox protocol = Find<ComboBox>(led, "cbProtocalType");
             protocol.SelectedItem = protocol.Items.Cast<DevComponents.Editors.ComboItem>().Single(i => (MVS_LEDProtocol_ProtocolType)i.Tag == MVS_LEDProtocol_ProtocolType.LEDProtocal_KDRHL201);
@@ -228,7 +197,7 @@ namespace Framework.Tests
         [Fact]
         public void TextIsDispatchedToTheOnlineDevicesWithTheResult()
         {
-            ConstDefine.CheckedDevices.Add(DeviceManage.DictAllDev["10003"]);
+            Check("10003", true);
             Control txt = Tab("tabTxtDownload");
             Find<TextBox>(txt, "txbMsg").Text = "Next stop: Harbour";
             Find<Button>(txt, "btnExecute").PerformClick();
@@ -241,7 +210,7 @@ namespace Framework.Tests
         [Fact]
         public void FenceDrawnOnTheMapIsSentAndReadBack()
         {
-            ConstDefine.CheckedDevices.RemoveAt(1);
+            Check("10002", false);
             Control lines = Tab("tabMapLine");
             UCEMap map = Find<UCEMap>(lines);
             Pump(() => map.MapLoaded, 5000);
@@ -313,7 +282,8 @@ namespace Framework.Tests
         {
             Control lck = Tab("tabELock");
             // Checking a device in the tree makes it the lock's device.
-            _main.BroadcastOrder(new CmdEventArgs { cmdType = CmdType.SYNC_CMD_DEV_CHECKED_CHANGED, cmdData = DeviceManage.DictAllDev["10001"], cmdDataEx = true });
+            Check("10001", false);
+            Check("10001", true);
             Assert.Equal("10001", Find<TextBox>(lck, "txbDevID").Text);
             Find<TextBox>(lck, "txbPwd").Text = "123456";
             Find<TextBox>(lck, "txbLockID").Text = "EL0001";

@@ -89,6 +89,12 @@ namespace Framework.Tests
                 }
             }
             Main.Dispose();
+            // The controls of the modules shown before (out of the window now).
+            foreach (ModuleEntry m in Modules.DictModule.Values.Where(m => m.WorkControl != null))
+            {
+                foreach (Control c in m.LeftBottomTabControls.Values.Concat(m.BottomTabControls.Values).Concat(new[] { m.WorkControl }))
+                    c?.Dispose();
+            }
             Dt.Disconnect();
             DataTransceiver.Release();
             ConstDefine.CheckedDevices.Clear();
