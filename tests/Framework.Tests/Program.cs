@@ -29,6 +29,9 @@ namespace Framework.Tests
 
         public Program()
         {
+            ConstDefine.AppPath = Application.StartupPath;
+            Common.Localizable.LangMng.LoadLangXml(Common.Localizable.LangMng.LangInfo.CurLang);
+            Common.Localizable.LangMng.LoadDictStrTableMsg(Common.Localizable.LangMng.LangInfo.CurLang);
             ConstDefine.StartArgs.StartUser = new LoginInfoItem { UserName = "admin", Password = "admin", IP = "127.0.0.1", Port = "6000" };
             DataTransceiver.SetProtocal(ConfigMng.FunConfig.ProtocalType);
             CommunicationConfig c = ConfigMng.FunConfig.CommuniConfig;

@@ -131,7 +131,7 @@ namespace Framework.Tests
         /// control into a borderless window (CtrlMaximize) and back out (CtrlNormal).
         /// </summary>
         [EventSubscription("Topic:@Module2MainForm")]
-        public void ModuleCmdExecute(object sender, EventArgs e)
+        void ModuleCmdExecute(object sender, EventArgs e)
         {
             CmdEventArgs cmd = e as CmdEventArgs;
             if (sender != _entry || cmd == null)
@@ -527,36 +527,73 @@ namespace Framework.Tests
             Assert.Contains(Enumerable.Range(1, lines.Count).Select(i => lines.Item(i)), f => f.Type == (short)FeatureTypeConstants.miFeatureTypeLine);
             Assert.Empty(_boxes);
         }
+    }
+
+    /// <summary>
+    /// The live video across a logout and the next login, in the program as it joins itself.
+    /// </summary>
+    [Collection("Map tests")]
+    public class VideoLoginTests : IDisposable
+    {
+        static readonly string Dir = Path.Combine(Program.Tmp, "video_login");
+        readonly string[] _oldCfg = { ConfigMng.FunConfigFile, ConfigMng.FacConfigFile };
+        readonly Program _program;
+
+        public VideoLoginTests()
+        {
+            Directory.CreateDirectory(Dir);
+            ConfigMng.FunConfigFile = Path.Combine(Dir, "SystemConfig.xml");
+            ConfigMng.FacConfigFile = Path.Combine(Dir, "FactoryConfig.xml");
+            ConfigMng.Reload();
+            CommonHelper.UserConfigDir = Dir;
+            _program = new Program();
+        }
+
+        public void Dispose()
+        {
+            _program.Dispose();
+            ConfigMng.FunConfigFile = _oldCfg[0];
+            ConfigMng.FacConfigFile = _oldCfg[1];
+            ConfigMng.Reload();
+        }
 
         [Fact]
         public void OpenChannelsAreKeptAtLogoutAndOpenedAgainAtTheNextLogin()
         {
+            PlayerContainer grid = ((ClientCtrl)_program.Open<VideoEntry>(ModuleType.mtVideo).WorkControl).plrContainer;
             UserConfig.Config.LastLiveVideo.Enable = true;
-            DoubleClick(Ch(_bus1, 0));
-            DoubleClick(Ch(_bus1, 1));
+            TreeNode bus = DeviceManage.DictAllDev["10001"].TreeNodeGroup[0];
+            foreach (int ch in new[] { 0, 1 })
+                typeof(TreeView).GetMethod("OnNodeMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(_program.Tree, new object[] { new TreeNodeMouseClickEventArgs(bus.Nodes[ch], MouseButtons.Left, 2, 0, 0) });
+            Program.Until(() => grid.PlayerWorkingCount == 2, "the channels");
+            Func<string[]> panes = () => new[] { 0, 1 }.Select(i => grid.GetPlayer(i).PlayingNode).Select(n => ((ChannelInfo)n.RelevantObj).Device.ID + ":" + n.Index).ToArray();
+            Assert.Equal(new[] { "10001:0", "10001:1" }, panes());
 
-            // The main window at logout (NotifyModuleClearResource): the video keeps its channels.
-            Type mainType = Type.GetType("Framework.MainForm, Framework");
-            object main = FormatterServices.GetUninitializedObject(mainType);
-            GC.SuppressFinalize(main);
-            object modules = FormatterServices.GetUninitializedObject(Type.GetType("Framework.ModuleMng, Framework"));
-            modules.GetType().GetField("_dictModule", Any).SetValue(modules, new Dictionary<ModuleType, ModuleEntry> { { ModuleType.mtVideo, _entry } });
-            mainType.GetField("_moduleMng", Any).SetValue(main, modules);
-            Call(main, "NotifyModuleClearResource");
-            Assert.Equal(0, Grid.PlayerWorkingCount);
+            // The start menu's login button logs out: the video keeps its channels.
+            MethodInfo button = typeof(MainForm).GetMethod("buttonLogin_Click", BindingFlags.Instance | BindingFlags.NonPublic);
+            button.Invoke(_program.Main, new object[] { null, EventArgs.Empty });
+            Assert.Equal(0, grid.PlayerWorkingCount);
             LiveVideoItem kept = UserConfig.LoadConfig(UserConfig.ConfigFile).LastLiveVideo.Items.Single();
             Assert.Equal(new[] { "10001", "12" }, new[] { kept.DevID, kept.CHs });
 
-            // At the next login the main window opens them again (StartRealVideo per kept item).
-            mainType.GetField("deviceTree", Any).SetValue(main, _tree);
-            mainType.GetField("_findWrapper", Any).SetValue(main, new TreeNodeFindWrapper());
-            mainType.GetEvent("AppOrderSended").AddEventHandler(main, new EventHandler(_entry.MainFormCmdExecute));
-            DeviceManage.DictOnlineDevs["10001"] = _bus1;
-            foreach (LiveVideoItem item in UserConfig.Config.LastLiveVideo.Items)
-                Call(main, "StartRealVideo", item.DevID, item.CHs);
-            Assert.Equal(new[] { "CH1:1", "CH2:2" }, new[] { Ch(_bus1, 0).Text, Ch(_bus1, 1).Text });
-            Assert.Equal(2, Grid.PlayerWorkingCount);
-            Assert.Empty(_boxes);
+            // It logs in again through the login dialog; the device list comes, the main window
+            // opens the kept channels again, in their panes.
+            using (System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                t.Tick += (s, e) =>
+                {
+                    Form login = Application.OpenForms.OfType<Framework.View.FormLogin>().FirstOrDefault();
+                    if (login == null || !Find<Control>(login, "buttonLogin").Enabled)
+                        return;
+                    foreach (string[] f in new[] { new[] { "cbAddress", "127.0.0.1" }, new[] { "textBoxServerPort", "6000" }, new[] { "textBoxUserName", "admin" }, new[] { "textBoxPassword", "admin" } })
+                        Find<Control>(login, f[0]).Text = f[1];
+                    Find<Button>(login, "buttonLogin").PerformClick();
+                };
+                t.Start();
+                button.Invoke(_program.Main, new object[] { null, EventArgs.Empty });
+            }
+            Program.Until(() => grid.PlayerWorkingCount == 2, "the channels opened again");
+            Assert.Equal(new[] { "10001:0", "10001:1" }, panes());
         }
     }
 }
