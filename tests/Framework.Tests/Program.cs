@@ -24,6 +24,13 @@ namespace Framework.Tests
         // A folder of this run's own for the tests' files.
         public static readonly string Tmp = Path.Combine(Path.GetTempPath(), "framework-tests-" + Process.GetCurrentProcess().Id);
         public readonly DataTransceiver Dt;
+
+        static Program()
+        {
+            Directory.CreateDirectory(Tmp);
+            AppDomain.CurrentDomain.ProcessExit += (s, e) => Directory.Delete(Tmp, true);
+        }
+
         public readonly MainForm Main;
         public readonly ApplicatioController App;
 

@@ -30,15 +30,13 @@ namespace Framework.Tests
     public class VideoWallTests : IDisposable
     {
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-        readonly string _log = Path.Combine(Path.GetTempPath(), "videowall_server.log");
+        readonly string _log = Path.Combine(Program.Tmp, "videowall_server.log");
         readonly string _oldLog = Environment.GetEnvironmentVariable("MVS_STUB_LOG");
-        readonly Form _form = new Form { Width = 1000, Height = 700 };
+        readonly bool _hadPage = AppConfig.ConfigMng.FunConfig.ModulePage.VideoWall;
         // Message boxes are closed at once and their texts kept.
         readonly System.Windows.Forms.Timer _boxCloser = new System.Windows.Forms.Timer { Interval = 100 };
         readonly List<string> _boxes = new List<string>();
-        // The main window's modules (ModuleMng._dictModule).
-        readonly Dictionary<ModuleType, ModuleEntry> _modules = new Dictionary<ModuleType, ModuleEntry>();
-        DataTransceiver _dt;
+        Program _program;
         VideoWallEntry _entry;
 
         public VideoWallTests()
@@ -62,22 +60,15 @@ namespace Framework.Tests
         public void Dispose()
         {
             _boxCloser.Dispose();
-            if (_entry != null)
-                _entry.Quit();
-            _form.Dispose();
-            if (_dt != null)
-            {
-                _dt.Disconnect();
-                DataTransceiver.Release();
-            }
+            _program?.Dispose();
+            AppConfig.ConfigMng.FunConfig.ModulePage.VideoWall = _hadPage;
             Environment.SetEnvironmentVariable("MVS_STUB_LOG", _oldLog);
             File.Delete(WallConfig.ConfigFile);
-            DeviceManage.DictAllDev.Remove("10001");
         }
 
         /// <summary>
-        /// Writes the wall settings (decoders as "ID IP channels") and starts the module with its
-        /// work control shown, as the main window does when the wall tab is chosen.
+        /// Writes the wall settings (decoders as "ID IP channels"), starts the program with the
+        /// wall's page on and chooses the wall's tab.
         /// </summary>
         void Start(int columns, params string[] decoders)
         {
@@ -86,35 +77,10 @@ namespace Framework.Tests
                 root.VideoDecoder.Items.Add(new VideoDCoderXml { GUID = d[0], Name = "Wall " + d[0], IP = d[1], CHCount = int.Parse(d[2]), ServerIP = "127.0.0.1", User = "888888", Pwd = "888888" });
             ObjectXMLSerializer<VideoWallRoot>.Save(root, WallConfig.ConfigFile);
             WallConfig.LoadConfig(WallConfig.ConfigFile);
-            if (_dt == null)
-                _dt = (DataTransceiver)FormatterServices.GetUninitializedObject(typeof(DataTransceiver));
-            ConstDefine.DataTransceiver = _dt;
-            _entry = new VideoWallEntry(_dt);
-            _modules[ModuleType.mtVideoWall] = _entry;
-            _entry.Active();
-            _form.Controls.Add(_entry.WorkControl);
-            _form.Show();
+            AppConfig.ConfigMng.FunConfig.ModulePage.VideoWall = true;
+            _program = new Program();
+            _entry = _program.Open<VideoWallEntry>(ModuleType.mtVideoWall);
             Application.DoEvents();
-        }
-
-        /// <summary>
-        /// Logs in to the server stand-in; its live video reaches the module as the main window
-        /// forwards it (MainForm.OnVideoDataFlow through the module manager).
-        /// </summary>
-        void Login()
-        {
-            _dt = new DataTransceiver(5000, false, 0, false, 0, 0, 0);
-            int level = -1, handle = 0;
-            Assert.Equal(0, _dt.Login("127.0.0.1", 6000, "admin", "admin", ref level, ref handle));
-            DeviceManage.DictAllDev["10001"] = new Device { ID = "10001", Name = "Bus 1" };
-            Type mainType = Type.GetType("Framework.MainForm, Framework");
-            object main = FormatterServices.GetUninitializedObject(mainType);
-            object modules = FormatterServices.GetUninitializedObject(Type.GetType("Framework.ModuleMng, Framework"));
-            GC.SuppressFinalize(main);
-            mainType.GetField("_moduleMng", Any).SetValue(main, modules);
-            modules.GetType().GetField("_dictModule", Any).SetValue(modules, _modules);
-            MethodInfo forward = mainType.GetMethod("OnVideoDataFlow", Any);
-            _dt.OnVideoDataFlow += (h, dev, ch, media, buf, len, r1, r2, u1, u2) => forward.Invoke(main, new object[] { h, dev, ch, media, buf, len });
         }
 
         Control Work { get { return _entry.WorkControl; } }
@@ -143,8 +109,7 @@ namespace Framework.Tests
         /// </summary>
         static void Drop(UCCell cell)
         {
-            ChannelTreeNode node = new ChannelTreeNode("CH1") { RelevantObj = new ChannelInfo { ID = 0, Device = DeviceManage.DictAllDev["10001"] } };
-            DataObject data = new DataObject(new DragDropData { treeNode = node });
+            DataObject data = new DataObject(new DragDropData { treeNode = (ChannelTreeNode)DeviceManage.DictAllDev["10001"].TreeNodeGroup[0].Nodes[0] });
             typeof(Control).GetMethod("OnDragDrop", Any).Invoke(cell, new object[] { new DragEventArgs(data, 0, 0, 0, DragDropEffects.Move, DragDropEffects.Move) });
         }
 
@@ -256,7 +221,7 @@ namespace Framework.Tests
             Select(Decoders, 1);
             Assert.Equal(new[] { "Black", "Black", "LimeGreen", "LimeGreen", "LimeGreen", "LimeGreen" }, cells.Select(c => c.BackColor.Name));
 
-            _form.Width += 200;
+            _program.Main.Width += 200;
             Application.DoEvents();
             Assert.Equal(pnl.Width / 4, cells[0].Width);
         }
@@ -264,7 +229,6 @@ namespace Framework.Tests
         [Fact]
         public void ChannelDroppedOnACellGoesOnTheWallAndStops()
         {
-            Login();
             Start(4, "D1 127.0.0.60 2");
             UCCell cell = Cells[1];
             Drop(cell);
@@ -290,7 +254,6 @@ namespace Framework.Tests
         [Fact]
         public void DeviceEventsLogoutAndFailuresShowOnTheCellsAndSettingsAreSavedOnQuit()
         {
-            Login();
             Start(4, "D9 127.0.0.99 1", "D1 127.0.0.60 1");
             UCCell failing = Cells[0], cell = Cells[1];
             Drop(failing);
@@ -312,8 +275,7 @@ namespace Framework.Tests
 
             Find<ComboBox>(Work, "cbColCount").SelectedItem = 6;
             Assert.Contains("<UIColumnsCount>4</UIColumnsCount>", File.ReadAllText(WallConfig.ConfigFile));
-            _entry.Quit();
-            _entry = null;
+            _program.Modules.Quit();
             Assert.Contains("<UIColumnsCount>6</UIColumnsCount>", File.ReadAllText(WallConfig.ConfigFile));
         }
     }
