@@ -62,7 +62,7 @@ namespace Framework.Tests
 
         static string Xml(string name, string rows)
         {
-            string file = Path.Combine(Path.GetTempPath(), "bustests_" + name + ".xml");
+            string file = Path.Combine(Program.Tmp, "bustests_" + name + ".xml");
             File.WriteAllText(file, "<?xml version=\"1.0\" encoding=\"utf-8\"?><Result>" + rows + "</Result>");
             return file;
         }

@@ -89,7 +89,7 @@ namespace Framework.Tests
         [Fact]
         public void SettingsRoundTripAndFallBackToDefaults()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "cfgtest");
+            string dir = Path.Combine(Program.Tmp, "cfgtest");
             Directory.CreateDirectory(dir);
             ConfigMng.FunConfigFile = Path.Combine(dir, "SystemConfig.xml");
             ConfigMng.FacConfigFile = Path.Combine(dir, "FactoryConfig.xml");
@@ -137,7 +137,7 @@ namespace Framework.Tests
             Assert.Equal(20, pager.dtCurTable.Rows.Count);
             Assert.Equal("019", pager.dtCurTable.Rows[19][0]);
 
-            string file = Path.Combine(Path.GetTempPath(), "export-test.xlsx");
+            string file = Path.Combine(Program.Tmp, "export-test.xlsx");
             File.Delete(file);
             Assert.Null(new Excel().DataTableToExcel(pager.dtCurTable, false, file));
             using (ZipArchive zip = ZipFile.OpenRead(file))

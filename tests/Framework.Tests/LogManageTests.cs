@@ -31,7 +31,7 @@ namespace Framework.Tests
     /// </summary>
     public class LogManageTests : IDisposable
     {
-        static readonly string Dir = Path.Combine(Path.GetTempPath(), "logmanage_tests");
+        static readonly string Dir = Path.Combine(Program.Tmp, "logmanage_tests");
 
         /// <summary>
         /// Answers the module's device request as MainForm.ModuleCmdExecute does.

@@ -28,7 +28,7 @@ namespace Framework.Tests
         {
             // The language files are read below the program folder.
             Common.Data.ConstDefine.AppPath = Path.GetDirectoryName(typeof(MapTests).Assembly.Location);
-            string geoset = Path.Combine(Path.GetTempPath(), "maptests.gst");
+            string geoset = Path.Combine(Program.Tmp, "maptests.gst");
             File.WriteAllText(geoset, "");
             Common.SysConfig.ConfigMng.FunConfig.TeltaTro.MapDataFile = geoset;
             AppConfig.ConfigMng.FunConfig.GPS = true;
@@ -171,7 +171,7 @@ namespace Framework.Tests
             using (Form form = new Form())
             {
                 UCEMap map = Host(form);
-                string track = Path.Combine(Path.GetTempPath(), "maptests.gpx");
+                string track = Path.Combine(Program.Tmp, "maptests.gpx");
                 using (FileStream fs = File.Create(track))
                 {
                     byte[] head = new byte[Marshal.SizeOf(typeof(GPSTrackInfo))];

@@ -29,7 +29,7 @@ namespace Framework.Tests
     /// </summary>
     public class ParamSetTests : IDisposable
     {
-        static readonly string Dir = Path.Combine(Path.GetTempPath(), "paramset_tests");
+        static readonly string Dir = Path.Combine(Program.Tmp, "paramset_tests");
 
         static ParamSetTests()
         {

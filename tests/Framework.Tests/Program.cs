@@ -53,7 +53,9 @@ namespace Framework.Tests
             App.DeviceMng.ClearDevices();
             ConstDefine.CheckedDevices.Clear();
             Main.Show();
-            Until(() => DeviceManage.DictAllDev.Count == 3 && Tree.Nodes.Count > 0 && Modules != null && Modules.ActiveModule != null, "the program's start");
+            // Started: the modules, the device tree, the user's record read from the server's
+            // database (its group limits the log queries).
+            Until(() => Modules?.ActiveModule != null && DeviceManage.DictAllDev.Count == 3 && Tree.Nodes.Count > 0 && Share.CurUser.UserName == "admin", "the program's start");
         }
 
         public ModuleMng Modules => (ModuleMng)typeof(MainForm).GetField("_moduleMng", Any).GetValue(Main);

@@ -34,7 +34,7 @@ namespace Framework.Tests
     {
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
         static readonly string Bin = Path.GetDirectoryName(typeof(StartTests).Assembly.Location);
-        readonly string _tmp = Path.Combine(Path.GetTempPath(), "starttests"), _log;
+        readonly string _tmp = Path.Combine(Program.Tmp, "starttests"), _log;
         readonly string _oldLog = Environment.GetEnvironmentVariable("MVS_STUB_LOG");
         readonly string[] _oldCfg = { ConfigMng.FunConfigFile, ConfigMng.FacConfigFile };
         readonly DataTransceiver _oldDt = ConstDefine.DataTransceiver;
@@ -46,6 +46,7 @@ namespace Framework.Tests
         readonly List<string> _modals = new List<string>();
         readonly List<Form> _forms = new List<Form>();
         readonly System.Windows.Forms.Timer _guard = new System.Windows.Forms.Timer { Interval = 100 };
+        Type _dialog;
         DataTransceiver _dt;
         MainForm _main;
         ApplicatioController _app;
@@ -79,7 +80,7 @@ namespace Framework.Tests
             // A modal box would hang the run: it is closed at once, and the test fails.
             _guard.Tick += (s, e) =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.GetType() != _dialog).ToList())
                 {
                     _modals.Add(f.GetType().Name + ": " + string.Join(" ", Texts(f)));
                     f.DialogResult = DialogResult.Cancel;
@@ -156,6 +157,34 @@ namespace Framework.Tests
         string LastSent => Log.TrimEnd('\n').Split('\n').Last();
         // Waits until the program has sent this call to the server.
         void Sent(string line) => Until(() => Log.Contains(line), line);
+
+        // Runs inside the dialog T that the program opens (modally) in open, then closes it.
+        void InDialog<T>(Action open, Action<T> inside) where T : Form
+        {
+            Exception failed = null;
+            bool ran = false;
+            using (System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                t.Tick += (s, e) =>
+                {
+                    T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                    if (dialog == null || ran)
+                        return;
+                    ran = true;
+                    try { inside(dialog); }
+                    catch (Exception x) { failed = x; }
+                    if (!dialog.IsDisposed)
+                        dialog.Close();
+                };
+                _dialog = typeof(T);
+                t.Start();
+                open();
+                _dialog = null;
+            }
+            if (failed != null)
+                ExceptionDispatchInfo.Capture(failed).Throw();
+            Assert.True(ran, "no " + typeof(T).Name);
+        }
 
         T Show<T>(T form) where T : Form
         {
@@ -501,27 +530,31 @@ namespace Framework.Tests
             Assert.False(ConfigMng.FunConfig.DevListen.IsListenMode);
             Server("10001", EConstant.OT_DEVSTARTTALK, 7, null);
             Assert.Equal("NV_Client_AnswerDeviceReuireTalk 7 0", LastSent);
-            // In listen mode the request window asks: accept, the device stops asking, stop.
+            // In listen mode the main window asks in the request dialog: accept, the device stops
+            // asking, stop.
+            Call(_main, "btniDevTalkListen_Click", null, EventArgs.Empty);
             Dictionary<string, string> text = LangMng.GetStringResurce("FrmDevTalkRequest");
-            FrmDevTalkRequest request = Show(new FrmDevTalkRequest { DevID = "10001", RequestID = 8 });
-            Control message = C(request, "lblMsg");
-            Assert.Equal(string.Format(text["msgRequesting"], "10001"), message.Text);
-            Assert.True(ConfigMng.FunConfig.DevListen.IsWorking);
-            Call(request, "btnStartTalk_Click", null, EventArgs.Empty);
-            Assert.EndsWith("NV_Client_AnswerDeviceReuireTalk 8 1\nNV_Client_AudioTalk 10001 1 1", Log.TrimEnd('\n'));
-            Assert.True(request.Talking);
-            Assert.Equal(string.Format(text["msgTalking"], "10001"), message.Text);
-            Call(request, "ReceiveStopRequest");
-            Assert.Equal(string.Format(text["msgRequestingStop"], "10001"), message.Text);
-            Call(request, "btnStopTalk_Click", null, EventArgs.Empty);
+            FrmDevTalkRequest request = null;
+            InDialog<FrmDevTalkRequest>(() => Server("10001", EConstant.OT_DEVSTARTTALK, 8, null), dialog =>
+            {
+                request = dialog;
+                Control message = C(dialog, "lblMsg");
+                Assert.Equal(string.Format(text["msgRequesting"], "10001"), message.Text);
+                Assert.True(ConfigMng.FunConfig.DevListen.IsWorking);
+                Call(dialog, "btnStartTalk_Click", null, EventArgs.Empty);
+                Assert.EndsWith("NV_Client_AnswerDeviceReuireTalk 8 1\nNV_Client_AudioTalk 10001 1 1", Log.TrimEnd('\n'));
+                Assert.True(dialog.Talking);
+                Assert.Equal(string.Format(text["msgTalking"], "10001"), message.Text);
+                Server("10001", EConstant.OT_DEVSTOPTALK, 0, null);
+                Assert.Equal(string.Format(text["msgRequestingStop"], "10001"), message.Text);
+                Call(dialog, "btnStopTalk_Click", null, EventArgs.Empty);
+            });
             Assert.Equal("NV_Client_AudioTalk 10001 1 0", LastSent);
-            Assert.True(request.IsDisposed);
+            Assert.False(request.Visible);
             Assert.False(ConfigMng.FunConfig.DevListen.IsWorking);
             // A second request, rejected.
-            FrmDevTalkRequest second = Show(new FrmDevTalkRequest { DevID = "10002", RequestID = 9 });
-            Call(second, "btnReject_Click", null, EventArgs.Empty);
+            InDialog<FrmDevTalkRequest>(() => Server("10002", EConstant.OT_DEVSTARTTALK, 9, null), dialog => Call(dialog, "btnReject_Click", null, EventArgs.Empty));
             Assert.Equal("NV_Client_AnswerDeviceReuireTalk 9 0", LastSent);
-            Assert.True(second.IsDisposed);
         }
 
         [Fact]
@@ -573,24 +606,30 @@ namespace Framework.Tests
         {
             LoginAndLoadTree();
             ListView rows = F<ListView>(F<AlarmList>(_main, "_alarmList"), "lvAlarm");
-            // The alarm message filter: overspeed alarms are kept in the device's alarm log.
-            FrmAlarmMsgFilter filter = Show(new FrmAlarmMsgFilter());
-            C(filter, "pnl").Controls.OfType<DNB.Controls.CheckBoxX>().First(c => (AlarmType)c.Tag == AlarmType.AlarmType_SpeedOut).Checked = true;
-            Call(filter, "btnOK_Click", null, EventArgs.Empty);
+            // The alarm message filter, from the list's menu: overspeed alarms are kept in the
+            // device's alarm log.
+            InDialog<FrmAlarmMsgFilter>(() => Call(F<AlarmList>(_main, "_alarmList"), "menuiMsgFilter_Click", null, EventArgs.Empty), filter =>
+            {
+                C(filter, "pnl").Controls.OfType<DNB.Controls.CheckBoxX>().First(c => (AlarmType)c.Tag == AlarmType.AlarmType_SpeedOut).Checked = true;
+                Call(filter, "btnOK_Click", null, EventArgs.Empty);
+            });
             Assert.Contains("1", ConfigMng.FunConfig.AlarmTypeShow.Split('|'));
             // An alarm, a device coming online, one going offline, as the server reports them:
             // the alarm list, newest first; the tree's online devices. The overspeed alarm's
-            // linkage (map flash) holds the tree until all alarms are processed.
-            object saved = AlarmCfg.GetValue(null);
+            // linkage (map flash) in the alarm settings file holds the tree until all alarms are
+            // processed.
+            string file = Path.Combine(Application.StartupPath, "AlarmAction_config.xml");
             AlarmCfgItem speed = new AlarmCfgItem { AlarmType = AlarmType.AlarmType_SpeedOut, bEnable = true, bMapWink = true };
-            AlarmCfg.SetValue(null, new AlarmCfgRoot { Enable = true, Items = new List<AlarmCfgItem> { speed } });
+            ObjectXMLSerializer<AlarmCfgRoot>.Save(new AlarmCfgRoot { Enable = true, Items = new List<AlarmCfgItem> { speed } }, file);
+            AlarmCfg.SetValue(null, null);
             try
             {
                 Server("10001", EConstant.OT_ALARM, 0, new AlarmDataSer { szDeviceID = "10001", nChannel = 1, nAlarmType = (int)AlarmType.AlarmType_SpeedOut, szTime = "" });
             }
             finally
             {
-                AlarmCfg.SetValue(null, saved);
+                File.Delete(file);
+                AlarmCfg.SetValue(null, null);
             }
             DNB.ButtonItem processAll = F<DNB.ButtonItem>(_main, "btniProcessAllAlarm");
             Assert.False(Tree.Enabled);
@@ -627,14 +666,17 @@ namespace Framework.Tests
         public void J10_PartnerProgramSettingsRunAndAbout()
         {
             Start();
-            // The partner program's settings, saved.
+            // The partner program's settings, from the start menu, saved.
             string ran = Path.Combine(_tmp, "partner.txt");
-            FormPartnerExeSetting setting = Show(new FormPartnerExeSetting());
-            C(setting, "txbFileName").Text = "/bin/sh";
-            C(setting, "txbArgs").Text = "-c \"echo ran > " + ran + "\"";
-            F<CheckBox>(setting, "chkbHidePartnerExe").Checked = false;
-            Call(setting, "btnOK_Click", null, EventArgs.Empty);
-            Assert.Equal(DialogResult.OK, setting.DialogResult);
+            Action settings = () => Call(_main, "btniExeSetting_Click", null, EventArgs.Empty);
+            InDialog<FormPartnerExeSetting>(settings, setting =>
+            {
+                C(setting, "txbFileName").Text = "/bin/sh";
+                C(setting, "txbArgs").Text = "-c \"echo ran > " + ran + "\"";
+                F<CheckBox>(setting, "chkbHidePartnerExe").Checked = false;
+                Call(setting, "btnOK_Click", null, EventArgs.Empty);
+                Assert.Equal(DialogResult.OK, setting.DialogResult);
+            });
             ConfigMng.Reload();
             Assert.Equal("/bin/sh", ConfigMng.FacConfig.exeConfig.FileName);
             // The start menu offers it; choosing it runs the program.
@@ -644,16 +686,20 @@ namespace Framework.Tests
             Call(_main, "btniExeute_Click", null, EventArgs.Empty);
             Until(() => File.Exists(ran) && File.ReadAllText(ran) == "ran\n", "the partner program");
             // The settings show the saved program; hiding it removes it from the start menu.
-            FormPartnerExeSetting again = Show(new FormPartnerExeSetting());
-            Assert.Equal("/bin/sh", C(again, "txbFileName").Text);
-            F<CheckBox>(again, "chkbHidePartnerExe").Checked = true;
-            Call(again, "btnOK_Click", null, EventArgs.Empty);
+            InDialog<FormPartnerExeSetting>(settings, again =>
+            {
+                Assert.Equal("/bin/sh", C(again, "txbFileName").Text);
+                F<CheckBox>(again, "chkbHidePartnerExe").Checked = true;
+                Call(again, "btnOK_Click", null, EventArgs.Empty);
+            });
             Call(_main, "office2007StartButton1_PopupShowing", null, EventArgs.Empty);
             Assert.False(F<DNB.ButtonItem>(_main, "btniExe").Visible);
             // About: the program's name and version.
-            FormAbout about = Show(new FormAbout());
-            Assert.Equal(typeof(MainForm).Assembly.GetName().Version.ToString(), C(about, "lblVersionNum").Text);
-            Assert.NotEmpty(C(about, "lblProductName").Text);
+            InDialog<FormAbout>(() => Call(_main, "btnAbout_Click", null, EventArgs.Empty), about =>
+            {
+                Assert.Equal(typeof(MainForm).Assembly.GetName().Version.ToString(), C(about, "lblVersionNum").Text);
+                Assert.NotEmpty(C(about, "lblProductName").Text);
+            });
         }
     }
 }

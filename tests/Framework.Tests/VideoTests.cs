@@ -38,7 +38,7 @@ namespace Framework.Tests
     public class VideoTests : IDisposable
     {
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-        static readonly string Dir = Path.Combine(Path.GetTempPath(), "video_tests");
+        static readonly string Dir = Path.Combine(Program.Tmp, "video_tests");
         static readonly string AppDir = Path.GetDirectoryName(typeof(VideoTests).Assembly.Location);
         readonly Form _form = new Form { Width = 1200, Height = 800 };
         readonly System.Windows.Forms.Timer _boxCloser = new System.Windows.Forms.Timer { Interval = 100 };
