@@ -167,15 +167,6 @@ namespace Framework.Tests
             return Client.playerContainer1.AllPlayers.Where(p => p.CurMode == PlayMode.RealVideo).Select(p => p.PlayingNode).ToList();
         }
 
-        static void Pump(int ms)
-        {
-            DateTime end = DateTime.Now.AddMilliseconds(ms);
-            while (DateTime.Now < end)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-        }
 
         [Fact]
         public void CheckedVehiclesAreShownAndFollowTheirGps()
@@ -188,7 +179,7 @@ namespace Framework.Tests
 
             car.GPSInfo.Lng = "113.91";
             car.GPSInfo.Lat = "22.51";
-            Pump(1300);
+            Program.Until(() => Math.Abs(marker.CenterX - 113.91) < 1e-6, "the marker at the new position");
             Assert.Equal(113.91, marker.CenterX, 6);
             Assert.Equal(22.51, marker.CenterY, 6);
 
@@ -206,7 +197,7 @@ namespace Framework.Tests
             Send(CmdType.Cmd_AddDeviceToMap, checkedCar, false);
             Send(CmdType.AlarmWink, alarmed);
             Send(CmdType.AlarmWink, checkedCar);
-            Pump(1200);
+            Program.Until(() => Marker("car T2")?.Style.SymbolBitmapName == "AlarmCar.BMP", "the flashing");
             Assert.Equal("AlarmCar.BMP", Marker("car T2").Style.SymbolBitmapName);
             Assert.False(Client.playerContainer1.Enabled);
 

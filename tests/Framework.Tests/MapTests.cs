@@ -87,15 +87,6 @@ namespace Framework.Tests
             return Features(map, FeatureTypeConstants.miFeatureTypeSymbol).Find(f => f.KeyValue == label);
         }
 
-        static void Pump(int ms)
-        {
-            DateTime end = DateTime.Now.AddMilliseconds(ms);
-            while (DateTime.Now < end)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-        }
 
         static void LeftClick(AxMap map, double lng, double lat)
         {
@@ -142,12 +133,12 @@ namespace Framework.Tests
 
                 car.GPSInfo.Lng = "113.91";
                 car.GPSInfo.Lat = "22.51";
-                Pump(1300);
+                Program.Until(() => Math.Abs(marker.CenterX - 113.91) < 1e-6, "the marker at the new position");
                 Assert.Equal(113.91, marker.CenterX, 6);
                 Assert.Equal(22.51, marker.CenterY, 6);
 
                 map.DevFlash("M1", true);
-                Pump(1200);
+                Program.Until(() => marker.Style.SymbolBitmapName == "AlarmCar.BMP", "the flashing");
                 Assert.Equal("AlarmCar.BMP", marker.Style.SymbolBitmapName);
                 map.DevFlash("M1", false);
                 Assert.Equal("Normal.BMP", marker.Style.SymbolBitmapName);

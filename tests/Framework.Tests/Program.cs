@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -39,6 +40,7 @@ namespace Framework.Tests
             ConstDefine.AppPath = Application.StartupPath;
             Common.Localizable.LangMng.LoadLangXml(Common.Localizable.LangMng.LangInfo.CurLang);
             Common.Localizable.LangMng.LoadDictStrTableMsg(Common.Localizable.LangMng.LangInfo.CurLang);
+            ConstDefine.HadLogined = false;
             ConstDefine.StartArgs.StartUser = new LoginInfoItem { UserName = "admin", Password = "admin", IP = "127.0.0.1", Port = "6000" };
             DataTransceiver.SetProtocal(ConfigMng.FunConfig.ProtocalType);
             CommunicationConfig c = ConfigMng.FunConfig.CommuniConfig;
@@ -52,10 +54,26 @@ namespace Framework.Tests
             // The device lists are static: empty, as in a program that has just started.
             App.DeviceMng.ClearDevices();
             ConstDefine.CheckedDevices.Clear();
-            Main.Show();
-            // Started: the modules, the device tree, the user's record read from the server's
-            // database (its group limits the log queries).
-            Until(() => Modules?.ActiveModule != null && DeviceManage.DictAllDev.Count == 3 && Tree.Nodes.Count > 0 && Share.CurUser.UserName == "admin", "the program's start");
+            // A message box during the start would wait for a click: it is closed, with the login
+            // dialog behind it, and the start fails.
+            List<string> boxes = new List<string>();
+            using (System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                t.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f is Common.MessageBoxes.FrmBox || boxes.Count > 0 && f is Framework.View.FormLogin).ToList())
+                    {
+                        boxes.Add(string.Join(" ", f.Controls.Find("rtxbMsg", true).Select(m => m.Text)));
+                        f.Close();
+                    }
+                };
+                t.Start();
+                Main.Show();
+                // Started: the modules, the device tree, the user's record read from the server's
+                // database (its group limits the log queries).
+                Until(() => Modules?.ActiveModule != null && DeviceManage.DictAllDev.Count == 3 && Tree.Nodes.Count > 0 && Share.CurUser.UserName == "admin" || boxes.Count > 0, "the program's start");
+            }
+            Assert.Empty(boxes);
         }
 
         public ModuleMng Modules => (ModuleMng)typeof(MainForm).GetField("_moduleMng", Any).GetValue(Main);
