@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.Serialization;
 using System.Threading;
 using System.Windows.Forms;
 using AxMapXLib;
@@ -22,8 +21,8 @@ using static Framework.Tests.Ui;
 namespace Framework.Tests
 {
     /// <summary>
-    /// The device-control module (010) as the main window runs it: the entry active with its work
-    /// control in a window, logged in to the server stand-in, whose replies reach the module
+    /// The device-control module (010) in the program as it starts itself (Program), its tab
+    /// chosen, logged in to the server stand-in, whose replies reach the module
     /// through the main window's own routing (ApplicatioController, MainForm, ModuleMng) and whose
     /// calls are read back from its call log. Devices 10001 and 10002 are online and checked in
     /// the tree, 10003 is offline.

@@ -6,7 +6,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
-using System.Runtime.Serialization;
 using System.Threading;
 using System.Windows.Forms;
 using Common;
@@ -27,8 +26,8 @@ using Xunit;
 namespace Framework.Tests
 {
     /// <summary>
-    /// The replay module (017) as the main window runs it: the entry active, its work control and
-    /// side panels in a window, logged in to the server stand-in, whose replies reach the module
+    /// The replay module (017) in the program as it starts itself (Program), its tab chosen,
+    /// logged in to the server stand-in, whose replies reach the module
     /// through the main window's own routing (ApplicatioController, MainForm, ModuleMng); the
     /// main window answers its requests from its device tree (Bus 1 = 10001, channel 1 selected).
     /// The stand-in's files are those of stubs/data/feeds.sql (stub_files).

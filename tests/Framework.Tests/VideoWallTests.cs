@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.Serialization;
 using System.Threading;
 using System.Windows.Forms;
 using Common;
@@ -22,8 +21,8 @@ using static Framework.Tests.Ui;
 namespace Framework.Tests
 {
     /// <summary>
-    /// The video wall module (009) as the main window runs it: the entry's work control in a
-    /// window, the wall settings in User\Config\videoWall.xml below the start folder, the decoders
+    /// The video wall module (009) in the program as it starts itself (Program), its tab chosen,
+    /// the wall settings in User\Config\videoWall.xml below the start folder, the decoders
     /// reached through the decoder stand-ins (stubs/native; stubs/data/decoders.txt lists the
     /// decoders that answer) and live video from the server stand-in (stubs/data/video).
     /// </summary>
