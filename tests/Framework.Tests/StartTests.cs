@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Diagnostics;
-using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -26,7 +25,7 @@ using DNB = DevComponents.DotNetBar;
 
 namespace Framework.Tests
 {
-    // Issue 7's jobs through the program's classes, joined as Startup.Main does, against the
+    // Issue 7's jobs through the program as it starts (Program, or Startup.Main itself), against the
     // server stand-in (stubs/native, data in $MVS_STUB_DATA); what the program sends to the server
     // is read from the stand-in's call log ($MVS_STUB_LOG). Private handlers are called by name.
     [Collection("Map tests")]
@@ -46,7 +45,8 @@ namespace Framework.Tests
         readonly List<string> _modals = new List<string>();
         readonly List<Form> _forms = new List<Form>();
         readonly System.Windows.Forms.Timer _guard = new System.Windows.Forms.Timer { Interval = 100 };
-        Type _dialog;
+        readonly HashSet<Type> _dialogs = new HashSet<Type>();
+        Program _program;
         DataTransceiver _dt;
         MainForm _main;
         ApplicatioController _app;
@@ -80,7 +80,7 @@ namespace Framework.Tests
             // A modal box would hang the run: it is closed at once, and the test fails.
             _guard.Tick += (s, e) =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.GetType() != _dialog).ToList())
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !_dialogs.Contains(f.GetType())).ToList())
                 {
                     _modals.Add(f.GetType().Name + ": " + string.Join(" ", Texts(f)));
                     f.DialogResult = DialogResult.Cancel;
@@ -91,19 +91,10 @@ namespace Framework.Tests
 
         public void Dispose()
         {
-            if (_main != null)
-            {
-                Call(_main, "Logout");
-                foreach (object o in F<ModuleMng>(_main, "_moduleMng")?.DictModule.Values.Concat(new object[] { _main, _app.DeviceMng, _app.DeviceTreeMng }) ?? new object[0])
-                    Core.EventInspector.Unregister(o);
-            }
-            foreach (Type t in new[] { typeof(CommonEvent), typeof(LangMng), typeof(ToolBarMng), typeof(MainForm).Assembly.GetType("Framework.PTZController"), typeof(Common.View.GoogleMap) })
+            foreach (Type t in new[] { typeof(CommonEvent), typeof(LangMng) })
                 Unhook(t);
             _forms.ForEach(f => f.Dispose());
-            if (_dt != null)
-                _dt.Disconnect();
-            // Stops the stand-in's callback thread, which would keep the process alive.
-            DataTransceiver.Release();
+            _program?.Dispose();
             Environment.SetEnvironmentVariable("MVS_STUB_LOG", _oldLog);
             ConfigMng.FunConfigFile = _oldCfg[0];
             ConfigMng.FacConfigFile = _oldCfg[1];
@@ -128,7 +119,7 @@ namespace Framework.Tests
         static Control C(object o, string name) => F<Control>(o, name);
         static IEnumerable<string> Texts(Control c) => new[] { c.Text }.Concat(c.Controls.Cast<Control>().SelectMany(Texts));
 
-        // Removes the static event handlers of this test's forms and device lists.
+        // Removes the static event handlers of the forms the test keeps.
         void Unhook(Type t)
         {
             foreach (FieldInfo fi in t.GetFields(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public))
@@ -136,7 +127,7 @@ namespace Framework.Tests
                 foreach (Delegate h in (fi.GetValue(null) as Delegate)?.GetInvocationList() ?? new Delegate[0])
                 {
                     Control c = h.Target as Control;
-                    if (c != null ? _forms.Contains(c.FindForm() ?? c as Form) : _app != null && (h.Target == _app.DeviceMng || h.Target == _app.DeviceTreeMng))
+                    if (c != null && _forms.Contains(c.FindForm() ?? c as Form))
                         fi.SetValue(null, Delegate.Remove((Delegate)fi.GetValue(null), h));
                 }
             }
@@ -173,13 +164,13 @@ namespace Framework.Tests
                     ran = true;
                     try { inside(dialog); }
                     catch (Exception x) { failed = x; }
-                    if (!dialog.IsDisposed)
+                    if (!dialog.IsDisposed && dialog.DialogResult == DialogResult.None)
                         dialog.Close();
                 };
-                _dialog = typeof(T);
+                _dialogs.Add(typeof(T));
                 t.Start();
                 open();
-                _dialog = null;
+                _dialogs.Remove(typeof(T));
             }
             if (failed != null)
                 ExceptionDispatchInfo.Capture(failed).Throw();
@@ -197,64 +188,38 @@ namespace Framework.Tests
         TreeNodeEx Node(string text) => All(Tree.Nodes[0]).First(n => n.Text.StartsWith(text));
         static IEnumerable<TreeNodeEx> All(TreeNode n) => new[] { (TreeNodeEx)n }.Concat(n.Nodes.Cast<TreeNode>().SelectMany(All));
 
-        // The program as Startup.Main and the main window's Shown handler put it together: the
-        // transceiver, the main window, the controller, the modules with their ribbon tabs.
+        // The program started (Program), logged in as admin with its device tree; the controller
+        // has subscribed every device to GPS and alarms.
         void Start()
         {
-            DataTransceiver.SetProtocal(ConfigMng.FunConfig.ProtocalType);
-            CommunicationConfig c = ConfigMng.FunConfig.CommuniConfig;
-            _dt = new DataTransceiver(ConfigMng.FunConfig.RequestTimeout, c.bReceivedTimeoutControl, c.dwReceivedTimeOutMilliSecond, c.bSendHeartBeat, c.dwHeartBeatInterval, c.nRecvBufLen, c.nSendBufLen);
-            ConstDefine.DataTransceiver = _dt;
-            _main = new MainForm();
-            Call(_main, "ApplyLayout", ConstDefine.StartModule);
-            _app = new ApplicatioController(_main, _dt);
-            // The device lists are static: empty, as in a program that has just started.
-            _app.DeviceMng.ClearDevices();
-            ConstDefine.CheckedDevices.Clear();
-            typeof(MainForm).GetProperty("AppManage", Any).SetValue(_main, _app);
-            typeof(MainForm).GetProperty("DataTranscever", Any).SetValue(_main, _dt);
-            // The window is shown (Load runs) without its Shown handler, whose worker ends in the
-            // modal login dialog; the worker's steps run here instead, but for that dialog.
-            _main.Shown -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), _main, "MainForm_Shown");
-            Show(_main);
-            Call(_main, "bgWorker_DoWork", _main, new DoWorkEventArgs(_main));
-            ModuleMng modules = F<ModuleMng>(_main, "_moduleMng");
-            foreach (ModuleType mt in modules.DictModule.Keys)
-                modules.CreateModuleTabPage(mt);
-            modules.ShowModuleSubCtrls(modules.DictModule.Keys.First());
-            Call(_main, "ChangeLanguage", LangMng.LangInfo.CurLang);
+            _program = new Program();
+            _main = _program.Main;
+            _app = _program.App;
+            _dt = _program.Dt;
+            Sent("NV_Client_SubscribeBFrame 10003 1");
+            Sent("NV_Client_SubscribeAFrame 10003 1");
         }
 
-        // FormLogin's worker: the login on the server.
-        static Exception LoginWorker(FormLogin login, string user, string password)
+        // Logs in through the login dialog that the program shows, once its login button is enabled.
+        void LogIn(FormLogin login, string user, string password)
         {
+            Until(() => C(login, "buttonLogin").Enabled, "the login button");
             C(login, "cbAddress").Text = "127.0.0.1";
             C(login, "textBoxServerPort").Text = "6000";
             C(login, "textBoxUserName").Text = user;
             C(login, "textBoxPassword").Text = password;
-            DoWorkEventArgs e = new DoWorkEventArgs(null);
-            Call(login, "bgWorker_OnLogin", login, e);
-            return e.Result as Exception;
+            F<Button>(login, "buttonLogin").PerformClick();
         }
 
-        // Login accepted, then the main window's worker asks for the device list.
-        void LoginAndLoadTree()
+        // The main window's login button, with the program's login dialog logging in as user.
+        void LogInAs(string user, string password)
         {
-            Start();
-            Assert.Null(LoginWorker(new FormLogin(), "admin", "admin"));
-            _app.bLogin = true;
-            // The tree's icons are read below Application.StartupPath, the test runner's folder
-            // here: the image list is filled from the test folder instead.
-            ImageList images = F<ImageList>(_main, "imageListDevTree");
-            foreach (string file in Directory.GetFiles(Path.Combine(Bin, "Resources", "Images"), "*.png"))
-                images.Images.Add(Path.GetFileName(file), Image.FromFile(file));
-            // What FormLogin's completion tells the device list (CommonEvent.UserLogin).
-            Call(_app.DeviceMng, "CommonEvent_UserLogin", null, EventArgs.Empty);
-            Call(_main, "bgWorker_DoWork", _main, new DoWorkEventArgs(null));
-            Until(() => DeviceManage.DictAllDev.Count == 3 && Tree.Nodes.Count > 0, "the device tree");
-            // The controller then subscribes every device to GPS and alarms.
-            Sent("NV_Client_SubscribeBFrame 10003 1");
-            Sent("NV_Client_SubscribeAFrame 10003 1");
+            InDialog<FormLogin>(() => Call(_main, "buttonLogin_Click", null, EventArgs.Empty), login =>
+            {
+                LogIn(login, user, password);
+                Until(() => login.DialogResult == DialogResult.OK, "the login");
+            });
+            Until(() => Share.CurUser.UserName == user, "the user's record");
         }
 
         // What the server sends, through the controller's callback.
@@ -338,53 +303,75 @@ namespace Framework.Tests
             // Server history: one entry per server; choosing one fills its user, port, password.
             ConfigMng.FacConfig.loginInfo.Users.Add(new LoginInfoItem { IP = "10.0.0.9", Port = "7000", UserName = "operator", Password = "op123", KeepPassword = true });
             ConfigMng.FacConfig.loginInfo.Users.Add(new LoginInfoItem { IP = "10.0.0.9", Port = "7001", UserName = "other" });
-            FormLogin login = new FormLogin();
-            _forms.Add(login);
-            Call(login, "LoadLoginInfo");
-            ComboBox server = F<ComboBox>(login, "cbAddress");
-            Assert.Equal("10.0.0.9", Assert.Single(server.Items.Cast<object>()).ToString());
-            server.SelectedIndex = 0;
-            Assert.Equal(new[] { "operator", "7000", "op123" }, new[] { "textBoxUserName", "textBoxServerPort", "textBoxPassword" }.Select(n => C(login, n).Text));
-            // A wrong password is refused with the server's message; the right one logs in.
             Start();
-            Exception refused = LoginWorker(login, "admin", "wrong");
-            Assert.Equal(LangMng.DictStrTableMsg["errorLoginFailed"] + ":" + CommonHelper.ParseErrcode(2), refused.Message);
-            Assert.Equal(UserType.Null, ConstDefine.CurUserType);
-            Assert.Null(LoginWorker(login, "admin", "admin"));
+            // The main window's login button logs out, then opens the login dialog.
+            Call(_main, "buttonLogin_Click", null, EventArgs.Empty);
+            InDialog<FormLogin>(() => Call(_main, "buttonLogin_Click", null, EventArgs.Empty), login =>
+            {
+                ComboBox server = F<ComboBox>(login, "cbAddress");
+                Assert.Equal(new[] { "10.0.0.9", "127.0.0.1" }, server.Items.Cast<object>().Select(i => i.ToString()));
+                server.SelectedIndex = 0;
+                Assert.Equal(new[] { "operator", "7000", "op123" }, new[] { "textBoxUserName", "textBoxServerPort", "textBoxPassword" }.Select(n => C(login, n).Text));
+                // A wrong password is refused with the server's message in a box; the right one
+                // logs in.
+                string refused = null;
+                InDialog<Common.MessageBoxes.FrmBox>(() =>
+                {
+                    LogIn(login, "admin", "wrong");
+                    Until(() => refused != null, "the refusal");
+                }, box => refused = C(box, "rtxbMsg").Text);
+                Assert.Equal(LangMng.DictStrTableMsg["errorLoginFailed"] + ":" + CommonHelper.ParseErrcode(2), refused);
+                Assert.Equal(UserType.Null, ConstDefine.CurUserType);
+                LogIn(login, "admin", "admin");
+                Until(() => login.DialogResult == DialogResult.OK, "the login");
+            });
             Assert.Equal(UserType.Admin, ConstDefine.CurUserType);
             Assert.True(ConstDefine.Online);
             // Admin's settings (his last videos) are not those of the next user, who has none yet.
+            Call(_main, "buttonLogin_Click", null, EventArgs.Empty);
             UserConfig.Config.LastLiveVideo.Items.Add(new LiveVideoItem { DevID = "10001" });
             File.Delete(Path.Combine(Directory.CreateDirectory(Path.Combine(Bin, "User", "Config", "127.0.0.1-6000@operator")).FullName, "normal.xml"));
-            Assert.Null(LoginWorker(login, "operator", "op123"));
-            Call(login, "bgWorker_RunWorkerCompleted", login, new RunWorkerCompletedEventArgs(null, null, false));
+            LogInAs("operator", "op123");
+            Assert.Equal(UserType.Normal, ConstDefine.CurUserType);
             Assert.Empty(UserConfig.Config.LastLiveVideo.Items);
+            // After a lost connection the program logs out and its login dialog counts 5 s down
+            // before it logs in again.
+            Func<int> logouts = () => Log.Split('\n').Count(l => l.StartsWith("NV_Client_LogOut "));
+            int before = logouts();
+            InDialog<FormLogin>(() => Call(_app, "DataTransceiver_OnEventNotify", 0, (int)ENotifyType.NT_ConnectLost, 0, 0, 0, 0, 0), relogin =>
+            {
+                Assert.Equal(before + 1, logouts());
+                Assert.False(ConstDefine.Online);
+                Assert.EndsWith(LangMng.DictStrTableMsg["wrnConnectionShutdown"], relogin.Text);
+                Control button = C(relogin, "buttonLogin");
+                Until(() => !button.Enabled, "the count down");
+                string text = button.Text.Substring(0, button.Text.LastIndexOf('('));
+                List<string> expected = new[] { 5, 4, 3, 2, 1 }.Select(n => text + "(" + n + ")").Concat(new[] { text }).ToList(), seen = new List<string>();
+                Until(() =>
+                {
+                    if (seen.LastOrDefault() != button.Text)
+                        seen.Add(button.Text);
+                    Assert.Equal(button.Text != text, !button.Enabled);
+                    return button.Enabled;
+                }, "the end of the count down");
+                // Each second counted, in order (a loaded machine may show some too briefly to see).
+                Assert.Equal(seen, expected.Where(seen.Contains));
+                Assert.Equal(text, seen.Last());
+                LogIn(relogin, "operator", "op123");
+                Until(() => relogin.DialogResult == DialogResult.OK, "the login");
+            });
+            Assert.True(_app.bLogin && ConstDefine.Online);
             // Log out.
-            _app.bLogin = true;
-            Call(_main, "Logout");
-            Sent("NV_Client_LogOut ");
+            Call(_main, "buttonLogin_Click", null, EventArgs.Empty);
+            Assert.Equal(before + 2, logouts());
             Assert.False(_app.bLogin || ConstDefine.Online);
             Assert.Equal(UserType.Null, ConstDefine.CurUserType);
-            // After a lost connection the login dialog counts 5 s down before it logs in again.
-            FormLogin relogin = new FormLogin { bDisconnectedRelogin = true };
-            _forms.Add(relogin);
-            Control button = C(relogin, "buttonLogin");
-            string text = button.Text;
-            Call(relogin, "FormLogin_Shown", null, EventArgs.Empty);
-            Assert.Equal(text + "(5)", button.Text);
-            for (int i = 0; i < 4; i++)
-                Call(relogin, "WaitTimer_Tick", null, EventArgs.Empty);
-            Assert.Equal(text + "(1)", button.Text);
-            Assert.False(button.Enabled);
-            Call(relogin, "WaitTimer_Tick", null, EventArgs.Empty);
-            Assert.True(button.Enabled);
-            Assert.Equal(text, button.Text);
         }
 
         [Fact]
         public void J3_DeviceTreeFromTheServerSelectSearchSortCheck()
         {
-            LoginAndLoadTree();
+            Start();
             TreeNodeEx group = Node("Fleet A");
             Assert.Equal(new[] { "10001", "10002", "10003" }, group.Nodes.Cast<DeviceTreeNode>().Select(n => n.RelevantObj.ID));
             Assert.Equal(4, Node("Bus 1").Nodes.Count);
@@ -465,7 +452,7 @@ namespace Framework.Tests
         [Fact]
         public void J5_DeviceAndChannelMenuSendTheCommands()
         {
-            LoginAndLoadTree();
+            Start();
             Device bus = DeviceManage.DictAllDev["10001"];
             ContextMenuStrip items = F<ContextMenuStrip>(_main, "contextMenuResourceTree");
             Func<TreeNodeEx, IEnumerable<string>> offered = node =>
@@ -522,7 +509,7 @@ namespace Framework.Tests
         [Fact]
         public void J6_PTZPanelMovesZoomsScansPresetsAndLocks()
         {
-            LoginAndLoadTree();
+            Start();
             Tree.SelectedNode = (TreeNodeEx)Node("Bus 1").Nodes[1];
             PTZCtrl ptz = F<PTZCtrl>(_main, "_ptzCtrl");
             Action<string, ANV_CLIENT_PTZ_COMMAND> press = (button, command) =>
@@ -572,7 +559,7 @@ namespace Framework.Tests
         [Fact]
         public void J7_DeviceTalkRequestAcceptedStoppedRejected()
         {
-            LoginAndLoadTree();
+            Start();
             // Not in listen mode, the controller refuses the request itself.
             Assert.False(ConfigMng.FunConfig.DevListen.IsListenMode);
             Server("10001", EConstant.OT_DEVSTARTTALK, 7, null);
@@ -612,7 +599,7 @@ namespace Framework.Tests
             export.ExportEnable = true;
             export.Mode = GPSExportMode.Time;
             export.StorePathTime = Directory.CreateDirectory(Path.Combine(_tmp, "gps")).FullName;
-            LoginAndLoadTree();
+            Start();
             Tree.SelectedNode = Node("Bus 1");
             WriteTxtTimeAuto writer = F<WriteTxtTimeAuto>(_main, "_writeDevInfo");
             writer.GetType().GetField("_lastTime", Any).SetValue(writer, DateTime.Now.AddMinutes(-1));
@@ -651,7 +638,7 @@ namespace Framework.Tests
         [Fact]
         public void J9_AlarmListMessageFilterOnOfflineRecordFilterDeviceTable()
         {
-            LoginAndLoadTree();
+            Start();
             ListView rows = F<ListView>(F<AlarmList>(_main, "_alarmList"), "lvAlarm");
             // The alarm message filter, from the list's menu: overspeed alarms are kept in the
             // device's alarm log.
@@ -735,7 +722,7 @@ namespace Framework.Tests
             // The start menu offers it; choosing it runs the program.
             Call(_main, "office2007StartButton1_PopupShowing", null, EventArgs.Empty);
             Assert.True(F<DNB.ButtonItem>(_main, "btniExe").Visible);
-            Assert.Equal(LangMng.GetStringResurce("MainForm")["login"], F<DNB.ButtonItem>(_main, "buttonLogin").Text);
+            Assert.Equal(LangMng.GetStringResurce("MainForm")["logout"] + " (admin)", F<DNB.ButtonItem>(_main, "buttonLogin").Text);
             Call(_main, "btniExeute_Click", null, EventArgs.Empty);
             Until(() => File.Exists(ran) && File.ReadAllText(ran) == "ran\n", "the partner program");
             // The settings show the saved program; hiding it removes it from the start menu.
