@@ -133,21 +133,10 @@ namespace Framework.Tests
             }
         }
 
-        static void Until(Func<bool> done, string what, int ms = 15000)
-        {
-            Stopwatch sw = Stopwatch.StartNew();
-            while (!done())
-            {
-                Assert.True(sw.ElapsedMilliseconds < ms, "timed out waiting for " + what);
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-        }
-
         string Log => File.Exists(_log) ? File.ReadAllText(_log) : "";
         string LastSent => Log.TrimEnd('\n').Split('\n').Last();
         // Waits until the program has sent this call to the server.
-        void Sent(string line) => Until(() => Log.Contains(line), line);
+        void Sent(string line) => Program.Until(() => Log.Contains(line), line);
 
         // Runs inside the dialog T that the program opens (modally) in open, then closes it.
         void InDialog<T>(Action open, Action<T> inside) where T : Form
@@ -203,7 +192,7 @@ namespace Framework.Tests
         // Logs in through the login dialog that the program shows, once its login button is enabled.
         void LogIn(FormLogin login, string user, string password)
         {
-            Until(() => C(login, "buttonLogin").Enabled, "the login button");
+            Program.Until(() => C(login, "buttonLogin").Enabled, "the login button");
             C(login, "cbAddress").Text = "127.0.0.1";
             C(login, "textBoxServerPort").Text = "6000";
             C(login, "textBoxUserName").Text = user;
@@ -217,9 +206,9 @@ namespace Framework.Tests
             InDialog<FormLogin>(() => Call(_main, "buttonLogin_Click", null, EventArgs.Empty), login =>
             {
                 LogIn(login, user, password);
-                Until(() => login.DialogResult == DialogResult.OK, "the login");
+                Program.Until(() => login.DialogResult == DialogResult.OK, "the login");
             });
-            Until(() => Share.CurUser.UserName == user, "the user's record");
+            Program.Until(() => Share.CurUser.UserName == user, "the user's record");
         }
 
         // What the server sends, through the controller's callback.
@@ -272,14 +261,14 @@ namespace Framework.Tests
                     for (int i = 0; i < 6; i++)
                     {
                         string ok = null;
-                        Until(() => (ok = OkButtons().Except(boxes).FirstOrDefault()) != null, "the box of argument " + (i + 1), 60000);
+                        Program.Until(() => (ok = OkButtons().Except(boxes).FirstOrDefault()) != null, "the box of argument " + (i + 1), 60000);
                         boxes.Add(ok);
                         Xdotool("key --window " + ok + " Return");
                     }
                     // The window opens and logs in with the arguments; the device list comes;
                     // every device is subscribed to alarms, none to GPS.
                     Func<string> sent = () => File.Exists(log) ? File.ReadAllText(log) : "";
-                    Until(() => sent().Contains("NV_Client_SubscribeAFrame 10003 1"), "the program's login", 60000);
+                    Program.Until(() => sent().Contains("NV_Client_SubscribeAFrame 10003 1"), "the program's login", 60000);
                     Assert.Contains("NV_Client_Login 127.0.0.1:6000 operator\n", sent());
                     Assert.Contains("select * from UserInfo where UserName='operator'", sent());
                     Assert.DoesNotContain("NV_Client_SubscribeBFrame", sent());
@@ -318,12 +307,12 @@ namespace Framework.Tests
                 InDialog<Common.MessageBoxes.FrmBox>(() =>
                 {
                     LogIn(login, "admin", "wrong");
-                    Until(() => refused != null, "the refusal");
+                    Program.Until(() => refused != null, "the refusal");
                 }, box => refused = C(box, "rtxbMsg").Text);
                 Assert.Equal(LangMng.DictStrTableMsg["errorLoginFailed"] + ":" + CommonHelper.ParseErrcode(2), refused);
                 Assert.Equal(UserType.Null, ConstDefine.CurUserType);
                 LogIn(login, "admin", "admin");
-                Until(() => login.DialogResult == DialogResult.OK, "the login");
+                Program.Until(() => login.DialogResult == DialogResult.OK, "the login");
             });
             Assert.Equal(UserType.Admin, ConstDefine.CurUserType);
             Assert.True(ConstDefine.Online);
@@ -344,10 +333,10 @@ namespace Framework.Tests
                 Assert.False(ConstDefine.Online);
                 Assert.EndsWith(LangMng.DictStrTableMsg["wrnConnectionShutdown"], relogin.Text);
                 Control button = C(relogin, "buttonLogin");
-                Until(() => !button.Enabled, "the count down");
+                Program.Until(() => !button.Enabled, "the count down");
                 string text = button.Text.Substring(0, button.Text.LastIndexOf('('));
                 List<string> expected = new[] { 5, 4, 3, 2, 1 }.Select(n => text + "(" + n + ")").Concat(new[] { text }).ToList(), seen = new List<string>();
-                Until(() =>
+                Program.Until(() =>
                 {
                     if (seen.LastOrDefault() != button.Text)
                         seen.Add(button.Text);
@@ -358,7 +347,7 @@ namespace Framework.Tests
                 Assert.Equal(seen, expected.Where(seen.Contains));
                 Assert.Equal(text, seen.Last());
                 LogIn(relogin, "operator", "op123");
-                Until(() => relogin.DialogResult == DialogResult.OK, "the login");
+                Program.Until(() => relogin.DialogResult == DialogResult.OK, "the login");
             });
             Assert.True(_app.bLogin && ConstDefine.Online);
             // Log out.
@@ -379,7 +368,7 @@ namespace Framework.Tests
             // Selecting a device: the current device, its last offline position from the server,
             // the GPS panel.
             Tree.SelectedNode = Node("Truck 3");
-            Until(() => DeviceManage.DictAllDev["10003"].OfflineInfo.szOffLineTime == "2024-05-05 19:30:00", "the offline position");
+            Program.Until(() => DeviceManage.DictAllDev["10003"].OfflineInfo.szOffLineTime == "2024-05-05 19:30:00", "the offline position");
             Assert.Equal("10003", ConstDefine.CurSelectedDevice.ID);
             ListView gps = F<ListView>(F<GPSDisplayCtrl>(_main, "_gpsDisplayCtrl"), "listViewInfo");
             Assert.Equal(new[] { "10003", "113.9350", "22.5320" }, new[] { 0, 2, 3 }.Select(i => gps.Items[i].SubItems[1].Text));
@@ -493,7 +482,7 @@ namespace Framework.Tests
             menu("menuItemStartDevNormalRecord_Click", "NV_Client_StopDeviceRecord 10001 15 1");
             Assert.False(bus.RecordingNormal);
             // The selected device's vehicle info, from the server.
-            Until(() => bus.DBVehicleInfo.bHaveUpdate, "the vehicle info");
+            Program.Until(() => bus.DBVehicleInfo.bHaveUpdate, "the vehicle info");
             Assert.Equal("City Transit", bus.DBVehicleInfo.sCompany);
             menu("menuItemRestartDev_Click", "NV_Client_RestartDevice 10001");
             menu("menuItemDevOffline_Click", "NV_Client_SetOffline 10001 2");
@@ -606,10 +595,10 @@ namespace Framework.Tests
             // The stand-in reports Bus 1's positions, the first one included: the selected
             // device's GPS panel follows; the export is written.
             ListView panel = F<ListView>(F<GPSDisplayCtrl>(_main, "_gpsDisplayCtrl"), "listViewInfo");
-            Until(() => panel.Items[8].SubItems[1].Text == "2024-05-06 08:00:10", "the GPS panel");
+            Program.Until(() => panel.Items[8].SubItems[1].Text == "2024-05-06 08:00:10", "the GPS panel");
             Assert.Equal(new[] { "10001", "113.953", "22.5432" }, new[] { 0, 2, 3 }.Select(i => panel.Items[i].SubItems[1].Text));
             Func<string> exported = () => string.Concat(Directory.GetFiles(export.StorePathTime, "GPS*.txt", SearchOption.AllDirectories).Select(File.ReadAllText));
-            Until(() => exported().Length > 0, "the GPS export");
+            Program.Until(() => exported().Length > 0, "the GPS export");
             Assert.StartsWith("10001,2024-05-06 08:00:00,113.9512,22.5431,32,", exported());
             // State messages, newest first.
             CommonEvent.ShowStateMsgTrigger("first");
@@ -673,7 +662,7 @@ namespace Framework.Tests
             Assert.False(processAll.Enabled);
             Server("10003", EConstant.OT_DEVICE_CONNECT_ON, 1, null);
             Server("10002", EConstant.OT_DEVICE_CONNECT_OFF, 0, null);
-            Until(() => rows.Items.Count == 3, "the offline alarm");
+            Program.Until(() => rows.Items.Count == 3, "the offline alarm");
             Assert.Equal(new[] { "10002", "10003", "10001" }, rows.Items.Cast<ListViewItem>().Select(r => r.SubItems[1].Text));
             Assert.Equal(new[] { (int)AlarmType.AlarmType_Device_offLink, (int)AlarmType.AlarmType_Device_Link, (int)AlarmType.AlarmType_SpeedOut },
                 rows.Items.Cast<ListViewItem>().Select(r => (int)((AlarmInfo)r.Tag).eAlarmType));
@@ -724,7 +713,7 @@ namespace Framework.Tests
             Assert.True(F<DNB.ButtonItem>(_main, "btniExe").Visible);
             Assert.Equal(LangMng.GetStringResurce("MainForm")["logout"] + " (admin)", F<DNB.ButtonItem>(_main, "buttonLogin").Text);
             Call(_main, "btniExeute_Click", null, EventArgs.Empty);
-            Until(() => File.Exists(ran) && File.ReadAllText(ran) == "ran\n", "the partner program");
+            Program.Until(() => File.Exists(ran) && File.ReadAllText(ran) == "ran\n", "the partner program");
             // The settings show the saved program; hiding it removes it from the start menu.
             InDialog<FormPartnerExeSetting>(settings, again =>
             {
