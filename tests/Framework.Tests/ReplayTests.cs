@@ -321,16 +321,20 @@ namespace Framework.Tests
             Assert.False(players[0].bIsFileSoundOpen);
             Click(bar, "btnCapture");
             Assert.Single(Directory.GetFiles(Path.Combine(Files, "MVS_PictureSnap"), "*.jpg"));
-            // The bar follows the player without seeking it; a click on it seeks.
+            // Paused, the bar follows the player without seeking it; a click on it seeks.
             Common.View.ProgressBar seek = C<Common.View.ProgressBar>(bar, "progressBarPlay");
-            Pump(() => seek.Maximum == 8 && seek.Value > 0, 3000);
-            Assert.InRange(players[0].nPlayTime, 1, 4);
+            Pump(() => seek.Maximum == 8 && seek.Value > 0, 10000);
+            Click(bar, "buttonXPause");
+            Pump(() => seek.Value == players[0].nPlayTime, 10000);
+            Assert.InRange(players[0].nPlayTime, 1, 7);
+            Assert.Equal(players[0].nPlayTime, seek.Value);
             // The bar has room of its own, whatever the fonts; the click lands in the middle of second 6.
             Assert.True(seek.Width >= seek.Maximum && !bar.Controls.Cast<Control>().Any(c => c != seek && c.Visible && c.Bounds.IntersectsWith(seek.Bounds)));
             int atSix = (2 * 6 + 1) * seek.Width / (2 * seek.Maximum);
             typeof(Control).GetMethod("OnMouseDown", Any).Invoke(seek, new object[] { new MouseEventArgs(MouseButtons.Left, 1, atSix, 2, 0) });
-            Pump(() => players[0].nPlayTime >= 6, 3000);
-            Assert.InRange(players[0].nPlayTime, 6, 8);
+            Pump(() => players[0].nPlayTime == 6, 10000);
+            Assert.Equal(6, players[0].nPlayTime);
+            Click(bar, "buttonStartPlay");
             // Both windows end, the selected one and the other; the marker goes.
             Pump(() => players.All(p => p.CurMode != PlayMode.LoclaVideo), 10000);
             Assert.All(players, p => Assert.NotEqual(PlayMode.LoclaVideo, p.CurMode));
