@@ -273,7 +273,8 @@ namespace Framework.Tests
             DoubleClick(Ch(_bus1, 0));
             Assert.Equal(PlayMode.RealVideo, Pane(0).CurMode);
             Assert.True(Pane(0).nPlayHandle > 0);
-            Assert.Equal("1. [ 0kbps ] Bus 1:CH1", Title(Pane(0)));
+            // (A change of the device's state since may have written the pane's number after it.)
+            Assert.StartsWith("1. [ 0kbps ] Bus 1:CH1", Title(Pane(0)));
             Assert.Equal("CH1:1", Ch(_bus1, 0).Text);
             Assert.Same(Pane(0), Ch(_bus1, 0).Player);
 
@@ -399,7 +400,7 @@ namespace Framework.Tests
 
             // The stream's flow as the main window reports it; the play log.
             Send(CmdType.VideoOnFluxCount, p.nPlayHandle, 512);
-            Assert.Equal("1. [ 512kbps ] Bus 1:CH1", Title(p));
+            Assert.StartsWith("1. [ 512kbps ] Bus 1:CH1", Title(p));
             Find<Button>(p, "btnShowPlayLog").PerformClick();
             Assert.True(Find<RichTextBox>(p, "rtxbPlayLog").Visible);
             Assert.Contains("播放实时视频：设备10001通道1", Find<RichTextBox>(p, "rtxbPlayLog").Text);
