@@ -181,7 +181,10 @@ namespace Framework.Tests
         // has subscribed every device to GPS and alarms.
         void Start()
         {
+            // The login dialog of the start is Program's to watch.
+            _dialogs.Add(typeof(FormLogin));
             _program = new Program();
+            _dialogs.Remove(typeof(FormLogin));
             _main = _program.Main;
             _app = _program.App;
             _dt = _program.Dt;
