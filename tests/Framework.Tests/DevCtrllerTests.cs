@@ -34,7 +34,7 @@ namespace Framework.Tests
         static readonly string Log = Path.Combine(Tmp, "server.log");
         readonly string _oldLog = Environment.GetEnvironmentVariable("MVS_STUB_LOG");
         readonly string[] _oldCfg = { ConfigMng.FunConfigFile, ConfigMng.FacConfigFile };
-        readonly System.Windows.Forms.Timer _boxes = new System.Windows.Forms.Timer { Interval = 100 };
+        readonly System.Windows.Forms.Timer _boxes;
         // Texts of the message boxes shown; the download confirmation is answered with Yes.
         readonly List<string> _boxTexts = new List<string>();
         readonly Program _program;
@@ -78,15 +78,11 @@ namespace Framework.Tests
             Check("10001", true);
             Check("10002", true);
             Application.DoEvents();
-            _boxes.Tick += (s, e) =>
+            _boxes = Ui.Boxes(100, (f, text) =>
             {
-                foreach (Common.MessageBoxes.FrmBox f in Application.OpenForms.OfType<Common.MessageBoxes.FrmBox>().ToList())
-                {
-                    _boxTexts.Add(Find<Control>(f, "rtxbMsg").Text);
-                    f.DialogResult = DialogResult.Yes;
-                }
-            };
-            _boxes.Start();
+                _boxTexts.Add(text);
+                f.DialogResult = DialogResult.Yes;
+            });
         }
 
         public void Dispose()

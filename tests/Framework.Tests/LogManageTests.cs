@@ -57,7 +57,7 @@ namespace Framework.Tests
         readonly Form _form = new Form();
         readonly Device _dev = new Device { ID = "10001", Name = "Bus 1" };
         // A message box would wait for a click: it is closed and the test fails with its text.
-        readonly Timer _boxCloser = new Timer { Interval = 200 };
+        readonly System.Windows.Forms.Timer _boxCloser;
         string _box;
         readonly string _files = ConfigMng.FunConfig.Paths.Files;
 
@@ -86,15 +86,11 @@ namespace Framework.Tests
             _form.Size = new Size(1100, 700);
             _form.Controls.Add(_entry.WorkControl);
             _form.Show();
-            _boxCloser.Tick += (s, e) =>
+            _boxCloser = Ui.Boxes(200, (f, text) =>
             {
-                foreach (Form f in Application.OpenForms.OfType<Common.MessageBoxes.FrmBox>().ToList())
-                {
-                    _box = f.Controls.Find("rtxbMsg", true).Single().Text;
-                    f.Close();
-                }
-            };
-            _boxCloser.Start();
+                _box = text;
+                f.Close();
+            });
         }
 
         public void Dispose()

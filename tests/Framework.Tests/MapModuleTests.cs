@@ -57,7 +57,7 @@ namespace Framework.Tests
         readonly MapEntry _entry;
         readonly Form _form = new Form();
         readonly TreeView _tree = new TreeView();
-        readonly System.Windows.Forms.Timer _boxCloser = new System.Windows.Forms.Timer { Interval = 200 };
+        readonly System.Windows.Forms.Timer _boxCloser;
         string _box;
 
         public MapModuleTests()
@@ -91,15 +91,11 @@ namespace Framework.Tests
             _form.Controls.Add(_tree);
             _form.Show();
             _entry.Actived();
-            _boxCloser.Tick += (s, e) =>
+            _boxCloser = Ui.Boxes(200, (f, text) =>
             {
-                foreach (Form f in Application.OpenForms.OfType<Common.MessageBoxes.FrmBox>().ToList())
-                {
-                    _box = f.Controls.Find("rtxbMsg", true).Single().Text;
-                    f.Close();
-                }
-            };
-            _boxCloser.Start();
+                _box = text;
+                f.Close();
+            });
         }
 
         public void Dispose()

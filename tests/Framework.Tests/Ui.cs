@@ -37,5 +37,19 @@ namespace Framework.Tests
             }
             return found;
         }
+
+        // A running timer that hands each message box the program shows, with its text, to
+        // answer, which closes it.
+        public static Timer Boxes(int interval, System.Action<Common.MessageBoxes.FrmBox, string> answer)
+        {
+            Timer timer = new Timer { Interval = interval };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Common.MessageBoxes.FrmBox f in Application.OpenForms.OfType<Common.MessageBoxes.FrmBox>().ToList())
+                    answer(f, Find<Control>(f, "rtxbMsg").Text);
+            };
+            timer.Start();
+            return timer;
+        }
     }
 }

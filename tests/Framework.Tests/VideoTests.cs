@@ -40,7 +40,7 @@ namespace Framework.Tests
         static readonly string Dir = Path.Combine(Program.Tmp, "video_tests");
         static readonly string AppDir = Path.GetDirectoryName(typeof(VideoTests).Assembly.Location);
         readonly Form _form = new Form { Width = 1200, Height = 800 };
-        readonly System.Windows.Forms.Timer _boxCloser = new System.Windows.Forms.Timer { Interval = 100 };
+        readonly System.Windows.Forms.Timer _boxCloser;
         readonly List<string> _boxes = new List<string>();
         readonly List<CmdEventArgs> _requests = new List<CmdEventArgs>();
         readonly DragDrogTreeView _tree = new DragDrogTreeView { Dock = DockStyle.Left };
@@ -67,15 +67,11 @@ namespace Framework.Tests
             ConfigMng.FunConfig.ReopenVideoTimeAfterFailded = 0;
             ConfigMng.FunConfig.CloseVideoAfterDeviceOffline = true;
             ConstDefine.CurModule = ModuleType.mtVideo;
-            _boxCloser.Tick += (s, e) =>
+            _boxCloser = Ui.Boxes(100, (f, text) =>
             {
-                foreach (Common.MessageBoxes.FrmBox f in Application.OpenForms.OfType<Common.MessageBoxes.FrmBox>().ToList())
-                {
-                    _boxes.Add(Find<Control>(f, "rtxbMsg").Text);
-                    f.Close();
-                }
-            };
-            _boxCloser.Start();
+                _boxes.Add(text);
+                f.Close();
+            });
 
             _dt = new DataTransceiver(5000, false, 0, false, 0, 0, 0);
             int level = -1, handle = 0;

@@ -33,7 +33,7 @@ namespace Framework.Tests
         readonly string _oldLog = Environment.GetEnvironmentVariable("MVS_STUB_LOG");
         readonly bool _hadPage = AppConfig.ConfigMng.FunConfig.ModulePage.VideoWall;
         // Message boxes are closed at once and their texts kept.
-        readonly System.Windows.Forms.Timer _boxCloser = new System.Windows.Forms.Timer { Interval = 100 };
+        readonly System.Windows.Forms.Timer _boxCloser;
         readonly List<string> _boxes = new List<string>();
         Program _program;
         VideoWallEntry _entry;
@@ -45,15 +45,11 @@ namespace Framework.Tests
             LangMng.LoadDictStrTableMsg("zh-CN");
             File.Delete(_log);
             Environment.SetEnvironmentVariable("MVS_STUB_LOG", _log);
-            _boxCloser.Tick += (s, e) =>
+            _boxCloser = Ui.Boxes(100, (f, text) =>
             {
-                foreach (Common.MessageBoxes.FrmBox f in Application.OpenForms.OfType<Common.MessageBoxes.FrmBox>().ToList())
-                {
-                    _boxes.Add(Find<Control>(f, "rtxbMsg").Text);
-                    f.Close();
-                }
-            };
-            _boxCloser.Start();
+                _boxes.Add(text);
+                f.Close();
+            });
         }
 
         public void Dispose()
