@@ -172,14 +172,16 @@ namespace Common
 
         /// <summary>
         /// Ties the vehicle record to this device and its current name, and asks the server for
-        /// the device's vehicle info; the main window takes the answer (DBQueryResult), which goes
-        /// to no module.
+        /// the device's vehicle info until it has answered (bHaveUpdate); the main window takes
+        /// the answer (DBQueryResult), which goes to no module.
         /// </summary>
         public void UpdateVehicleInfo()
         {
             DBVehicleInfo.device = this;
             DBVehicleInfo.sGUID = ID;
             DBVehicleInfo.sDeviceName = Name;
+            if (DBVehicleInfo.bHaveUpdate)
+                return;
             string sCmd = "SELECT DeviceName,[GUID],VehicleID,PlateNum,Model,Network,Company,Team,Line,Driver,Sex,StaffNum,Telphone "
                 + " FROM VehicleInfo LEFT OUTER JOIN DeviceInfo ON VehicleInfo.DeviceID=DeviceInfo.DeviceID "
                 + string.Format(" WHERE DeviceInfo.[GUID]='{0}'", ID.Replace("'", "''"));

@@ -685,6 +685,9 @@ namespace Framework
                 {
                     VehicleInfo vi = (VehicleInfo)records[0];
                     Device dev = _appManage.DeviceMng.GetDevice(vi.sGUID);
+                    // The answer holds line and driver names only: the IDs from the device list stay.
+                    vi.LineID = dev.DBVehicleInfo.LineID;
+                    vi.DriverID = dev.DBVehicleInfo.DriverID;
                     dev.DBVehicleInfo = vi;
                     dev.DBVehicleInfo.bHaveUpdate = true;
                     if (_frmBallTip != null && _frmBallTip.Dev != null && vi.sGUID == _frmBallTip.Dev.ID)

@@ -1204,7 +1204,7 @@ EXPORT int32_t NV_Client_ElectronicLockCmdRequire(int32_t h, const char *dev, in
  *      argument the client leaves out (-1, NULL or "") stays NULL ---- */
 EXPORT int32_t NV_Client_SendTranCommand(int32_t h, BusTranCommand c)
 {
-    slog("NV_Client_SendTranCommand %d %s", c.nDeviceID, c.szCommandText);
+    slog("NV_Client_SendTranCommand %d line=%d driver=%.16s %s", c.nDeviceID, c.nLineID, c.szDriverID, c.szCommandText);
     char ans[492] = {0};
     memcpy(ans, &c, sizeof c);
     reply("", OT_GET_BUS_CMD_RESULT, ans, sizeof ans, 50);

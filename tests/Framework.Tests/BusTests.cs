@@ -8,6 +8,8 @@ using Bus;
 using Common;
 using Common.Data;
 using Common.Localizable;
+using Common.ModuleInterface;
+using Common.SysConfig;
 using Communicate;
 using DevComponents.DotNetBar;
 using Xunit;
@@ -36,10 +38,7 @@ namespace Framework.Tests
             dev.ID = "00042";
             dev.Name = "Bus 42";
             dev.DBVehicleInfo.PlateNum = Plate;
-            dev.DBVehicleInfo.LineID = "3";
-            dev.DBVehicleInfo.DriverID = "D01";
             DeviceManage.DictAllDev[dev.ID] = dev;
-            ConstDefine.CurSelectedDevice = dev;
 
             BusEntry entry = new BusEntry(dt);
             BaseData(entry, Bus_DBQueryType.Driver, "<Row ID='D01' Name='Li Ming' Sex='0' Tel='555-01' DrivingAge='8' License='L-1'/>");
@@ -129,21 +128,56 @@ namespace Framework.Tests
             }
         }
 
+        // In the started program: Bus 1 selected in the tree, its vehicle info come from the server
+        // stand-in, a dispatch command sent from the view goes out with the device list's line 3
+        // and driver D01; selecting the device again asks for no more vehicle info.
         [Fact]
-        public void DispatchViewShowsTheSelectedVehicleAndTheDispatchChoices()
+        public void DispatchCommandGoesOutForTheVehicleSelectedInTheTree()
         {
-            using (Form form = new Form())
+            string tmp = Directory.CreateDirectory(Path.Combine(Program.Tmp, "bus")).FullName, log = Path.Combine(tmp, "server.log");
+            string oldLog = Environment.GetEnvironmentVariable("MVS_STUB_LOG");
+            string[] oldCfg = { ConfigMng.FunConfigFile, ConfigMng.FacConfigFile };
+            bool hadPage = AppConfig.ConfigMng.FunConfig.ModulePage.Bus;
+            AppConfig.ConfigMng.FunConfig.ModulePage.Bus = true;
+            Environment.SetEnvironmentVariable("MVS_STUB_LOG", log);
+            ConfigMng.FunConfigFile = Path.Combine(tmp, "SystemConfig.xml");
+            ConfigMng.FacConfigFile = Path.Combine(tmp, "FactoryConfig.xml");
+            ConfigMng.Reload();
+            List<string> boxes = new List<string>();
+            Func<string> sent = () => File.Exists(log) ? File.ReadAllText(log) : "";
+            try
             {
-                BusEntry entry = Start(form);
-                Tab(entry, 1);
-                CommonEvent.TreeNodeSelectedChangedTrigger(new CommonEvent.TreeNodeSelectedChangedEventArgs { NodeType = TreeNodeType.Device });
-                Control cmd = entry.WorkControl;
-                Assert.Equal("Bus 42", Named<Control>(cmd, "txbDevID").Text);
-                Assert.Equal("Li Ming", Named<Control>(cmd, "txbDriver").Text);
-                Assert.Equal("Line 3", Named<Control>(cmd, "txbLine").Text);
-                Assert.Equal("Wang", Named<ComboBox>(cmd, "cbCmder").Text);
-                Assert.Equal("7", Named<ComboBox>(cmd, "cbSMSID").Text);
-                Assert.Equal(6, Named<ComboBox>(cmd, "cbCmdType").Items.Count);
+                using (Program program = new Program())
+                using (Timer closer = Boxes(100, (f, text) => { boxes.Add(text); f.Close(); }))
+                {
+                    Program.Until(() => VehicleMng.Core.DictLine.ContainsKey("3") && VehicleMng.Core.DictSMS.Count > 0 && VehicleMng.Core.ListWorker.Count > 0, "the bus base data");
+                    BusEntry entry = program.Open<BusEntry>(ModuleType.mtBus);
+                    Tab(entry, 1);
+                    Device bus = DeviceManage.DictAllDev["10001"];
+                    program.Tree.SelectedNode = bus.TreeNodeOnline;
+                    Program.Until(() => bus.DBVehicleInfo.bHaveUpdate, "the vehicle info");
+                    program.Tree.SelectedNode = DeviceManage.DictAllDev["10002"].TreeNodeOnline;
+                    program.Tree.SelectedNode = bus.TreeNodeOnline;
+                    Control cmd = entry.WorkControl;
+                    Assert.Equal(new[] { "Bus 1", "Li Ming", "Line 3" }, new[] { "txbDevID", "txbDriver", "txbLine" }.Select(n => Named<Control>(cmd, n).Text));
+
+                    Named<CheckBox>(cmd, "chkbVoiceType1").Checked = Named<CheckBox>(cmd, "chkbPos1").Checked = true;
+                    Named<Control>(cmd, "txbText").Text = "Go";
+                    Named<ButtonX>(cmd, "btnSend").PerformClick();
+                    Program.Until(() => boxes.Count > 0, "the command's result");
+                    Assert.Equal(new[] { LangMng.GetStringResurce("UCBusCmd")["msgCmdSuccess"] }, boxes);
+                    Assert.Contains("NV_Client_SendTranCommand 10001 line=3 driver=D01 Go", sent());
+                    Assert.Single(sent().Split('\n').Where(l => l.Contains("FROM VehicleInfo") && l.Contains("'10001'")));
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("MVS_STUB_LOG", oldLog);
+                ConfigMng.FunConfigFile = oldCfg[0];
+                ConfigMng.FacConfigFile = oldCfg[1];
+                ConfigMng.Reload();
+                AppConfig.ConfigMng.FunConfig.ModulePage.Bus = hadPage;
+                ConstDefine.CurSelectedDevice = null;
             }
         }
 
