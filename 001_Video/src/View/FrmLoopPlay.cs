@@ -152,6 +152,7 @@ namespace Video.View
             lvPlayList.Items.Remove(lvPlayList.Items[lvPlayList.SelectedIndices[0]]);
             // The shown entries belonged to the removed list.
             lvListContent.Items.Clear();
+            _lastSelectedPlayListItem = null;
         }
 
         public void DelUIPlayListItem()
