@@ -259,10 +259,21 @@ namespace Video.View
                     }
                 }
                 //将空闲窗口与活动窗口交换位置
-                int nSwitchCount = plrListFree.Count < plrListWorking.Count ? plrListFree.Count : plrListWorking.Count;
-                for (int i = 0; i < nSwitchCount; i++)
+                int nKeep = plrListWorking.Count - (nCloseNum > 0 ? nCloseNum : 0);
+                int nFree = 0;
+                for (int i = 0; i < nKeep; i++)
                 {
-                    SwitchPosition(plrListFree[i], plrListWorking[i]);
+                    if (plrListWorking[i].nIndex >= nNewCount)
+                    {
+                        if (nFree < plrListFree.Count)
+                        {
+                            SwitchPosition(plrListFree[nFree++], plrListWorking[i]);
+                        }
+                        else
+                        {
+                            plrListWorking[i].StopRealVideo(true);
+                        }
+                    }
                 }
             }
         }
