@@ -57,7 +57,7 @@ namespace EMap
         {
             try
             {
-                string[] lnglat = new string[2];
+                string[] lnglat = new string[] { lng, lat };
                 string url = string.Format("http://api.map.baidu.com/ag/coord/convert?from=0&to=4&x={0}&y={1}", lng, lat);
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
                 HttpWebResponse response = (HttpWebResponse)request.GetResponse();
@@ -785,11 +785,6 @@ namespace EMap
                         lats.Clear();
                         limitcount = 0;
                     }
-                }
-                if (i != nodes.Count - 1)
-                {
-                    lnglats = lnglats + nodes[nodes.Count - 1].Lng + ",";
-                    lnglats = lnglats + nodes[nodes.Count - 1].Lat + ",";
                 }
             }
             else
