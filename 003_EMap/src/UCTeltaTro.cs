@@ -2144,6 +2144,7 @@ namespace EMap
             }
             RemoveFeature(_tempIDPNPN);
             RemoveFeature(_tempIDP0PN);
+            this._lineLange.Clear();
         }
 
         void IMap.LineShow(string id, string lineName, List<MapPoint> nodes, bool originalGPSData, bool showPointIcon, bool withStartMarker, string startMarkerType)
