@@ -491,6 +491,9 @@ namespace Alarm
             // Headers are localized before the rows are loaded, and this also rebuilds the header
             // menu.
             Lang_Changing(null, null);
+            _mutexDgv.WaitOne();
+            try
+            {
             dtAllRecord.Rows.Clear();
             for (int i = 0; i < DeviceManage.AllDevList.Count; i++)
             {
@@ -540,6 +543,11 @@ namespace Alarm
             }
             // Rebinding dtAllRecord puts back the full list after a query result was shown.
             dgv.DataSource = dtAllRecord;
+            }
+            finally
+            {
+                _mutexDgv.ReleaseMutex();
+            }
 
             //更新界面
             if (ConfigMng.FunConfig.UpdateDevDetail)
@@ -660,13 +668,13 @@ namespace Alarm
         public void StartUpdate()
         {
             // A Thread object cannot be started twice, so a new thread and a new event are made
-            // only when there is none yet or the old one has finished.
-            if (_threadForUpdate == null || _threadForUpdate.ThreadState == ThreadState.Stopped)
+            // and started only when there is none yet or the old one has finished or is aborting.
+            if (_threadForUpdate == null || !_threadForUpdate.IsAlive || (_threadForUpdate.ThreadState & ThreadState.AbortRequested) != 0)
             {
                 _threadForUpdate = new Thread(UpdateInfo);
                 _signal = new AutoResetEvent(false);
+                _threadForUpdate.Start();
             }
-            _threadForUpdate.Start();
         }
         /// <summary>
         /// 结束线程
@@ -724,8 +732,12 @@ namespace Alarm
                         // position already set is skipped on every pass.
                         foreach (DataRow row in rows)
                         {
-                            // An ID missing from DictAllDev throws here. The catch below ends the
-                            // whole pass, and the next pass tries again after at most a second.
+                            // A row whose ID is missing from DictAllDev is skipped, and the pass
+                            // goes on with the next row.
+                            if (!DeviceManage.DictAllDev.ContainsKey(row[dcDevID.ColumnName].ToString()))
+                            {
+                                continue;
+                            }
                             dev = DeviceManage.DictAllDev[row[dcDevID.ColumnName].ToString()];
                             //根据网络数据更新的过程只有在第一次接收到网络数据时才会执行，所以放在online判断之外。同理位置信息
                             if (dev.DBVehicleInfo.bHaveUpdate && Convert.ToBoolean(row[dcHaveUpdateVehicle.ColumnName].ToString()) == false)
@@ -904,10 +916,18 @@ namespace Alarm
         {
             // Single quotes are doubled for the Select expression, so "a'b" becomes 'a''b'. Only
             // dtAllRecord is searched, not a shown query result.
-            DataRow[] rows = dtAllRecord.Select(string.Format("{0}='{1}'", dcDevID.ColumnName, devID == null ? null : devID.Replace("'", "''")));
-            foreach (DataRow row in rows)
+            _mutexDgv.WaitOne();
+            try
             {
-                row[dcDevState] = DeviceManage.DictAllDev[devID].StateDesc;
+                DataRow[] rows = dtAllRecord.Select(string.Format("{0}='{1}'", dcDevID.ColumnName, devID == null ? null : devID.Replace("'", "''")));
+                foreach (DataRow row in rows)
+                {
+                    row[dcDevState] = DeviceManage.DictAllDev[devID].StateDesc;
+                }
+            }
+            finally
+            {
+                _mutexDgv.ReleaseMutex();
             }
         }
 
@@ -917,10 +937,18 @@ namespace Alarm
         /// <param name="devID"></param>
         public void OnDevOffline(string devID)
         {
-            DataRow[] rows = dtAllRecord.Select(string.Format("{0}='{1}'", dcDevID.ColumnName, devID == null ? null : devID.Replace("'", "''")));
-            foreach (DataRow row in rows)
+            _mutexDgv.WaitOne();
+            try
             {
-                row[dcDevState] = DeviceManage.DictAllDev[devID].StateDesc;
+                DataRow[] rows = dtAllRecord.Select(string.Format("{0}='{1}'", dcDevID.ColumnName, devID == null ? null : devID.Replace("'", "''")));
+                foreach (DataRow row in rows)
+                {
+                    row[dcDevState] = DeviceManage.DictAllDev[devID].StateDesc;
+                }
+            }
+            finally
+            {
+                _mutexDgv.ReleaseMutex();
             }
         }
 
@@ -1130,9 +1158,17 @@ namespace Alarm
                     }
                     // Binding the result also redirects the update thread to it, because that
                     // thread selects from dgv.DataSource.
-                    dgv.DataSource = allClone;
-                    // The result table is kept so ClearList can empty it.
-                    dtQueryRs = allClone;
+                    _mutexDgv.WaitOne();
+                    try
+                    {
+                        dgv.DataSource = allClone;
+                        // The result table is kept so ClearList can empty it.
+                        dtQueryRs = allClone;
+                    }
+                    finally
+                    {
+                        _mutexDgv.ReleaseMutex();
+                    }
                 }
             }
         }
