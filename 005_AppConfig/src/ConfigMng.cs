@@ -298,15 +298,15 @@ namespace AppConfig
             {
                 return "日志报表";
             }
-            else if (key == "LocRecord")
+            else if (key == "RecordLoc")
             {
                 return "本地录像";
             }
-            else if (key == "DevSnap")
+            else if (key == "SnapDev")
             {
                 return "设备抓拍";
             }
-            else if (key == "LocalSnap")
+            else if (key == "SnapLocal")
             {
                 return "本地抓拍";
             }
