@@ -229,8 +229,8 @@ namespace Core
         /// <returns></returns>
         public bool Save(bool isForce)
         {
-            // Returns false only when the user picks Cancel or when an exception is caught and
-            // shown as a warning.
+            // Returns false when the user picks Cancel, when the derived Save() fails, or when an
+            // exception is caught and shown as a warning.
             try
             {
                 // A clean page returns true at once, without asking the user.
@@ -244,6 +244,7 @@ namespace Core
                         IsDirty = false;
                         return true;
                     }
+                    return false;
                 }
                 else
                 {
@@ -260,6 +261,7 @@ namespace Core
                                 IsDirty = false;
                                 return true;
                             }
+                            return false;
                         }
                         else
                         {
