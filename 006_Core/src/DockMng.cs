@@ -56,7 +56,7 @@ namespace Core
 
         /// <summary>
         /// If a bottom window is visible and not auto-hidden, the content is added to it as another
-        /// tab. Otherwise it stays where AddContentWithState docked it.
+        /// tab. Otherwise it is shown where AddContentWithState docked it.
         /// </summary>
         public Content ShowBottomPad(Control ctrl, string sTitle)
         {
@@ -71,6 +71,10 @@ namespace Core
             if (wc != null)
             {
                 _dockingManager.AddContentToWindowContent(content, wc);
+            }
+            else
+            {
+                _dockingManager.ShowContent(content);
             }
             content.BringToFront();
             return content;
