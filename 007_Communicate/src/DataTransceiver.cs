@@ -1429,7 +1429,7 @@ namespace Communicate
             // Returns -1 when no protocol was initialized.
             if (_hadInitLEDDll)
             {
-                return MVS_LEDProtocol_CheckAnswer(_LEDProtocal, System.IntPtr.Zero, 0, pAnswerProtocol, nAnswerPorotoclLength);
+                return MVS_LEDProtocol_CheckAnswer(_LEDProtocal, pRequireProtocol, nRequireProtocolLength, pAnswerProtocol, nAnswerPorotoclLength);
             }
             else 
             {
