@@ -116,9 +116,10 @@ namespace Communicate
         /// </summary>
         private static void DecCallback(int handle, int wparam, int lparam, IntPtr context)
         {
-            if (_decMsgHandler != null)
+            DMessageCallback handler = _decMsgHandler;
+            if (handler != null)
             {
-                _decMsgHandler(handle, wparam, lparam, context);
+                handler(handle, wparam, lparam, context);
             }
         }
 
