@@ -793,8 +793,15 @@ namespace VideoWall
                 // this tile.
                 _dev = null;
                 ShowLiveInfo("");
-                lblDev.Text = "";
-                lblDevCH.Text = "";
+                if (InvokeRequired)
+                {
+                    BeginInvoke(new MethodInvoker(delegate { lblDev.Text = ""; lblDevCH.Text = ""; }));
+                }
+                else
+                {
+                    lblDev.Text = "";
+                    lblDevCH.Text = "";
+                }
                 ShowStateInfo(DictStrForLang.ContainsKey("msgUnStart") ? DictStrForLang["msgUnStart"] : "未启动");
             }
             catch (Exception exp)
