@@ -269,6 +269,7 @@ namespace VideoWall
 
             SysConfig.VideoWall.SaveConfig();
             lvDecoder.Items.RemoveAt(lvDecoder.SelectedIndices[0]);
+            _lastSelectedIndex = -1;
 
             if (DelDecorder != null)
                 DelDecorder(dec);
