@@ -795,7 +795,7 @@ namespace DevCtrller.View
             {
                 return;
             }
-            if (_curSelectedRowIndex >= dgvPlaybill.Rows.Count - 1)
+            if (_curSelectedRowIndex < 0 || _curSelectedRowIndex >= dgvPlaybill.Rows.Count - 1)
             {
                 return;
             }
