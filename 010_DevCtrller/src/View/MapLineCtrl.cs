@@ -680,7 +680,7 @@ namespace DevCtrller.View
                 return false;
             }
             //检查名称是否重复
-            if (System.IO.File.Exists(CommonHelper.sLineDataPath + "\\" + _fileName))
+            if (chkbMarker.Checked ? System.IO.File.Exists(CommonHelper.sMarkerDataPath + "\\" + _markerFileName) : System.IO.File.Exists(CommonHelper.sLineDataPath + "\\" + _fileName))
             {
                 string msg = DictStrForLang.ContainsKey("msgFileExist") ? DictStrForLang["msgFileExist"] : "同名文件已存在，请重命名。";
                 MsgBox.Warning(msg);
@@ -905,6 +905,7 @@ namespace DevCtrller.View
                 return;
             }
             curLine.FileName = _fileName;
+            curLine.Radius = (int)intInputRadius.Value;
             curLine.Length = 0;
             curLine.Enable = true;
             curLine.IndexOnDev = int.Parse(cbNo.Text);
@@ -959,8 +960,8 @@ namespace DevCtrller.View
                 }
                 else
                 {
-                    // Runs only for line, sideline and new-marker saves. Marker mode is validated
-                    // against _fileName too, which in that mode carries the Sideline prefix.
+                    // Runs only for line, sideline and new-marker saves. In marker mode the name
+                    // clash is checked against the marker folder and _markerFileName.
                     if (!ValidateParam())
                     {
                         return;
@@ -1733,6 +1734,7 @@ namespace DevCtrller.View
                 }
                 catch (Exception)
                 {
+                    lineindex = 0;
                 }
                 if (lineindex > 8 || lineindex < 1)
                 {
@@ -1901,9 +1903,9 @@ namespace DevCtrller.View
             dialog.FileName = mp.FileName;
             if (dialog.ShowDialog() == DialogResult.OK)
             {
-                // File.Copy without overwrite throws IOException when the target file already
-                // exists. The exception is not caught here.
-                System.IO.File.Copy(mp.FullName, dialog.FileName);
+                // The dialog has already asked before replacing an existing file, so the copy
+                // overwrites it.
+                System.IO.File.Copy(mp.FullName, dialog.FileName, true);
             }
         }
 
