@@ -900,8 +900,8 @@ namespace LogManage
         /// </summary>
         private void StartOdometerThread(SearchConfig cfg)
         {
-            // A Thread object can be started only once. Any thread not in the Running or Aborted
-            // state is aborted and replaced by a new Thread before Start.
+            // A Thread object can be started only once. Any thread not in the Running state is
+            // replaced by a new Thread before Start, and aborted first unless already Aborted.
             if (_threadOdometer == null)
             {
                 _threadOdometer = new Thread(OdometerDoWork);
@@ -913,12 +913,15 @@ namespace LogManage
                     // A query already running is left alone, and the new request is dropped.
                     return;
                 }
-                else if (_threadOdometer.ThreadState != System.Threading.ThreadState.Aborted)
+                else
                 {
-                    _threadOdometer.Abort();
-                    // Gives the aborted thread a short time to unwind before the replacement
-                    // starts.
-                    Thread.Sleep(200);
+                    if (_threadOdometer.ThreadState != System.Threading.ThreadState.Aborted)
+                    {
+                        _threadOdometer.Abort();
+                        // Gives the aborted thread a short time to unwind before the replacement
+                        // starts.
+                        Thread.Sleep(200);
+                    }
                     _threadOdometer = new Thread(OdometerDoWork);
                 }
             }
@@ -982,10 +985,12 @@ namespace LogManage
                                         if (strDevGUID == DevGuid)
                                         {
                                             {
-                                                // The window starts at the file's own start time,
-                                                // not at the query start. Its end is the earlier of
+                                                // The window starts at the later of the file's start
+                                                // and the query start. Its end is the earlier of
                                                 // the file's end and the query end.
                                                 DateTime searchStart = DateTime.Parse(StartTime);
+                                                if (DateTime.Parse(cfg.sStartTime) > searchStart)
+                                                    searchStart = DateTime.Parse(cfg.sStartTime);
                                                 DateTime searchEnd = DateTime.Parse(EndTime);
                                                 // A file is used only if the query start is before
                                                 // the file's end. Files that ended before the query
@@ -1054,13 +1059,14 @@ namespace LogManage
                                                                 count += 1;
                                                             }
 
-                                                            // Both branches break. The first file that has more
-                                                            // than one node ends the search, even when none of
-                                                            // its nodes fall in the window. Only that one file's
+                                                            // A file without enough nodes in the window is
+                                                            // skipped and the search goes on. The first file with
+                                                            // valid data ends the search, and only that one file's
                                                             // records are shown.
                                                             if (bValidData == false)
                                                             {
-                                                                break;
+                                                                _odoMeterCtrl.ClearRecords();
+                                                                continue;
                                                             }
                                                             else
                                                             {
@@ -1076,8 +1082,8 @@ namespace LogManage
                                 }
                             }
                         }
-                        // Covers three cases: no track folder, no matching file, or a matching
-                        // file with fewer than two nodes in the window.
+                        // Covers three cases: no track folder, no matching file, or no matching
+                        // file with two or more nodes in the window.
                         if (bValidData == false)
                         {
                             _odoMeterCtrl.ShowMsg(Common.Localizable.LangMng.DictStrTableMsg[Common.Localizable.LangKey.Msg.SearchNoRecord.ToString()]);
