@@ -53,6 +53,7 @@ namespace Bus
                 btnLineShow.SubItems.Clear();
                 // Re-enables the selector disabled on logout. With no lines the menu stays empty.
                 btnLineShow.Enabled = true;
+                pnlLine.Controls.Clear();
                 ucLines.Clear();
                 if (VehicleMng.Core.DictLine.Count == 0)
                 {
