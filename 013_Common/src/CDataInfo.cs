@@ -285,8 +285,7 @@ namespace Common
         public GPSInfo Clone()
         {
             // Starts from a fresh instance, so every field not copied below keeps its constructor
-            // default. ID becomes a new timestamp, Time is empty, Direction is "0", Temperature is
-            // 0 and VehicleType is SmallCar. All Effect* flags and HaveUpdate are false.
+            // default. ID becomes a new timestamp and HaveUpdate is false.
             GPSInfo info = new GPSInfo();
             info.AccStatus = AccStatus;                               // 0: 熄火 1 启动
             info.Brake = Brake;                                     // 刹车信号
@@ -300,6 +299,21 @@ namespace Common
             info.SpeedUnit = SpeedUnit;         // 速度单位
             info.Lat = Lat;                                        // 纬度
             info.Lng = Lng;                                        // 经度            
+            info.Direction = Direction;                            // 方向
+            info.Time = Time;                                      // 时间
+            info.Temperature = Temperature;                        // 温度
+            info.VehicleType = VehicleType;                        // 车辆类型
+            info.EffectTime = EffectTime;
+            info.EffectLng = EffectLng;
+            info.EffectLat = EffectLat;
+            info.EffectDir = EffectDir;
+            info.EffectTurning = EffectTurning;
+            info.EffectKeySignal = EffectKeySignal;
+            info.EffectBrake = EffectBrake;
+            info.EffectSpeed = EffectSpeed;
+            info.EffectElevation = EffectElevation;
+            info.EffectSatelliteNum = EffectSatelliteNum;
+            info.EffectTemp = EffectTemp;
             return info;
         }
 
