@@ -101,9 +101,18 @@ namespace Common
             // With a null name, the file is GPS plus the digits of the current time in StorePath;
             // otherwise the given name is used as is.
             string filename = ((System.Object[])param)[1] == null ? string.Format("{0}\\GPS{1}.txt", _StorePath, CommonHelper.GetNumFromStr(System.DateTime.Now.ToString())) : ((System.Object[])param)[1].ToString();
-            FileStream fs = new FileStream(filename, FileMode.Append);
-            // Encoding.Default is the system ANSI code page.
-            StreamWriter sw = new StreamWriter(fs, Encoding.Default);
+            FileStream fs;
+            StreamWriter sw;
+            try
+            {
+                fs = new FileStream(filename, FileMode.Append);
+                // Encoding.Default is the system ANSI code page.
+                sw = new StreamWriter(fs, Encoding.Default);
+            }
+            catch (Exception)
+            {
+                return;
+            }
             try
             {
                 #region 打开文件
