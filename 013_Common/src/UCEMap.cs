@@ -899,12 +899,11 @@ namespace Common
 
                 try
                 {
-                    // The URL template is read from a relative path, which resolves against the
-                    // current working directory, not StartupPath. In the template, {0} is latitude
-                    // and {1} is longitude.
+                    // The URL template is read from a path under StartupPath. In the template, {0}
+                    // is latitude and {1} is longitude.
                     System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
                     doc.XmlResolver = null;
-                    doc.Load(@"Resources\map\gmap\MapURL.xml");
+                    doc.Load(Application.StartupPath + @"\Resources\map\gmap\MapURL.xml");
                     System.Xml.XmlNode node = doc.SelectSingleNode("map/googleFocus");
                     string url = string.Format(node.Attributes["url"].InnerText, lat, lng);
                     // Internet Explorer at its default install path is used first. Otherwise the
@@ -918,9 +917,9 @@ namespace Common
                         System.Diagnostics.Process.Start(url);
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-                    throw;
+                    MsgBox.Exp(ex, true);
                 }
             }
             else if (eventID == "OpenVideo")
