@@ -537,8 +537,8 @@ namespace Common.View {
 		private void ClearVehicleTrack(MapXVehicle pVehicle) {
 			if ((_gpsLayer != null) && (pVehicle != null)) {
 				// The points are copied first because matching entries are removed from
-				// pVehicle.Points inside the loop. Points with FeatureID 0 own no segment and stay
-				// in the list.
+				// pVehicle.Points inside the loop. Afterwards only the last point stays, with no
+				// segment, as the start of the next track line.
 				List<MapXTrackPoint> vpoints = new List<MapXTrackPoint>();
 				for (int i = 0; i < pVehicle.Points.Count; i++) {
 					vpoints.Add(pVehicle.Points[i]);
@@ -554,6 +554,14 @@ namespace Common.View {
 					}
 				}
 				_gpsLayer.EndAccess(MapXLib.LayerEndAccessConstants.miSaveChanges);
+				if (vpoints.Count > 0) {
+					MapXTrackPoint lastPt = vpoints[vpoints.Count - 1];
+					lastPt.FeatureID = 0;
+					for (int i = pVehicle.Points.Count - 1; i >= 0; i--) {
+						pVehicle.Points.Remove(pVehicle.Points[i]);
+					}
+					pVehicle.Points.Add(lastPt);
+				}
 			}
 		}
 
@@ -1186,6 +1194,7 @@ namespace Common.View {
 					RemoveFeature(this._lineLange[l[i]][j].FeatureID);
 				}
 			}
+			this._lineLange.Clear();
 			//删除虚拟线
 			RemoveFeature(this._tempIDPNPN);
 			// Preview lines are not stored in _lineLange, so they are removed separately.
