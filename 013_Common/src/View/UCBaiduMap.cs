@@ -143,11 +143,15 @@ namespace Common.View
         {
             // "car" is used as the type folder when the device is not in DictAllDev.
             string vehicleType = "car";
+            string vehicleState = nVehicleState.ToString();
+            int directionIndex = 0;
             if (DeviceManage.DictAllDev.ContainsKey(devID))
             {
                 vehicleType = DeviceManage.DictAllDev[devID].VehicleTypeDB;
+                vehicleState = DeviceManage.DictAllDev[devID].DeviceState.ToString();
+                directionIndex = int.Parse(DeviceManage.DictAllDev[devID].GPSInfo.Direction);
             }
-            string imgFile = GetDeviceImageForMap(vehicleType, DeviceManage.DictAllDev[devID].DeviceState.ToString(), int.Parse(DeviceManage.DictAllDev[devID].GPSInfo.Direction));
+            string imgFile = GetDeviceImageForMap(vehicleType, vehicleState, directionIndex);
             string[] lnglat = LngLatConvert(lng, lat);
             RunJS("bmap_addDev", new object[] { devID, lnglat[0], lnglat[1], lblTxt, toolTip, imgFile });
         }
@@ -361,10 +365,18 @@ namespace Common.View
                     }
                 }
                 //百度坐标转换不完整，没有添加最后一个点
-                if (i != nodes.Count - 1)
+                if ((nodes.Count - 1) % nSkipNodeCount != 0)
                 {
-                    sPath += nodes[nodes.Count - 1].Lng + ",";
-                    sPath += nodes[nodes.Count - 1].Lat + ",";
+                    lngsRs.Clear();
+                    latsRs.Clear();
+                    lngs.Add(nodes[nodes.Count - 1].Lng);
+                    lats.Add(nodes[nodes.Count - 1].Lat);
+                    LngLatConvert(lngs, lats, ref lngsRs, ref latsRs);
+                    for (int j = 0; j < lngsRs.Count; j++)
+                    {
+                        sPath += lngsRs[j] + ",";
+                        sPath += latsRs[j] + ",";
+                    }
                 }
             }
             else
@@ -741,7 +753,7 @@ namespace Common.View
         /// <returns></returns>
         private string[] LngLatConvert(string lng, string lat)
         {
-            string[] lnglat = new string[2];
+            string[] lnglat = new string[] { lng, lat };
             string szUrl = string.Format("http://api.map.baidu.com/ag/coord/convert?from=0&to=4&x={0}&y={1}", lng, lat);
             HttpWebRequest httpReq = (HttpWebRequest)WebRequest.Create(szUrl);
             HttpWebResponse httpResp = (HttpWebResponse)httpReq.GetResponse();
