@@ -36,6 +36,10 @@ namespace Common.View
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                LangMng.LanguageChangedEventHandler -= new EventHandler(Lang_Changing);
+            }
             base.Dispose(disposing);
         }
 
