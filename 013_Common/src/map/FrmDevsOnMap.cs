@@ -122,6 +122,11 @@ namespace Common.map
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && ucmap != null)
+            {
+                ucmap.DeviceAdd -= new DVoidStr(map_DeviceAdd);
+                ucmap.DeviceRemove -= new DVoidStr(map_DeviceRemove);
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
