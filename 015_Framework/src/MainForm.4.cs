@@ -570,7 +570,7 @@ namespace Framework
                     // The label is the translated prefix followed by position and count, e.g. 2 of
                     // 5 gives the prefix plus "2/5". _nFindResultIndex has already been advanced,
                     // so it is the one-based position here.
-                    labelXFindResult.Text = _dictStringTable["labelXFindResult"] +string.Format("{0}/{1}", _nFindResultIndex, _listFindResult.Count);
+                    labelXFindResult.Text = (_dictStringTable.ContainsKey("labelXFindResult") ? _dictStringTable["labelXFindResult"] : "查找结果") +string.Format("{0}/{1}", _nFindResultIndex, _listFindResult.Count);
                     deviceTree.Focus();
                 }
                 else
