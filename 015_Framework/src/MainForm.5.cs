@@ -187,6 +187,10 @@ namespace Framework
                     exSplitterPTZ.Expanded = false;
                     exSplitterPTZ.Visible = false;
                 }
+                else
+                {
+                    exSplitterPTZ.Visible = true;
+                }
             }
 
             // When GPS is off, the GPS panel is collapsed and hidden for every module, whatever
