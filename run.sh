@@ -1,7 +1,6 @@
 #!/bin/bash
 # Builds if needed and starts the program against the stand-ins (data in stubs/data/).
-# Start arguments (UserName=... Password=... Server=... Port=...) log in at once; the start first
-# shows each argument in a message box: press OK (or Enter) on each.
+# Start arguments (UserName=... Password=... Server=... Port=...) log in at once.
 set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build Framework.csproj >/dev/null

@@ -57,7 +57,6 @@ namespace Framework
                 ConstDefine.StartArgs.StartUser = new LoginInfoItem();
                 for (int i = 0; i < args.Length; i++)
                 {
-                    MessageBox.Show(args[i].ToString());
                     if (args[i].ToString().StartsWith("UserName"))
                     {
                         ConstDefine.StartArgs.StartUser.UserName = args[i].ToString().Substring("UserName".Length + 1);

@@ -225,19 +225,6 @@ namespace Framework.Tests
             Marshal.FreeHGlobal(buffer);
         }
 
-        // The shown OK buttons on the display (X window ids), by xdotool.
-        static List<string> OkButtons() => Xdotool("search --onlyvisible --name ^OK$").Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).ToList();
-
-        static string Xdotool(string args)
-        {
-            using (Process p = Process.Start(new ProcessStartInfo("xdotool", args) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true }))
-            {
-                string output = p.StandardOutput.ReadToEnd();
-                p.WaitForExit();
-                return output;
-            }
-        }
-
         [Fact]
         public void J1_TheProgramStartsWithItsArgumentsAndSettingsAndLogsIn()
         {
@@ -254,20 +241,10 @@ namespace Framework.Tests
             ProcessStartInfo start = new ProcessStartInfo("mono", "Framework.exe UserName=operator Password=op123 Server=127.0.0.1 Port=6000 RealVideoTimeUp=30 RealVideoAutoClose=true")
                 { WorkingDirectory = app, UseShellExecute = false };
             start.EnvironmentVariables["MVS_STUB_LOG"] = log;
-            List<string> boxes = OkButtons();
             using (Process program = Process.Start(start))
             {
                 try
                 {
-                    // The start shows each of its six arguments in a box: each box's OK is pressed
-                    // once it is there.
-                    for (int i = 0; i < 6; i++)
-                    {
-                        string ok = null;
-                        Program.Until(() => (ok = OkButtons().Except(boxes).FirstOrDefault()) != null, "the box of argument " + (i + 1), 60000);
-                        boxes.Add(ok);
-                        Xdotool("key --window " + ok + " Return");
-                    }
                     // The window opens and logs in with the arguments; the device list comes;
                     // every device is subscribed to alarms, none to GPS.
                     Func<string> sent = () => File.Exists(log) ? File.ReadAllText(log) : "";
