@@ -535,14 +535,14 @@ namespace Framework.View
                 {
                     if ((CHS & (int)Math.Pow(2, i)) != 0)
                     {
-                        if (_autoRecord)
+                        if (_recording)
                         {
                             ConstDefine.DataTransceiver.StopRecord(((VPlayer)_wins[i].Tag).VideoHandle);
-                            _recording = false;
                         }
                         ConstDefine.DataTransceiver.StopRealPlay(((VPlayer)_wins[i].Tag).VideoHandle);
                     }
                 }
+                _recording = false;
                 if (_videoClosed != null)
                 {
                     AlarmVideoCloseEventArg arg = new AlarmVideoCloseEventArg();
@@ -564,7 +564,7 @@ namespace Framework.View
                 {
                     if ((CHS & (int)Math.Pow(2, i)) != 0)
                     {
-                        if (_autoRecord)
+                        if (_recording)
                         {
                             ConstDefine.DataTransceiver.StopRecord(((VPlayer)_wins[i].Tag).VideoHandle);
                         }
