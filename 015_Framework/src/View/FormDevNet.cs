@@ -190,6 +190,24 @@ namespace Framework.View
             return uintIP;
         }
 
+        private bool IsDottedIPv4(string text)
+        {
+            string[] parts = text.Split('.');
+            if (parts.Length != 4)
+            {
+                return false;
+            }
+            foreach (string part in parts)
+            {
+                byte value;
+                if (!byte.TryParse(part, out value))
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
+
         /// <summary>
         /// Every field is checked instead of stopping at the first error, so all bad fields are
         /// marked red at once. The domain name is required even when the address type is IP.
@@ -200,7 +218,7 @@ namespace Framework.View
 
             IPAddress ipa;
             ushort port;
-            if (!IPAddress.TryParse(txb3GIP.Text, out ipa))
+            if (!IPAddress.TryParse(txb3GIP.Text, out ipa) || !IsDottedIPv4(txb3GIP.Text))
             {
                 txb3GIP.BackColor = Color.Red;
                 retbool = false;
@@ -210,7 +228,7 @@ namespace Framework.View
                 txb3GIP.BackColor = Color.White;
             }
 
-            if (!IPAddress.TryParse(txbWifiIP.Text, out ipa))
+            if (!IPAddress.TryParse(txbWifiIP.Text, out ipa) || !IsDottedIPv4(txbWifiIP.Text))
             {
                 txbWifiIP.BackColor = Color.Red;
                 retbool = false;
