@@ -81,6 +81,17 @@ namespace Framework.View
         {
             try
             {
+                if (DialogResult == DialogResult.Cancel)
+                {
+                    // The dialog was cancelled: a login the server accepted meanwhile is undone.
+                    if (e.Result == null)
+                    {
+                        ConstDefine.DataTransceiver.Disconnect();
+                        ConstDefine.Online = false;
+                        ConstDefine.CurUserType = UserType.Null;
+                    }
+                    return;
+                }
                 if (e.Result != null)
                 {
                     //login failed!
