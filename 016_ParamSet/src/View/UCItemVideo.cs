@@ -38,6 +38,10 @@ namespace ParamSet.View
             chkbRealVideoAutoClose.TextColor = chkbRealVideoAutoClose.Enabled ? System.Drawing.Color.White : System.Drawing.Color.Gray;
             chkbOfflineVideo.Enabled = ConstDefine.CurUserType == UserType.Admin;
             chkbOfflineVideo.TextColor = chkbOfflineVideo.Enabled ? System.Drawing.Color.White : System.Drawing.Color.Gray;
+            // Load the logged-in user's last-video setting as the new baseline for that box.
+            chkbOpenLastVideo.Tag = UserConfig.Config.LastLiveVideo.Enable;
+            chkbOpenLastVideo.Checked = UserConfig.Config.LastLiveVideo.Enable;
+            chkbOpenLastVideo.Enabled = true;
         }
 
         /// <summary>
