@@ -172,7 +172,7 @@ namespace Replay
                 }
 
 
-                if (this.cbRecordSourceType.SelectedItem == this.cbiDeviceAll)
+                if (this.cbRecordSourceType.SelectedItem != this.cbiServerAll)
                 {
                     _bIsServerVideo = false;
                 }
