@@ -1080,7 +1080,7 @@ namespace RePlay.View
         private void contextMenuStripRow_Opening(object sender, CancelEventArgs e)
         {
             // The menu opens only after a click on a data cell while a row is selected.
-            e.Cancel = _clickHead || this.dgv.SelectedRows.Count == 0;
+            e.Cancel = _clickHead || this.dgv.SelectedRows.Count == 0 || _nCurSelectRowIndex < 0;
         }
 
         private void tsMenuiShowOnMap_Click(object sender, EventArgs e)
