@@ -306,10 +306,11 @@ namespace RePlay.View
                 Common.MsgBox.Warning("请先停止播放。");
                 return;
             }
-            this.gt = new GpsTrackAnalyser.GpsTrack();
-            // The list, mileage label and Play button are updated only when Init succeeds.
-            if (this.gt.Init(fileName))
+            GpsTrackAnalyser.GpsTrack track = new GpsTrackAnalyser.GpsTrack();
+            // The track, list, mileage label and Play button are updated only when Init succeeds.
+            if (track.Init(fileName))
             {
+                this.gt = track;
                 // Mileage is divided by 1000 and shown in kilometres with two decimals, e.g. 12345
                 // becomes "12.35".
                 this.lblMileage.Text = string.Format("{0}：{1}{2}",
