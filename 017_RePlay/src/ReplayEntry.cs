@@ -3354,8 +3354,8 @@ namespace Replay
                 {
                     threadForImageDownload.Abort();
                     Thread.Sleep(200);
-                    threadForImageDownload = new Thread(new ThreadStart(ImageDownloadDoWork));
                 }
+                threadForImageDownload = new Thread(new ThreadStart(ImageDownloadDoWork));
             }
 
             threadForImageDownload.Start();
