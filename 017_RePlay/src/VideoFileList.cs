@@ -742,8 +742,9 @@ namespace Replay
 
         private void contextMenuStripRow_Opening(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            // No menu on header clicks or when no row is selected.
-            e.Cancel = _clickHead || dgv.SelectedRows.Count == 0;
+            // No menu on header clicks, when no row is selected, or when no data cell was clicked
+            // since the list was cleared.
+            e.Cancel = _clickHead || dgv.SelectedRows.Count == 0 || _nCurSelectRowIndex < 0;
         }
 
 #endregion -----------------------------------------------------------------------------
@@ -1000,6 +1001,7 @@ namespace Replay
         private void ClearFileList()
         {
             _dt.Rows.Clear();
+            _nCurSelectRowIndex = -1;
         }
         
         /// <summary>

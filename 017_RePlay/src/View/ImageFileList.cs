@@ -293,6 +293,7 @@ namespace RePlay.View
             }
 
             _dt.Rows.Clear();
+            _nCurSelectRowIndex = -1;
         }
 
         public List<ImageFileInfo> GetCheckedFiles()
@@ -663,9 +664,9 @@ namespace RePlay.View
 
         private void contextMenuStripDgv_Opening(object sender, CancelEventArgs e)
         {
-            // The menu is suppressed when the last mouse-down was on a header, or when no row is
-            // selected.
-            e.Cancel = this._clickHead || dgv.SelectedRows.Count == 0;
+            // The menu is suppressed when the last mouse-down was on a header, when no row is
+            // selected, or when no data cell was clicked since the list was cleared.
+            e.Cancel = this._clickHead || dgv.SelectedRows.Count == 0 || _nCurSelectRowIndex < 0;
 
             // 影藏自带右键打开菜单
             tsMenuiOpen.Visible = false;
