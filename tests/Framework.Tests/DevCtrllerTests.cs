@@ -187,6 +187,15 @@ namespace Framework.Tests
             Assert.Contains("NV_Client_OpenCommonPort_Transparent 10001 1 9600", Calls());
             Assert.Equal(new[] { "$LED,1,0,0,2004,0,0,0,", "$LED,1,0,0,2005,0,0,0,", "$LED,1,2,0,1003,0,0,0,",
                 "$LED,1,2,1,1001,6,5,3,57656C636F6D65", "$LED,1,2,0,1002,6,5,3," }, frames);
+            // After the list is cleared, a new program is selected without a click on its row;
+            // moving it down leaves it where it is.
+            Field<ToolStripMenuItem>(led, "tsMenuiClear").PerformClick();
+            Find<Button>(led, "btnCreatePlaybillItem").PerformClick();
+            Find<TextBox>(led, "txbMsg").Text = "Again";
+            Find<Button>(led, "btnEditFinished").PerformClick();
+            Find<DataGridView>(led, "dgvPlaybill").Rows[0].Selected = true;
+            Find<Button>(led, "btnMoveDown").PerformClick();
+            Assert.Equal("Normal", Assert.Single(ObjectXMLSerializer<Playbill>.Load(PlaybillManager.PlaybillFile).Items).Type.ToString());
         }
 
         [Fact]
@@ -282,8 +291,14 @@ namespace Framework.Tests
 
             Field<ToolStripMenuItem>(lines, "tsmenuiMarkerEnable").PerformClick();
             Assert.False(ObjectXMLSerializer<MapMarkerList>.Load(list.FullName).Enable);
+            // New markers under the name of a kept list are refused.
+            Find<CheckBox>(lines, "chkbLine").Checked = false;
+            Find<CheckBox>(lines, "chkbMarker").Checked = true;
+            Find<Button>(lines, "btnStart").PerformClick();
+            Find<TextBox>(lines, "txbLineFileName").Text = "devctrller";
+            Find<Button>(lines, "btnSave").PerformClick();
+            Assert.Equal(new[] { "同名文件已存在，请重命名。" }, _boxTexts);
             File.Delete(list.FullName);
-            Assert.Empty(_boxTexts);
         }
 
         [Fact]

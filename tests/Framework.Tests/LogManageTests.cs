@@ -321,6 +321,15 @@ namespace Framework.Tests
             Assert.Equal(_dev.ID, page.Rows[0][1]);
             Assert.Equal(0.0, double.Parse((string)page.Rows[0][3]));
             Assert.InRange(double.Parse((string)page.Rows[1][3]), 40.0, 50.0);
+            // From 08:00:02 the records start at the node of that second.
+            Find<DevComponents.Editors.DateTimeAdv.DateTimeInput>(tab, "dateTimeInputStartTime").Value = DateTime.Today.AddHours(8).AddSeconds(2);
+            start.PerformClick();
+            until = DateTime.Now.AddSeconds(20);
+            while ((!start.Enabled || Page(tab).Rows.Count == 0 || !((string)Page(tab).Rows[0][2]).EndsWith("08:00:02")) && DateTime.Now < until)
+            {
+                Application.DoEvents();
+            }
+            Assert.InRange(double.Parse((string)Page(tab).Rows[0][3]), 20.0, 25.0);
 
             // From the server: Distance in km, shown in metres; while it runs the tabs stay put,
             // and Cancel frees them.

@@ -298,6 +298,17 @@ namespace Framework.Tests
             Assert.True(ConstDefine.Online);
             // Admin's settings (his last videos) are not those of the next user, who has none yet.
             Call(_main, "buttonLogin_Click", null, EventArgs.Empty);
+            // A login cancelled before the server's answer is undone when the answer comes.
+            Func<int> logouts = () => Log.Split('\n').Count(l => l.StartsWith("NV_Client_LogOut "));
+            int before = logouts();
+            InDialog<FormLogin>(() => Call(_main, "buttonLogin_Click", null, EventArgs.Empty), login =>
+            {
+                LogIn(login, "admin", "admin");
+                F<Button>(login, "buttonCancel").PerformClick();
+            });
+            Program.Until(() => logouts() == before + 1, "the undone login");
+            Assert.False(ConstDefine.HadLogined || ConstDefine.Online);
+            Assert.Equal(UserType.Null, ConstDefine.CurUserType);
             UserConfig.Config.LastLiveVideo.Items.Add(new LiveVideoItem { DevID = "10001" });
             File.Delete(Path.Combine(Directory.CreateDirectory(Path.Combine(Bin, "User", "Config", "127.0.0.1-6000@operator")).FullName, "normal.xml"));
             LogInAs("operator", "op123");
@@ -305,8 +316,7 @@ namespace Framework.Tests
             Assert.Empty(UserConfig.Config.LastLiveVideo.Items);
             // After a lost connection the program logs out and its login dialog counts 5 s down
             // before it logs in again.
-            Func<int> logouts = () => Log.Split('\n').Count(l => l.StartsWith("NV_Client_LogOut "));
-            int before = logouts();
+            before = logouts();
             InDialog<FormLogin>(() => Call(_app, "DataTransceiver_OnEventNotify", 0, (int)ENotifyType.NT_ConnectLost, 0, 0, 0, 0, 0), relogin =>
             {
                 Assert.Equal(before + 1, logouts());
@@ -442,7 +452,11 @@ namespace Framework.Tests
                 Sent(sent);
             };
             menu("menuItemRealVideo_Click", "NV_Client_OpenVideo 10001 4");
+            // Ending the GPS subscription zeroes the speed; the position stays valid and the
+            // heading stays.
+            bus.GPSInfo = new GPSInfo { Lat = "22.5", Lng = "113.9", Direction = "90", Speed = 40, EffectLat = true, EffectLng = true };
             menu("menuItemSubscribeGPS_Click", "NV_Client_SubscribeBFrame 10001 0");
+            Assert.Equal(new object[] { 0, true, "90" }, new object[] { bus.GPSInfo.Speed, bus.GPSInfo.IsLngLatValid, bus.GPSInfo.Direction });
             menu("menuItemSubscribeAlarm_Click", "NV_Client_SubscribeAFrame 10001 0");
             Assert.False(bus.IsSubScribeGPS || bus.IsSubScribeAlarm);
             menu("menuItemAudioTalk_Click", "NV_Client_AudioTalk 10001 1 1");
@@ -669,6 +683,19 @@ namespace Framework.Tests
             Application.DoEvents();
             Assert.DoesNotContain(F<DataGridView>(F<UCDevDetail>(_main, "_ucDevPosMsg"), "dgv").Columns.Cast<DataGridViewColumn>(), c => c.HeaderText == c.Name);
             Assert.Equal(new object[] { " / Fleet A; ", LangMng.GetStringResurce("DeviceState")["online_normal"] }, new[] { "ColDevPath", "ColDevState" }.Select(c => table.Rows[0][c]));
+            // With updating on, a second device list keeps the running update thread.
+            UCDevDetail detail = F<UCDevDetail>(_main, "_ucDevPosMsg");
+            ConfigMng.FunConfig.UpdateDevDetail = true;
+            try
+            {
+                detail.InitDT();
+                detail.InitDT();
+            }
+            finally
+            {
+                detail.StopUpdate();
+                ConfigMng.FunConfig.UpdateDevDetail = false;
+            }
         }
 
         [Fact]

@@ -336,6 +336,12 @@ namespace Framework.Tests
             split.Text = "9";
             Assert.Equal(9, Grid.AllPlayers.Count(p => p.Visible));
             Assert.Single(Grid.AllPlayers.Where(p => p.Visible).Select(p => p.Size).Distinct());
+            // Back to 4 panes with panes 5 and 6 playing too: all four play in the four panes.
+            Drop(Pane(4), Ch(_bus2, 0));
+            Drop(Pane(5), Ch(_bus2, 1));
+            split.Text = "4";
+            Assert.Equal(4, Grid.AllPlayers.Count(p => p.CurMode == PlayMode.RealVideo && p.Visible));
+            Assert.Equal(4, Grid.AllPlayers.Count(p => p.CurMode != PlayMode.None));
 
             // Full screen through the main window, back with Esc.
             Control parent = Grid.Parent;
@@ -464,6 +470,16 @@ namespace Framework.Tests
             Menu(p, "menuiLoopPlay");
             Assert.Equal(PlayMode.None, p.CurMode);
             Assert.Equal("4. [ 0kbps ] ", Title(p));
+            // A deleted list takes no more channels.
+            Press("btnLoopPlay");
+            loop = Application.OpenForms.OfType<FrmLoopPlay>().Single();
+            lists = Find<ListView>(loop, "lvPlayList");
+            lists.Items[0].Selected = true;
+            lists.ContextMenuStrip.Items["menuiDelList"].PerformClick();
+            DragEventArgs enter = new DragEventArgs(new DataObject(new DragDropData { treeNode = Ch(_bus2, 0) }), 0, 0, 0, DragDropEffects.Move, DragDropEffects.None);
+            typeof(Control).GetMethod("OnDragEnter", Any).Invoke(Find<ListView>(loop, "lvListContent"), new object[] { enter });
+            Assert.Equal(DragDropEffects.None, enter.Effect);
+            loop.Close();
             Assert.Empty(_boxes);
         }
 
