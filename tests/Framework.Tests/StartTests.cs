@@ -25,7 +25,7 @@ using DNB = DevComponents.DotNetBar;
 
 namespace Framework.Tests
 {
-    // Issue 7's jobs through the program as it starts (Program, or Startup.Main itself), against the
+    // The main window's jobs through the program as it starts (Program, or Startup.Main itself), against the
     // server stand-in (stubs/native, data in $MVS_STUB_DATA); what the program sends to the server
     // is read from the stand-in's call log ($MVS_STUB_LOG). Private handlers are called by name.
     [Collection("Map tests")]
