@@ -126,8 +126,6 @@ namespace Framework
         private Common.Device _deviceAudioTalk;
         private bool bIsTalking;
         private Framework.View.FrmDevTalkRequest _frmDevTalkRequest;
-        private System.EventHandler f;
-        private System.EventHandler g;
         private Framework.View.FormVehicleInfo fvi;
         private Common.View.FromBalloonTip _frmBallTip;
         private string _sFindKey;

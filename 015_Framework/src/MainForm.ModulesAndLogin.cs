@@ -594,9 +594,9 @@ namespace Framework
                 Common.Data.ConstDefine.CurUserType = Common.UserType.Null;
                 Common.Data.ConstDefine.Online = false;
                 Common.Share.CurUser = new DBUserList(); ;
-                if (g != null)
+                if (SelectedDeviceOffline != null)
                 {
-                    g(this, null);
+                    SelectedDeviceOffline(this, null);
                 }
                 this.OnDisconnect();
                 this.ShowStateInfo(LangMng.DictStrTableMsg.ContainsKey("infoHadLogout") ? LangMng.DictStrTableMsg["infoHadLogout"] : "已注销！");

@@ -481,9 +481,9 @@ namespace Framework
 
             // This runs after remapping and the alarm tactic, and only for the device that is
             // selected at that moment.
-            if ((int)ai.eAlarmType == 0x2000 && this.SelectedDevice != null && g != null && this.SelectedDevice.ID == ai.sDeviceID)
+            if ((int)ai.eAlarmType == 0x2000 && this.SelectedDevice != null && SelectedDeviceOffline != null && this.SelectedDevice.ID == ai.sDeviceID)
             {
-                g.Invoke(this, null);
+                SelectedDeviceOffline.Invoke(this, null);
             }
 
             _alarmList.AddAlarm(ai);

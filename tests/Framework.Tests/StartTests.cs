@@ -487,6 +487,13 @@ namespace Framework.Tests
             Assert.True(ConstDefine.CurSelectedCH.PanheadLocked);
             menu("menuItemStopPreview_Click", "NV_Client_CloseVideo ");
             Assert.Equal(new[] { "menuItemRealVideo", "menuItemDevSnap", "tsMenuiLockPTZ", "menuItemFlowSetting" }, offered((TreeNodeEx)Node("Bus 1").Nodes[1]));
+            // The gas dialog of the selected device closes when the device goes offline.
+            Tree.SelectedNode = Node("Bus 1");
+            InDialog<FormCutGas>(() => Call(_main, "menuItemCutGas_Click", null, EventArgs.Empty), gas =>
+            {
+                Server("10001", EConstant.OT_DEVICE_CONNECT_OFF, 0, null);
+                Program.Until(() => !gas.Visible, "the closed gas dialog");
+            });
         }
 
         [Fact]
