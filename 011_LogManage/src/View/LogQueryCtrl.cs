@@ -347,15 +347,16 @@ namespace LogManage.View
         #region 公有接口
 
         //命令
-        private CmdExecute h;
+        private CmdExecute _cmdFire;
         /// <summary>
-        /// Subscribers receive ArgCmdInternal commands from the query and cancel buttons. h is
-        /// invoked directly and synchronously from those click handlers on the UI thread.
+        /// Subscribers receive ArgCmdInternal commands from the query and cancel buttons.
+        /// _cmdFire is invoked directly and synchronously from those click handlers on the UI
+        /// thread.
         /// </summary>
         internal event CmdExecute CmdFire
         {
-            add { h += value; }
-            remove { h -= value; }
+            add { _cmdFire += value; }
+            remove { _cmdFire -= value; }
         }
 
         /// <summary>
@@ -417,7 +418,7 @@ namespace LogManage.View
             arg.eCmd = cmdInternal.cmdQueryLog;
             // Columns 9 and 10 are renamed after the query command is sent, to match the log type
             // and event selected at that moment.
-            h(this, arg);
+            _cmdFire(this, arg);
             if (dgvPagesDivController.dtCurTable != null)
             {
                 // The pager's current table and _DataTable are renamed separately, each only when
@@ -762,7 +763,7 @@ namespace LogManage.View
             EnableControls(true);
             ArgCmdInternal arg = new ArgCmdInternal();
             arg.eCmd =cmdInternal.cmdQueryCancel;
-            h(this, arg);
+            _cmdFire(this, arg);
         }
 
         /// <summary>
