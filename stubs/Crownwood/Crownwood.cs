@@ -1,5 +1,5 @@
 // Stand-in for the Crownwood DotNetMagic docking library (not served by any registry here).
-// Only what 006_Core DockMng.cs and AbstractTabPage.cs call: a docking manager that keeps its
+// Only what Core DockMng.cs and AbstractTabPage.cs call: a docking manager that keeps its
 // contents by title and shows or hides their controls, and a tab page with a title.
 using System.Collections;
 using System.Collections.Generic;

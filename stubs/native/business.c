@@ -1,6 +1,6 @@
 /* Stand-in for MVS_Client_Business.dll, the vendor's client library that talks to the
  * surveillance server and through it to the vehicles (P/Invoked by
- * 007_Communicate/src/DataTransceiver.cs). Built as libMVS_Client_Business.so.
+ * Communicate/DataTransceiver.cs). Built as libMVS_Client_Business.so.
  *
  * There is no network and no device protocol. What the client asks for is answered from the
  * tester's data folder: $MVS_STUB_DATA, default "stubs/data/" relative to the current directory.

@@ -1,5 +1,5 @@
 /* Stand-in for DecNetCtrl.dll, the control library of the LC9301R video-wall decoder
- * (P/Invoked by 007_Communicate/src/DecoderSDKLC.cs). Built as libDecNetCtrl.so.
+ * (P/Invoked by Communicate/DecoderSDKLC.cs). Built as libDecNetCtrl.so.
  * No network: connecting answers LINKOK (1) from a stub thread, after the call returned, with
  * the handle the call gave; it answers LINERROR (2) when the data folder has a decoders.txt
  * and the decoder address is not one of its lines. Viewing just succeeds. */

@@ -1,5 +1,5 @@
 /* Stand-in for DecTrans.dll, the stream forwarder to the LC9301R video-wall decoder (P/Invoked
- * by 007_Communicate/src/DecoderSDKLC.cs). Built as libDecTrans.so.
+ * by Communicate/DecoderSDKLC.cs). Built as libDecTrans.so.
  * No network: the service starts, channels open and frames are accepted. With $MVS_STUB_LOG
  * set, each opened channel and the frame count sent on it are written to the call log. */
 #include "stubcore.h"

@@ -1,5 +1,5 @@
 /* Stand-in for MVS_LEDProtocol.dll, the frame builder and checker of the in-vehicle LED screen
- * (P/Invoked by 007_Communicate/src/DataTransceiver.cs). Built as libMVS_LEDProtocol.so.
+ * (P/Invoked by Communicate/DataTransceiver.cs). Built as libMVS_LEDProtocol.so.
  * No vendor protocol: a frame is printable ASCII, since it travels through a StringBuilder,
  *   $LED,<type>,<address>,<program>,<action hex>,<effect>,<speed>,<stay>,<hex of text>*<XX>
  * with XX the hex XOR of the bytes between '$' and '*'. The screen's answer "$ACK*XX" (see the

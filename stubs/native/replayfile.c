@@ -1,5 +1,5 @@
 /* Stand-in for MVS_Replay_File.dll, the local player of downloaded record files (P/Invoked by
- * 013_Common/src/SDKWrapper/RecordFileDecoder.cs). Built as libMVS_Replay_File.so.
+ * Common/SDKWrapper/RecordFileDecoder.cs). Built as libMVS_Replay_File.so.
  * Decodes no video. Playing a file reports its length and position in seconds every 500 ms
  * (PLAYCALLBACK) and then (-1, -1) at the end. Plain-text sidecar files, if present, give what
  * the file would carry:
