@@ -401,7 +401,7 @@ namespace Framework
             AlarmDataSer ser = new AlarmDataSer();
             ser.szDeviceID = sDeviceID;
             ser.szTime = DateTime.Now.ToString();
-            ser.nAlarmType = 8192;
+            ser.nAlarmType = (int)AlarmType.AlarmType_Device_offLink;
             OnDeviceAlarm(ser);
 
             OnDeviceOffline(sDeviceID);

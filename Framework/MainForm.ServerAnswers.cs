@@ -481,7 +481,7 @@ namespace Framework
 
             // This runs after remapping and the alarm tactic, and only for the device that is
             // selected at that moment.
-            if ((int)ai.eAlarmType == 0x2000 && this.SelectedDevice != null && SelectedDeviceOffline != null && this.SelectedDevice.ID == ai.sDeviceID)
+            if (ai.eAlarmType == AlarmType.AlarmType_Device_offLink && this.SelectedDevice != null && SelectedDeviceOffline != null && this.SelectedDevice.ID == ai.sDeviceID)
             {
                 SelectedDeviceOffline.Invoke(this, null);
             }
