@@ -390,7 +390,7 @@ namespace Framework
             ser.szDeviceID = sDeviceID;
             // The current culture and local time decide the format of this text.
             ser.szTime = DateTime.Now.ToString();
-            ser.nAlarmType = 4096;
+            ser.nAlarmType = (int)AlarmType.AlarmType_Device_Link;
             OnDeviceAlarm(ser);
             
             OnDeviceOnline(sDeviceID);
