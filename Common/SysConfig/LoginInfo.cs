@@ -1,6 +1,8 @@
-using System;
+﻿using System;
 using Common;
 using System.Collections.Generic;
+using System.Security.Cryptography;
+using System.Text;
 using System.Xml.Serialization;
 
 namespace Common.SysConfig
@@ -141,8 +143,37 @@ namespace Common.SysConfig
         /// <summary>
         /// 密码
         /// </summary>
-        [XmlAttribute]
+        [XmlIgnore]
         public string Password;
+
+        /// <summary>
+        /// The password as the file holds it: protected for the current Windows user (DPAPI),
+        /// in base64. A value that does not unprotect, as written by older versions, is read as
+        /// the plain password.
+        /// </summary>
+        [XmlAttribute("Password")]
+        public string ProtectedPassword
+        {
+            get
+            {
+                if (string.IsNullOrEmpty(Password))
+                {
+                    return Password;
+                }
+                return Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(Password), null, DataProtectionScope.CurrentUser));
+            }
+            set
+            {
+                try
+                {
+                    Password = Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(value), null, DataProtectionScope.CurrentUser));
+                }
+                catch (Exception)
+                {
+                    Password = value;
+                }
+            }
+        }
 
         /// <summary>
         /// IP

@@ -296,6 +296,9 @@ namespace Framework.Tests
             });
             Assert.Equal(UserType.Admin, ConstDefine.CurUserType);
             Assert.True(ConstDefine.Online);
+            // A kept password is not written as typed, and it reads back.
+            Assert.DoesNotContain("op123", File.ReadAllText(ConfigMng.FacConfigFile));
+            Assert.Contains(ObjectXMLSerializer<FacConfig>.Load(ConfigMng.FacConfigFile).loginInfo.Users, u => u.Password == "op123");
             // Admin's settings (his last videos) are not those of the next user, who has none yet.
             Call(_main, "buttonLogin_Click", null, EventArgs.Empty);
             // A login cancelled before the server's answer is undone when the answer comes.
