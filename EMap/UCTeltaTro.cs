@@ -1406,18 +1406,18 @@ namespace EMap
                         }
 
                         double dis = this.axMap1.Distance(lng, lat, fte.CenterX, fte.CenterY);
-                        // Features of line type are collected in points, and only points is ranked
-                        // below. iDicCount is shared by both dictionaries so each key leads to the
-                        // right name in mapfeatures.
+                        // Features of line type are collected in lines, the others in points, and
+                        // only points is ranked below. iDicCount is shared by both dictionaries so
+                        // each key leads to the right name in mapfeatures.
                         if (fte.Type == (int)FeatureTypeConstants.miFeatureTypeLine)
                         {
-                            points.Add(iDicCount, dis);
+                            lines.Add(iDicCount, dis);
                             mapfeatures.Add(iDicCount, fte.Name);
 
                         }
                         else
                         {
-                            lines.Add(iDicCount, dis);
+                            points.Add(iDicCount, dis);
                             mapfeatures.Add(iDicCount, fte.Name);
                         }
                         iDicCount++;

@@ -320,6 +320,8 @@ namespace Framework.Tests
                 Mouse(ax, "OnMouseMove", MouseButtons.Left, 113.88, 22.49);
                 Mouse(ax, "OnMouseUp", MouseButtons.Left, 113.88, 22.49);
                 Assert.Equal(new[] { "drawMarker", "click" }, kinds);
+                // The named place nearest to a position is the user's marker.
+                Assert.Equal("shop  \n", map.GetPositionInfo("", "113.912", "22.51"));
             }
         }
 
