@@ -36,9 +36,9 @@ namespace Common.SysConfig
         {
             get
             {
-                // The first read loads the file. If the file is missing or fails to load, an empty
-                // root is created and written out over the file, then read back, which gives it
-                // one item per alarm type.
+                // The first read loads the file. If the file is missing, an empty root is created
+                // and written out, then read back, which gives it one item per alarm type. A file
+                // that fails to load is left as it is, and an empty root is used.
                 if (_config == null)
                 {
                     _config = LoadConfig(ConfigFile);
@@ -46,8 +46,11 @@ namespace Common.SysConfig
                 if (_config == null)
                 {
                     _config = new AlarmCfgRoot();
-                    SaveConfig(ConfigFile, _config);
-                    _config = LoadConfig(ConfigFile) ?? _config;
+                    if (!File.Exists(ConfigFile))
+                    {
+                        SaveConfig(ConfigFile, _config);
+                        _config = LoadConfig(ConfigFile) ?? _config;
+                    }
                 }
                 return _config;
             }

@@ -170,6 +170,14 @@ namespace Framework.Tests
             row = Find<DataGridView>(OpenPage("tabAlarmAction"), "vmsDGV").Rows.Cast<DataGridViewRow>().Single(r => ((AlarmCfgItem)r.Tag).AlarmType == AlarmType.AlarmType_SpeedOut);
             Assert.Equal(true, row.Cells["ColCH3"].Value);
             Assert.Equal(false, row.Cells["ColCH2"].Value);
+            // A file that does not load is shown as an error and left as it is.
+            File.WriteAllText(file, "<AlarmCfgRoot>");
+            Restart();
+            string error = null;
+            using (Ui.Boxes(100, (f, text) => { error = text; f.Close(); }))
+                Assert.False(AlarmConfig.Config.Enable);
+            Assert.NotNull(error);
+            Assert.Equal("<AlarmCfgRoot>", File.ReadAllText(file));
             File.Delete(file);
         }
 
