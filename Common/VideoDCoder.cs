@@ -249,6 +249,7 @@ namespace Common
     public class VDecoderLC9301R : VideoDCoder
     {
         int _decConnected;
+        const int ConnectWaitSeconds = 10;
         int _chHandle = -1;
         int _decHandle;
         ETI_FILE_HEAD _videoFileHead;
@@ -323,12 +324,12 @@ namespace Common
                 }
 
                 // Blocks the calling thread, polling once a second, until the SDK callback sets
-                // the flag.
-                while (_decConnected == 0)
+                // the flag. With no answer within ConnectWaitSeconds the connect fails.
+                for (int i = 0; _decConnected == 0 && i < ConnectWaitSeconds; i++)
                 {
                     Thread.Sleep(1000);
                 }
-                if (_decConnected == -1)
+                if (_decConnected != 1)
                 {
                     return false;
                 }
@@ -385,7 +386,10 @@ namespace Common
 
         public override bool CloseChannel()
         {
-            DecoderSDKLC.DecTrans_CloseChannel(_chHandle);
+            if (_chHandle != -1)
+            {
+                DecoderSDKLC.DecTrans_CloseChannel(_chHandle);
+            }
             // A closed channel is opened again by the next OpenChannel.
             _chHandle = -1;
 
