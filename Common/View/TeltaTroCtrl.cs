@@ -1340,7 +1340,7 @@ namespace Common.View {
 		/// <returns>空字符串</returns>
 		public string GetPositionInfo(string devID, string lng, string lat) {
 			// Returns at once with an empty string. The text is written later to
-			// DeviceManage.DictAllDev[devID].Position from the worker thread.
+			// DeviceManage.DictAllDev[devID].Position, by the worker through the UI thread.
 			StartGetPosThread(devID, lng, lat);
 			return "";
 		}
@@ -1364,6 +1364,14 @@ namespace Common.View {
 		}
 
 		private void ThreadWorkGetPos(object param) {
+			// The lookup reads the map control and writes the device, so it runs on the UI thread.
+			if (this.InvokeRequired) {
+				try {
+					this.Invoke(new System.Threading.ParameterizedThreadStart(ThreadWorkGetPos), new object[] { param });
+				} catch {
+				}
+				return;
+			}
 			// args holds device ID, longitude and latitude, in the order StartGetPosThread packs
 			// them.
 			string[] args = (string[])param;
