@@ -48,34 +48,42 @@ namespace Common
             MsExcel.Workbooks workbooks = xlApp.Workbooks;
             MsExcel.Workbook workbook = workbooks.Add(true);
             MsExcel.Worksheet worksheet = (MsExcel.Worksheet)workbook.Worksheets[1];
-            // Sheet indexes are 1-based; the header fills row 1 during the first pass, and data
-            // row i goes to sheet row i+1. For 3 rows, data lands in rows 2 to 4.
-            for (int i = 1; i < dataTable.Rows.Count + 1; i++)
+            // Excel is closed and released whether or not the writes and the save succeed; an
+            // error still reaches the caller.
+            try
             {
-                for (int j = 1; j < dataTable.Columns.Count + 1; j++)
+                // Sheet indexes are 1-based; the header fills row 1 during the first pass, and data
+                // row i goes to sheet row i+1. For 3 rows, data lands in rows 2 to 4.
+                for (int i = 1; i < dataTable.Rows.Count + 1; i++)
                 {
-                    if (i == 1)
+                    for (int j = 1; j < dataTable.Columns.Count + 1; j++)
                     {
-                        worksheet.Cells[i, j] = dataTable.Columns[j - 1].ColumnName;
+                        if (i == 1)
+                        {
+                            worksheet.Cells[i, j] = dataTable.Columns[j - 1].ColumnName;
+                        }
+                        worksheet.Cells[i + 1, j] = dataTable.Rows[i - 1][j - 1].ToString();
                     }
-                    worksheet.Cells[i + 1, j] = dataTable.Rows[i - 1][j - 1].ToString();
                 }
+                // SaveCopyAs writes the file without giving the workbook a path; marking it Saved
+                // stops Excel asking to save when it is closed.
+                workbook.Saved = true;
+                workbook.SaveCopyAs(fileName);
             }
-            // SaveCopyAs writes the file without giving the workbook a path; marking it Saved
-            // stops Excel asking to save when it is closed.
-            workbook.Saved = true;
-            workbook.SaveCopyAs(fileName);
-            //关闭对象
-            ReleaseComObject(worksheet);
-            worksheet = null;
-            ReleaseComObject(workbook);
-            workbook = null;
-            workbooks.Close();
-            ReleaseComObject(workbooks);
-            workbooks = null;
-            xlApp.Quit();
-            ReleaseComObject(xlApp);
-            xlApp = null;
+            finally
+            {
+                //关闭对象
+                ReleaseComObject(worksheet);
+                worksheet = null;
+                ReleaseComObject(workbook);
+                workbook = null;
+                workbooks.Close();
+                ReleaseComObject(workbooks);
+                workbooks = null;
+                xlApp.Quit();
+                ReleaseComObject(xlApp);
+                xlApp = null;
+            }
  
             return true;
         }
@@ -91,6 +99,9 @@ namespace Common
         {
             // Any failure, interop errors included, is returned rather than thrown; null means the
             // file was written.
+            MsExcel.Application xlApp = null;
+            MsExcel.Workbook xlBook = null;
+            MsExcel.Worksheet xlSheet = null;
             try
             {
                 if (dataTable == null)
@@ -106,14 +117,14 @@ namespace Common
                 int colNumber = dataTable.Columns.Count;
                 int colIndex = 0;
 
-                MsExcel.Application xlApp = new MsExcel.ApplicationClass();
+                xlApp = new MsExcel.ApplicationClass();
                 if (xlApp == null)
                 {
                     return new ExceptionNoExcel();
                 }
                 // This template creates a workbook with a single worksheet.
-                MsExcel.Workbook xlBook = (xlApp.Workbooks.Add(MsExcel.XlWBATemplate.xlWBATWorksheet));
-                MsExcel.Worksheet xlSheet = (MsExcel.Worksheet)xlBook.Worksheets[1];
+                xlBook = (xlApp.Workbooks.Add(MsExcel.XlWBATemplate.xlWBATWorksheet));
+                xlSheet = (MsExcel.Worksheet)xlBook.Worksheets[1];
                 xlApp.Visible = isOpenFileAfterFinished;
 
                 #region "表头"
@@ -174,6 +185,20 @@ namespace Common
             }
             catch (Exception e)
             {
+                // A failed export that was not to be shown closes Excel as a finished one does.
+                if (xlApp != null && !isOpenFileAfterFinished)
+                {
+                    if (xlSheet != null)
+                    {
+                        ReleaseComObject(xlSheet);
+                    }
+                    if (xlBook != null)
+                    {
+                        ReleaseComObject(xlBook);
+                    }
+                    xlApp.Quit();
+                    ReleaseComObject(xlApp);
+                }
                 return e;
             }
         }
