@@ -67,6 +67,12 @@ namespace Common
                     double lat = 0;
                     map.MapGetCenter(ref lng, ref lat);
                     map.MapLoad(Application.StartupPath + string.Format(@"\Resources\map\gmap\googleMap-{0}.html", Common.Localizable.LangMng.LangInfo.CurLang), lng, lat, map.MapZoom);
+                    // The reload clears everything drawn, so the lists are emptied as on refresh.
+                    devsOnMap.Clear();
+                    normalMarkersOnMap.Clear();
+                    linesOnMap.Clear();
+                    sidelinesOnMap.Clear();
+                    this.StopUpdateDevPos();
                 }
             }
         }
@@ -169,6 +175,9 @@ namespace Common
                     line.FullName = fDialog.FileName;
 
                     List<EMap.MapPoint> points = new List<MapPoint>();
+                    // The same points as GPSInfo, kept in linesOnMap or sidelinesOnMap, as LineShow
+                    // and SideLineShow keep them.
+                    List<GPSInfo> gpss = new List<GPSInfo>();
                     if (line.Items != null && line.Items.Count > 0)
                     {
                         for (int i = 0; i < line.Items.Count; i++)
@@ -177,15 +186,18 @@ namespace Common
                             p.Lat = line.Items[i].Lat;
                             p.Lng = line.Items[i].Lng;
                             points.Add(p);
+                            gpss.Add(new GPSInfo() { ID = i.ToString(), Lng = p.Lng.ToString(), Lat = p.Lat.ToString() });
                         }
 
                         if (line.Type == LineType.Line)
                         {
                             map.LineShow(line.FullName, Path.GetFileName(line.FullName), points, line.OriginalGPSData, false, true, MapMarkerType.LineStartMarker.ToString());
+                            linesOnMap.Add(line.FullName, gpss);
                         }
-                        else if (line.Type == LineType.Sideline)
+                        else if (line.Type == LineType.Sideline && !sidelinesOnMap.ContainsKey(line.FullName))
                         {
                             map.SideLineShow(line.FullName, Path.GetFileName(line.FullName), points, line.OriginalGPSData, false, true, MapMarkerType.SidelineStartMarker.ToString());
+                            sidelinesOnMap.Add(line.FullName, gpss);
                         }
                     }
                 }

@@ -2159,13 +2159,17 @@ namespace Video.View
 
             if (_CurMode == PlayMode.RealLoopPlay)
             {
+                // The fields are zeroed with their streams, as at a swap, so the next loop does
+                // not take a stopped stream for a pre-opened one.
                 if (loopPlayHandleA != 0)
                 {
                     ConstDefine.DataTransceiver.StopRealPlay(loopPlayHandleA);
+                    loopPlayHandleA = 0;
                 }
                 if (loopPlayHandleB != 0)
                 {
                     ConstDefine.DataTransceiver.StopRealPlay(loopPlayHandleB);
+                    loopPlayHandleB = 0;
                 }
                 _CurMode = PlayMode.None;
                 loopPlayList.CurItemIndex = -1;
@@ -2252,12 +2256,13 @@ namespace Video.View
                         }
                         MsgBox.PrintMsg("检测" + loopPlayList.NextItemIndex.ToString() + " 号曲目");
                         // Coming back to the index that was playing means every other item was
-                        // skipped. Loop play stops if that item's device is now unusable too;
-                        // otherwise the timer resumes with nothing pre-opened this round.
+                        // skipped. Loop play stops if that item's device is now unusable too, or
+                        // if nothing was playing (-1); otherwise the timer resumes with nothing
+                        // pre-opened this round.
                         if (loopPlayList.CurItemIndex == currentIndex)
                         {
                             MsgBox.PrintMsg("找了一圈回到当前播放的曲目上");
-                            if (!DeviceManage.DictAllDev.ContainsKey(loopPlayList.Items[currentIndex].DevID)
+                            if (currentIndex == -1 || !DeviceManage.DictAllDev.ContainsKey(loopPlayList.Items[currentIndex].DevID)
                                     || DeviceManage.DictAllDev[loopPlayList.Items[currentIndex].DevID].DeviceState == DeviceState.offline)//链接失败
                             {
                                 MsgBox.PrintMsg("当前播放的曲目变为无效  停止轮巡");
@@ -2311,7 +2316,13 @@ namespace Video.View
             }
             else
             {
-                if (needSwitchPlayer)
+                if (needSwitchPlayer && (curPlayer == lblPlayerA ? loopPlayHandleB : loopPlayHandleA) == 0)
+                {
+                    // Nothing was opened on the hidden label (no pre-open this round, or it
+                    // failed): the current view stays for another round.
+                    timeCount = loopPlayList.Interval;
+                }
+                else if (needSwitchPlayer)
                 {
                     // The count restarts here and is decremented once more at the end of this
                     // tick, so the next tick resumes at Interval - 1.

@@ -466,6 +466,20 @@ namespace Framework.Tests
             Assert.EndsWith("（10002-CH1）", Title(p));
             tick();
             Assert.EndsWith("轮巡中...（10002-CH2）", Title(p));
+            // With a preview time as long as the view nothing is opened ahead: the view and its
+            // stream stay.
+            p.LoopPlayList.PrevViewTime = 12;
+            p.StartLoopPlay();
+            for (int i = 1; i <= 13; i++)
+                tick();
+            Assert.EndsWith("（10002-CH1）", Title(p));
+            Assert.NotEqual(0, (int)typeof(Player).GetField("loopPlayHandleA", Any).GetValue(p));
+            // A list with no usable device stops at its preview time.
+            p.LoopPlayList = new CPlayList { ListName = "None", Items = { new PlayListItem { DevID = "99999" } } };
+            p.StartLoopPlay();
+            for (int i = 0; i < 10 && p.CurMode == PlayMode.RealLoopPlay; i++)
+                tick();
+            Assert.Equal(PlayMode.None, p.CurMode);
 
             Menu(p, "menuiLoopPlay");
             Assert.Equal(PlayMode.None, p.CurMode);
@@ -521,22 +535,41 @@ namespace Framework.Tests
             Line line = new Line { Type = LineType.Line, OriginalGPSData = true };
             line.Items = new List<Common.LatLng> { new Common.LatLng { Lng = 113.95, Lat = 22.54 }, new Common.LatLng { Lng = 113.96, Lat = 22.55 } };
             ObjectXMLSerializer<Line>.Save(line, file);
-            using (System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 150 })
+            Action<Action> choose = press =>
             {
-                t.Tick += (s, e) =>
+                using (System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 150 })
                 {
-                    Form dlg = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm");
-                    if (dlg == null)
-                        return;
-                    t.Stop();
-                    All<ComboBox>(dlg).Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-                    All<Button>(dlg).Single(b => b.Text == "Open").PerformClick();
-                };
-                t.Start();
-                Press("btnLoadLine");
-            }
-            Features lines = ax.Layers.Item("MVS_GPSDataLayer").AllFeatures();
-            Assert.Contains(Enumerable.Range(1, lines.Count).Select(i => lines.Item(i)), f => f.Type == (short)FeatureTypeConstants.miFeatureTypeLine);
+                    t.Tick += (s, e) =>
+                    {
+                        Form dlg = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm");
+                        if (dlg == null)
+                            return;
+                        t.Stop();
+                        All<ComboBox>(dlg).Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                        All<Button>(dlg).Single(b => b.Text == "Open").PerformClick();
+                    };
+                    t.Start();
+                    press();
+                }
+            };
+            choose(() => Press("btnLoadLine"));
+            Func<int> lines = () =>
+            {
+                Features all = ax.Layers.Item("MVS_GPSDataLayer").AllFeatures();
+                return Enumerable.Range(1, all.Count).Count(i => all.Item(i).Type == (short)FeatureTypeConstants.miFeatureTypeLine);
+            };
+            Assert.True(lines() > 0);
+            // The map's own button: the same file twice is drawn once, and clearing takes it off.
+            map.LineClear();
+            Assert.Equal(0, lines());
+            file = Path.Combine(Dir, "line2.xml");
+            ObjectXMLSerializer<Line>.Save(line, file);
+            choose(() => Call(map, "btniAddLine_Click", null, EventArgs.Empty));
+            int once = lines();
+            choose(() => Call(map, "btniAddLine_Click", null, EventArgs.Empty));
+            Assert.Equal(once, lines());
+            map.LineClear();
+            Assert.Equal(0, lines());
             Assert.Empty(_boxes);
         }
     }
