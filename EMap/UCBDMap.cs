@@ -494,21 +494,33 @@ namespace EMap
         {        
             // Coordinates are always sent through the conversion service here, whatever
             // MapLngLatRedress holds.
+            // The arguments follow the page's bmap_markerAdd order, with a fixed style: a 48 px
+            // marker with a black-on-white label and a blue track.
             string[] lnglat = LngLatConvert(lng, lat);
             RunJS("bmap_markerAdd", new object[] { 
                 markerID,
                 markerType,
                 lnglat[0],
                 lnglat[1],
-                lblText,
-                toolTip,
-                img,
-                true,
-                withTrackline,
-                canDrag,
-                0,
                 48,
-                48, 48});
+                48,
+                true,
+                lblText,
+                "black",
+                "white",
+                "black",
+                toolTip,
+                true,
+                img,
+                withTrackline,
+                4,
+                "0.6",
+                "blue",
+                true,
+                false,
+                canDrag,
+                24,
+                48});
         }
 
         /// <summary>
