@@ -309,8 +309,9 @@ namespace Common
         /// </summary>
         public static void DivInt2(int n, ref int n1, ref int n2)
         {
-            // Reverses Combine2Int: 393221 >> 17 = 3 and 393221 & 0x1FFFF = 5.
-            n1 = n >> 17;
+            // Reverses Combine2Int: 393221 >> 17 = 3 and 393221 & 0x1FFFF = 5. The shift is unsigned,
+            // so an n1 of 16384 or more, which sets the sign bit, comes back as it was.
+            n1 = (int)((uint)n >> 17);
             n2 = n & 0x1ffff;
         }
 
@@ -1271,6 +1272,8 @@ namespace Common
 
             int tempLen = 0;
             int tempIndex = 0;
+            // Chars wholly before startIndex bytes; the cut starts at this char index.
+            int tempStart = 0;
             foreach (char c in str)
             {
                 // Any char above 127 is counted as two bytes, matching double-byte ANSI code
@@ -1289,12 +1292,16 @@ namespace Common
                 // returns "中": 中 ends at byte 2, and 文 would end at byte 4.
                 if (tempLen > startIndex + len)
                 {
-                    str = str.Substring(startIndex, tempIndex);
+                    str = str.Substring(tempStart, tempIndex);
                     break;
                 }
                 if (tempLen > startIndex)
                 {
                     tempIndex++;
+                }
+                else
+                {
+                    tempStart++;
                 }
 
             }
