@@ -265,12 +265,11 @@ namespace Common
                 {
                     foreach (DeviceGroup group in listGroup)
                     {
-                        // A device is added once for each group in the subtree that it lists. For
-                        // example, a device in group 2 and in its child group 5 appears twice, and
-                        // is counted twice in totals.
+                        // A device is added once, however many groups of the subtree list it.
                         if (_allDevList[i].listParentID.Contains(group.ID))
                         {
                             listResult.Add(_allDevList[i]);
+                            break;
                         }
                     }
                 }

@@ -985,9 +985,9 @@ namespace Common
 
             bool bIsChecked = false;
 
-            // The alarm node's check state is read before that node is cleared and removed, and it
-            // is carried over to the online node, so a device shown on the map stays checked after
-            // it leaves the alarm list.
+            // The alarm and low-speed nodes' check states are read before those nodes are cleared
+            // and removed, and carried over to the online node, so a device shown on the map stays
+            // checked after it leaves either list.
             if (dev.TreeNodeAlarm != null)
             {
                 bIsChecked = dev.TreeNodeAlarm.Checked;
@@ -1001,7 +1001,7 @@ namespace Common
 
             if (dev.TreeNodeLowSpeed != null)
             {
-                bool isChecked = dev.TreeNodeLowSpeed.Checked;
+                bIsChecked = bIsChecked || dev.TreeNodeLowSpeed.Checked;
                 if (dev.TreeNodeLowSpeed.Checked)
                 {
                     dev.TreeNodeLowSpeed.Checked = false;

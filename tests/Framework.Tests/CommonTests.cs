@@ -33,7 +33,7 @@ namespace Framework.Tests
             return dev;
         }
 
-        static TreeViewExtent BuildTree()
+        static TreeViewExtent BuildTree(DeviceTreeManage treeMng = null)
         {
             DeviceManage mng = new DeviceManage();
             mng.ClearDevices();
@@ -44,7 +44,7 @@ namespace Framework.Tests
             mng.AddDevice(NewDevice("00003", "粤A1003", 1, DeviceState.online_normal, 4));
             mng.BuildRelation();
             TreeViewExtent tree = new TreeViewExtent();
-            new DeviceTreeManage().BuildTree(tree, mng);
+            (treeMng ?? new DeviceTreeManage()).BuildTree(tree, mng);
             return tree;
         }
 
@@ -68,6 +68,31 @@ namespace Framework.Tests
 
             TreeNodeEx online = (TreeNodeEx)tree.Nodes[1];
             Assert.Equal(2, online.Nodes.Count);
+
+            // A device listed in a group and in its subgroup counts once.
+            DeviceManage mng = new DeviceManage();
+            Device both = NewDevice("00004", "粤A1004", 1, DeviceState.online_normal, 0);
+            both.listParentID.Add(2);
+            mng.AddDevice(both);
+            int total = 0, onlineCount = 0, alarm = 0;
+            mng.GetDevGrpInfo(1, ref total, ref onlineCount, ref alarm);
+            Assert.Equal(new[] { 4, 3 }, new[] { total, onlineCount });
+        }
+
+        [Fact]
+        public void ADeviceCheckedInTheLowSpeedListStaysCheckedBackAtNormalSpeed()
+        {
+            DeviceTreeManage treeMng = new DeviceTreeManage();
+            BuildTree(treeMng);
+            Device car = DeviceManage.DictAllDev["00001"];
+            foreach (DeviceState state in new[] { DeviceState.online_lowspeed, DeviceState.state_speedNormal })
+            {
+                treeMng.DeviceManage_DeviceStateChanged(null, new CmdEventArgs { cmdData = car, cmdDataEx = state });
+                if (state == DeviceState.online_lowspeed)
+                    car.TreeNodeLowSpeed.Checked = true;
+            }
+            Assert.Null(car.TreeNodeLowSpeed);
+            Assert.True(car.TreeNodeOnline.Checked);
         }
 
         [Fact]
