@@ -2898,8 +2898,8 @@ namespace Replay
         }
 
         /// <summary>
-        /// Worker for the local video search. It unlocks the settings panel and marks the list as
-        /// local only when the walk completes.
+        /// Worker for the local video search. It unlocks the settings panel when the walk ends or
+        /// fails, and marks the list as local only when the walk completes.
         /// </summary>
         private void ThreadForLocalSearch()
         {
@@ -2921,7 +2921,14 @@ namespace Replay
             }
             catch (Exception ex)
             {
-
+                // A folder that cannot be listed ends the walk: the panel is restored and the
+                // error shown. A cancel aborts this thread, which lands here with nothing to show.
+                if (!(ex is ThreadAbortException))
+                {
+                    _replaySetting.EnableControls(true);
+                    _replaySetting.OperationFinished();
+                    _replaySetting.Invoke(new MethodInvoker(delegate { MsgBox.Error(ex.Message); }));
+                }
             }
         }
 
@@ -3000,7 +3007,13 @@ namespace Replay
             }
             catch (Exception ex)
             {
-
+                // As in the video search: restored, with the error shown, unless cancelled.
+                if (!(ex is ThreadAbortException))
+                {
+                    _gpsDownloadCtrl.EnableControls(true);
+                    _gpsDownloadCtrl.OperationFinished();
+                    _gpsDownloadCtrl.Invoke(new MethodInvoker(delegate { MsgBox.Error(ex.Message); }));
+                }
             }
         }
 
@@ -3075,7 +3088,12 @@ namespace Replay
             }
             catch (Exception ex)
             {
-
+                // As in the video search: restored, with the error shown, unless cancelled.
+                if (!(ex is ThreadAbortException))
+                {
+                    _imageCtrl.EnableControls(true);
+                    _imageCtrl.Invoke(new MethodInvoker(delegate { MsgBox.Error(ex.Message); }));
+                }
             }
         }
          #endregion
