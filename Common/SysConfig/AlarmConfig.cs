@@ -38,7 +38,7 @@ namespace Common.SysConfig
             {
                 // The first read loads the file. If the file is missing, an empty root is created
                 // and written out, then read back, which gives it one item per alarm type. A file
-                // that fails to load is left as it is, and an empty root is used.
+                // that fails to load is left as it is, and the same items are made in memory.
                 if (_config == null)
                 {
                     _config = LoadConfig(ConfigFile);
@@ -50,6 +50,18 @@ namespace Common.SysConfig
                     {
                         SaveConfig(ConfigFile, _config);
                         _config = LoadConfig(ConfigFile) ?? _config;
+                    }
+                    else
+                    {
+                        foreach (AlarmType type in Enum.GetValues(typeof(AlarmType)))
+                        {
+                            if (type != AlarmType.AlarmType_Invalid)
+                            {
+                                AlarmCfgItem itm = new AlarmCfgItem();
+                                itm.AlarmType = type;
+                                _config.Items.Add(itm);
+                            }
+                        }
                     }
                 }
                 return _config;

@@ -175,10 +175,11 @@ namespace Framework.Tests
             Restart();
             string error = null;
             using (Ui.Boxes(100, (f, text) => { error = text; f.Close(); }))
-                Assert.False(AlarmConfig.Config.Enable);
+                Assert.False(AlarmConfig.Cfg.GetCfgByAlarmType(AlarmType.AlarmType_SpeedOut).bOpenSound);
             Assert.NotNull(error);
             Assert.Equal("<AlarmCfgRoot>", File.ReadAllText(file));
             File.Delete(file);
+            Restart();
         }
 
         [Fact]
