@@ -53,15 +53,7 @@ namespace Common.SysConfig
                     }
                     else
                     {
-                        foreach (AlarmType type in Enum.GetValues(typeof(AlarmType)))
-                        {
-                            if (type != AlarmType.AlarmType_Invalid)
-                            {
-                                AlarmCfgItem itm = new AlarmCfgItem();
-                                itm.AlarmType = type;
-                                _config.Items.Add(itm);
-                            }
-                        }
+                        AddDefaultItems(_config);
                     }
                 }
                 return _config;
@@ -84,19 +76,11 @@ namespace Common.SysConfig
                 }
                 AlarmCfgRoot cfg = ObjectXMLSerializer<AlarmCfgRoot>.Load(ConfigFile);
 
-                // An empty item list is filled with one disabled entry per alarm type, except
-                // AlarmType_Invalid. The filled list is not written back here.
+                // An empty item list is filled with the default items. The filled list is not
+                // written back here.
                 if (cfg.Items.Count == 0)
                 {
-                    foreach (AlarmType type in Enum.GetValues(typeof(AlarmType)))
-                    {
-                        if (type != AlarmType.AlarmType_Invalid)
-                        {
-                            AlarmCfgItem itm = new AlarmCfgItem();
-                            itm.AlarmType = type;
-                            cfg.Items.Add(itm);
-                        }
-                    }
+                    AddDefaultItems(cfg);
                 }
 
                 return cfg;
@@ -105,6 +89,22 @@ namespace Common.SysConfig
             {
                 MsgBox.Error(e.Message);
                 return null;
+            }
+        }
+
+        /// <summary>
+        /// Adds one disabled entry per alarm type, except AlarmType_Invalid.
+        /// </summary>
+        static void AddDefaultItems(AlarmCfgRoot cfg)
+        {
+            foreach (AlarmType type in Enum.GetValues(typeof(AlarmType)))
+            {
+                if (type != AlarmType.AlarmType_Invalid)
+                {
+                    AlarmCfgItem itm = new AlarmCfgItem();
+                    itm.AlarmType = type;
+                    cfg.Items.Add(itm);
+                }
             }
         }
 
