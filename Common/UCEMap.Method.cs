@@ -67,12 +67,7 @@ namespace Common
                     double lat = 0;
                     map.MapGetCenter(ref lng, ref lat);
                     map.MapLoad(Application.StartupPath + string.Format(@"\Resources\map\gmap\googleMap-{0}.html", Common.Localizable.LangMng.LangInfo.CurLang), lng, lat, map.MapZoom);
-                    // The reload clears everything drawn, so the lists are emptied as on refresh.
-                    devsOnMap.Clear();
-                    normalMarkersOnMap.Clear();
-                    linesOnMap.Clear();
-                    sidelinesOnMap.Clear();
-                    this.StopUpdateDevPos();
+                    ClearDrawnLists();
                 }
             }
         }
@@ -133,10 +128,16 @@ namespace Common
         }
         private void btniRefreshMap_Click(object sender, EventArgs e)
         {
-            // The map reload clears everything drawn, so the local lists are emptied to match. No
-            // per-marker removal or DeviceRemove event fires, and with no devices left the
-            // position timer is stopped.
             map.MapRefresh();
+            ClearDrawnLists();
+        }
+        /// <summary>
+        /// A map reload (refresh, or the Google page in another language) clears everything drawn,
+        /// so the local lists are emptied to match. No per-marker removal or DeviceRemove event
+        /// fires, and with no devices left the position timer is stopped.
+        /// </summary>
+        private void ClearDrawnLists()
+        {
             devsOnMap.Clear();
             normalMarkersOnMap.Clear();
             linesOnMap.Clear();
