@@ -351,16 +351,7 @@ namespace Framework.Tests
             Assert.Equal(second, Field<string>(players[0], "_sFileName"));
             Click(bar, "buttonStop");
             Assert.NotEqual(PlayMode.LoclaVideo, players[0].CurMode);
-
-            // A folder gone before the walk: the search ends with its error, the panel usable.
-            string gone = Directory.CreateDirectory(Path.Combine(Tmp, "gone")).FullName;
-            C<TextBox>(set, "txbSavePath").Text = gone;
-            Click(set, "btnSearch");
-            Directory.Delete(gone);
-            Pump(() => _boxTexts.Count == 1 && C<Button>(set, "btnSearch").Enabled, 5000);
-            Assert.Contains(gone, Assert.Single(_boxTexts));
-            Assert.True(C<Button>(set, "btnSearch").Enabled);
-            _boxTexts.Clear();
+            SearchAGoneFolder(set);
         }
 
         [Fact]
@@ -399,6 +390,22 @@ namespace Framework.Tests
         static string StubData
         {
             get { return Environment.GetEnvironmentVariable("MVS_STUB_DATA") ?? Path.GetFullPath(Path.Combine(Bin, "../../../../../stubs/data")); }
+        }
+
+        /// <summary>
+        /// A local search in a folder gone before the walk: the search ends with its error, and the
+        /// panel's search button is usable again.
+        /// </summary>
+        void SearchAGoneFolder(Control panel)
+        {
+            string gone = Directory.CreateDirectory(Path.Combine(Tmp, "gone")).FullName;
+            C<TextBox>(panel, "txbSavePath").Text = gone;
+            Click(panel, "btnSearch");
+            Directory.Delete(gone);
+            Pump(() => _boxTexts.Count == 1 && C<Button>(panel, "btnSearch").Enabled, 5000);
+            Assert.Contains(gone, Assert.Single(_boxTexts));
+            Assert.True(C<Button>(panel, "btnSearch").Enabled);
+            _boxTexts.Clear();
         }
 
         /// <summary>
@@ -445,14 +452,7 @@ namespace Framework.Tests
             Assert.Equal("10001", found.sDeviceID);
             Assert.Equal("2024-05-06 09:00:00", found.sStartTime);
             Assert.Equal("2024-05-06 09:01:00", found.sEndTime);
-            // As for records: a folder gone before the walk ends the search with its error.
-            string gone = Directory.CreateDirectory(Path.Combine(Tmp, "gone")).FullName;
-            C<TextBox>(gps, "txbSavePath").Text = gone;
-            Click(gps, "btnSearch");
-            Directory.Delete(gone);
-            Pump(() => _boxTexts.Count == 1 && C<Button>(gps, "btnSearch").Enabled, 5000);
-            Assert.Contains(gone, Assert.Single(_boxTexts));
-            _boxTexts.Clear();
+            SearchAGoneFolder(gps);
         }
 
         [Fact]
