@@ -85,14 +85,26 @@ namespace Framework.Tests
             DeviceTreeManage treeMng = new DeviceTreeManage();
             BuildTree(treeMng);
             Device car = DeviceManage.DictAllDev["00001"];
-            foreach (DeviceState state in new[] { DeviceState.online_lowspeed, DeviceState.state_speedNormal })
+            // Its last offline position and vehicle details are known, so checking it asks no server.
+            car.OfflineInfo.szOffLineTime = "";
+            car.DBVehicleInfo.bHaveUpdate = true;
+            try
             {
-                treeMng.DeviceManage_DeviceStateChanged(null, new CmdEventArgs { cmdData = car, cmdDataEx = state });
-                if (state == DeviceState.online_lowspeed)
-                    car.TreeNodeLowSpeed.Checked = true;
+                foreach (DeviceState state in new[] { DeviceState.online_lowspeed, DeviceState.state_speedNormal })
+                {
+                    treeMng.DeviceManage_DeviceStateChanged(null, new CmdEventArgs { cmdData = car, cmdDataEx = state });
+                    if (state == DeviceState.online_lowspeed)
+                        car.TreeNodeLowSpeed.Checked = true;
+                }
+                Assert.Null(car.TreeNodeLowSpeed);
+                Assert.True(car.TreeNodeOnline.Checked);
             }
-            Assert.Null(car.TreeNodeLowSpeed);
-            Assert.True(car.TreeNodeOnline.Checked);
+            finally
+            {
+                // Neither this tree nor its checked device may reach the program of later tests.
+                Core.EventInspector.Unregister(treeMng);
+                ConstDefine.CheckedDevices.Remove(car);
+            }
         }
 
         [Fact]
