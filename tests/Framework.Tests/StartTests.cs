@@ -673,8 +673,6 @@ namespace Framework.Tests
             Assert.Equal("Bus 1", rows.Items[2].SubItems[2].Text);
 
             Assert.Equal(AlarmType.AlarmType_SpeedOut, Assert.Single(DeviceManage.DictAllDev["10001"].GetAlarmLog(10)).eAlarmType);
-            // The tree hears of the states on its own way to the window's thread.
-            Program.Until(() => string.Join(",", Tree.Nodes[1].Nodes.Cast<DeviceTreeNode>().Select(n => n.RelevantObj.ID)) == "10001,10003", "the online list");
             Assert.Equal(new[] { "10001", "10003" }, Tree.Nodes[1].Nodes.Cast<DeviceTreeNode>().Select(n => n.RelevantObj.ID));
             // The alarm record filter, opened from the list's menu: one device's alarms, then all.
             Call(F<AlarmList>(_main, "_alarmList"), "menuiQuery_Click", null, EventArgs.Empty);
