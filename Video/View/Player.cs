@@ -294,6 +294,25 @@ namespace Video.View
             if (disposing)
             {
                 EventInspector.Unregister(this);
+                CommonEvent.UserLogout -= new EventHandler(CommonEvent_UserLogout);
+                CommonEvent.UserLogin -= new EventHandler(CommonEvent_UserLogin);
+                // The menu and tool tip belong to components; the timers are made on first use.
+                if (components != null)
+                {
+                    components.Dispose();
+                }
+                if (_Timer != null)
+                {
+                    _Timer.Dispose();
+                }
+                if (_timerAutoCloseVideo != null)
+                {
+                    _timerAutoCloseVideo.Dispose();
+                }
+                if (loopPlayTimer != null)
+                {
+                    loopPlayTimer.Dispose();
+                }
             }
             base.Dispose(disposing);
         }

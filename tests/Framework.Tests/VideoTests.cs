@@ -484,6 +484,11 @@ namespace Framework.Tests
             Menu(p, "menuiLoopPlay");
             Assert.Equal(PlayMode.None, p.CurMode);
             Assert.Equal("4. [ 0kbps ] ", Title(p));
+            // A disposed pane stops its loop timer.
+            Player gone = new Player { LoopPlayList = p.LoopPlayList };
+            gone.StartLoopPlay();
+            gone.Dispose();
+            Assert.False(((System.Windows.Forms.Timer)typeof(Player).GetField("loopPlayTimer", Any).GetValue(gone)).Enabled);
             // A deleted list takes no more channels.
             Press("btnLoopPlay");
             loop = Application.OpenForms.OfType<FrmLoopPlay>().Single();
